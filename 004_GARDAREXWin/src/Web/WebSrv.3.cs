@@ -1,0 +1,293 @@
+namespace GARDAREX.Win.Web {
+    using System.Web.Services;
+    using System.ComponentModel;
+    using System.Web.Services.Protocols;
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    public partial class WebSrv : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <summary>
+        /// Lock-free add: retries until no other thread swapped the field between the read and the
+        /// exchange, so no concurrent subscription is lost. Combining with a null handler leaves
+        /// the field unchanged.
+        /// </summary>
+        private static void CombineCompletedHandler<T>(ref T handlerField, T value) where T : class {
+            T current = handlerField;
+            T previous;
+            do {
+                previous = current;
+                T combined = (T)(object)System.Delegate.Combine((System.Delegate)(object)previous, (System.Delegate)(object)value);
+                // CompareExchange writes only if the field still holds the read value; a different
+                // return value means another thread won the race, and the loop retries against
+                // that newer list.
+                current = System.Threading.Interlocked.CompareExchange<T>(ref handlerField, combined, previous);
+            } while (current != previous);
+        }
+        
+        /// <summary>
+        /// Same retry loop as the add path. Removing a handler that was never subscribed leaves the
+        /// list unchanged, and removing the last one sets the field back to null.
+        /// </summary>
+        private static void RemoveCompletedHandler<T>(ref T handlerField, T value) where T : class {
+            T current = handlerField;
+            T previous;
+            do {
+                previous = current;
+                T remaining = (T)(object)System.Delegate.Remove((System.Delegate)(object)previous, (System.Delegate)(object)value);
+                current = System.Threading.Interlocked.CompareExchange<T>(ref handlerField, remaining, previous);
+            } while (current != previous);
+        }
+        
+        /// <summary>
+        /// Every completed event below stores its handlers in a separate field through the same
+        /// lock-free helpers, so subscribing from the UI thread while a callback fires on another
+        /// thread loses no handler.
+        /// </summary>
+        public event MailWarnGetCompletedEventHandler MailWarnGetCompleted {
+            add { CombineCompletedHandler(ref this.bp, value); }
+            remove { RemoveCompletedHandler(ref this.bp, value); }
+        }
+
+        public event MailWarnSaveCompletedEventHandler MailWarnSaveCompleted {
+            add { CombineCompletedHandler(ref this.bq, value); }
+            remove { RemoveCompletedHandler(ref this.bq, value); }
+        }
+        
+        public event MailWarnClearCompletedEventHandler MailWarnClearCompleted {
+            add { CombineCompletedHandler(ref this.br, value); }
+            remove { RemoveCompletedHandler(ref this.br, value); }
+        }
+
+        public event WebSrvRefreshCompletedEventHandler WebSrvRefreshCompleted {
+            add { CombineCompletedHandler(ref this.bs, value); }
+            remove { RemoveCompletedHandler(ref this.bs, value); }
+        }
+
+        public event MailSafeSetCompletedEventHandler MailSafeSetCompleted {
+            add { CombineCompletedHandler(ref this.bt, value); }
+            remove { RemoveCompletedHandler(ref this.bt, value); }
+        }
+
+        public event MailSafeGetCompletedEventHandler MailSafeGetCompleted {
+            add { CombineCompletedHandler(ref this.bu, value); }
+            remove { RemoveCompletedHandler(ref this.bu, value); }
+        }
+
+        public event MailSafeSaveCompletedEventHandler MailSafeSaveCompleted {
+            add { CombineCompletedHandler(ref this.bv, value); }
+            remove { RemoveCompletedHandler(ref this.bv, value); }
+        }
+
+        public event MailNoteSendCompletedEventHandler MailNoteSendCompleted {
+            add { CombineCompletedHandler(ref this.bw, value); }
+            remove { RemoveCompletedHandler(ref this.bw, value); }
+        }
+
+        public event TaskSendCompletedEventHandler TaskSendCompleted {
+            add { CombineCompletedHandler(ref this.bx, value); }
+            remove { RemoveCompletedHandler(ref this.bx, value); }
+        }
+
+        public event MailSendCompletedEventHandler MailSendCompleted {
+            add { CombineCompletedHandler(ref this.bz, value); }
+            remove { RemoveCompletedHandler(ref this.bz, value); }
+        }
+
+        public event MailSetTopCompletedEventHandler MailSetTopCompleted {
+            add { CombineCompletedHandler(ref this.ca, value); }
+            remove { RemoveCompletedHandler(ref this.ca, value); }
+        }
+        
+        public event MailSetDescCompletedEventHandler MailSetDescCompleted {
+            add { CombineCompletedHandler(ref this.cb, value); }
+            remove { RemoveCompletedHandler(ref this.cb, value); }
+        }
+
+        public event MailSetReadCompletedEventHandler MailSetReadCompleted {
+            add { CombineCompletedHandler(ref this.cc, value); }
+            remove { RemoveCompletedHandler(ref this.cc, value); }
+        }
+
+        public event ItemFlagSetCompletedEventHandler ItemFlagSetCompleted {
+            add { CombineCompletedHandler(ref this.cd, value); }
+            remove { RemoveCompletedHandler(ref this.cd, value); }
+        }
+
+        public event MailSetStaCompletedEventHandler MailSetStaCompleted {
+            add { CombineCompletedHandler(ref this.ce, value); }
+            remove { RemoveCompletedHandler(ref this.ce, value); }
+        }
+
+        public event FileDeleteCompletedEventHandler FileDeleteCompleted {
+            add { CombineCompletedHandler(ref this.cf, value); }
+            remove { RemoveCompletedHandler(ref this.cf, value); }
+        }
+
+        public event UploadTempFileCompletedEventHandler UploadTempFileCompleted {
+            add { CombineCompletedHandler(ref this.cg, value); }
+            remove { RemoveCompletedHandler(ref this.cg, value); }
+        }
+
+        public event UploadFileCompletedEventHandler UploadFileCompleted {
+            add { CombineCompletedHandler(ref this.ch, value); }
+            remove { RemoveCompletedHandler(ref this.ch, value); }
+        }
+
+        public event DownloadFileCompletedEventHandler DownloadFileCompleted {
+            add { CombineCompletedHandler(ref this.ci, value); }
+            remove { RemoveCompletedHandler(ref this.ci, value); }
+        }
+
+        public event ChatCrateCompletedEventHandler ChatCrateCompleted {
+            add { CombineCompletedHandler(ref this.cj, value); }
+            remove { RemoveCompletedHandler(ref this.cj, value); }
+        }
+
+        public event ChatGetCompletedEventHandler ChatGetCompleted {
+            add { CombineCompletedHandler(ref this.ck, value); }
+            remove { RemoveCompletedHandler(ref this.ck, value); }
+        }
+
+        public event ChatSendCompletedEventHandler ChatSendCompleted {
+            add { CombineCompletedHandler(ref this.cl, value); }
+            remove { RemoveCompletedHandler(ref this.cl, value); }
+        }
+
+        public event ChatManAddCompletedEventHandler ChatManAddCompleted {
+            add { CombineCompletedHandler(ref this.cm, value); }
+            remove { RemoveCompletedHandler(ref this.cm, value); }
+        }
+
+        public event ChatStopCompletedEventHandler ChatStopCompleted {
+            add { CombineCompletedHandler(ref this.cn, value); }
+            remove { RemoveCompletedHandler(ref this.cn, value); }
+        }
+
+        public event TelCrateCompletedEventHandler TelCrateCompleted {
+            add { CombineCompletedHandler(ref this.co, value); }
+            remove { RemoveCompletedHandler(ref this.co, value); }
+        }
+
+        public event TelStopCompletedEventHandler TelStopCompleted {
+            add { CombineCompletedHandler(ref this.cp, value); }
+            remove { RemoveCompletedHandler(ref this.cp, value); }
+        }
+
+        public event TelGetCompletedEventHandler TelGetCompleted {
+            add { CombineCompletedHandler(ref this.cq, value); }
+            remove { RemoveCompletedHandler(ref this.cq, value); }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TelSave", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int TelSave(ref Msg msg) {
+            // With the wrapped literal style, the service returns the int result first and the
+            // updated msg second, so the order of indexes in the results must match.
+            object[] results = this.Invoke("TelSave", new object[] {
+                        msg});
+            // The server may change msg, so the caller's reference is replaced with the returned
+            // copy; callers must read msg after the call, not a copy kept from before.
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        public void TelSaveAsync(Msg msg) {
+            this.TelSaveAsync(msg, null);
+        }
+        
+        public void TelSaveAsync(Msg msg, object userState) {
+            // The callback delegate is created once and reused for every call, so repeated calls
+            // do not each allocate a new delegate.
+            if ((this.TelSaveOperationCompleted == null)) {
+                this.TelSaveOperationCompleted = new System.Threading.SendOrPostCallback(this.OnTelSaveOperationCompleted);
+            }
+            // The userState is passed through to the completed event so the caller can tell apart
+            // several TelSave calls that are running at once.
+            this.InvokeAsync("TelSave", new object[] {
+                        msg}, this.TelSaveOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// Runs on the context captured when InvokeAsync was called, so with Windows Forms it runs
+        /// on the UI thread. If nobody has subscribed, the result and any error are dropped without
+        /// notice.
+        /// </summary>
+        private void OnTelSaveOperationCompleted(object arg) {
+            if ((this.p != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                // The event args get the raw results array, error and cancel flag; reading results
+                // from args that hold an error is expected to throw, so handlers should check
+                // Error first.
+                this.p(this, new TelSaveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GodSmsBalance", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GodSmsBalance(ref Msg msg) {
+            // The blocking call waits until the service answers or the timeout runs out; running
+            // it on the UI thread freezes the window until then.
+            object[] results = this.Invoke("GodSmsBalance", new object[] {
+                        msg});
+            // The balance call also sends msg back by ref, so the returned copy replaces the one
+            // the caller passed in.
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        public void GodSmsBalanceAsync(Msg msg) {
+            this.GodSmsBalanceAsync(msg, null);
+        }
+        
+        /// <summary>
+        /// Same lazy, reused callback as TelSaveAsync; userState is handed back unchanged in the
+        /// completed event.
+        /// </summary>
+        public void GodSmsBalanceAsync(Msg msg, object userState) {
+            if ((this.GodSmsBalanceOperationCompleted == null)) {
+                this.GodSmsBalanceOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGodSmsBalanceOperationCompleted);
+            }
+            this.InvokeAsync("GodSmsBalance", new object[] {
+                        msg}, this.GodSmsBalanceOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// Raised on the captured synchronization context; it does nothing when no handler is
+        /// attached, so failures go unseen.
+        /// </summary>
+        private void OnGodSmsBalanceOperationCompleted(object arg) {
+            if ((this.q != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.q(this, new GodSmsBalanceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GodSmsSend", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GodSmsSend(ref Msg msg) {
+            // Sending a text message can take as long as the service needs to accept it; use
+            // GodSmsSendAsync from the UI thread to keep the window responsive.
+            object[] results = this.Invoke("GodSmsSend", new object[] {
+                        msg});
+            // The int result comes back at index 0 and the updated msg at index 1, the same layout
+            // as the other calls in this class.
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        public void GodSmsSendAsync(Msg msg) {
+            this.GodSmsSendAsync(msg, null);
+        }
+        
+        /// <summary>
+        /// The completion goes to OnGodSmsSendOperationCompleted; the callback is built on the
+        /// first call and reused after that.
+        /// </summary>
+        public void GodSmsSendAsync(Msg msg, object userState) {
+            if ((this.GodSmsSendOperationCompleted == null)) {
+                this.GodSmsSendOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGodSmsSendOperationCompleted);
+            }
+            this.InvokeAsync("GodSmsSend", new object[] {
+                        msg}, this.GodSmsSendOperationCompleted, userState);
+        }
+    }
+}
