@@ -59,6 +59,9 @@ namespace GARDAREX.Db
                 case DbProvider.OleDb:
                     _iDbSrv = new OleDb(this, connectionString);
                     break;
+                case DbProvider.SqlClient:
+                    _iDbSrv = new SqlClient(this, connectionString);
+                    break;
                 default:
                     _iDbSrv = null;
                     break;
@@ -91,7 +94,7 @@ namespace GARDAREX.Db
             }
 
             // The type is set before Open so that Open enlists the new connection in disTran.
-            TransactionType = GARDAREX.Common.TransactionType.Dis;
+            TransactionType = GARDAREX.Common.TransactionType.ExtDis;
             _DisTran = disTran;
 
             Open();
@@ -109,7 +112,7 @@ namespace GARDAREX.Db
             // The transaction reads at ReadUncommitted, so reads inside it can see rows that other
             // sessions have not yet committed.
             _DbTran = IDbBase.DbConnection.BeginTransaction(System.Data.IsolationLevel.ReadUncommitted);
-            TransactionType = GARDAREX.Common.TransactionType.Db;
+            TransactionType = GARDAREX.Common.TransactionType.OwnTran;
         }
 
 
@@ -117,7 +120,7 @@ namespace GARDAREX.Db
         {
             // Only a database transaction is committed here. For a distributed one, this call and
             // Rollback do nothing, and the code that owns disTran completes it.
-            if (TransactionType == GARDAREX.Common.TransactionType.Db)
+            if (TransactionType == GARDAREX.Common.TransactionType.OwnTran)
             {
                 try
                 {
@@ -141,7 +144,7 @@ namespace GARDAREX.Db
 
         public void Rollback()
         {
-            if (TransactionType == GARDAREX.Common.TransactionType.Db)
+            if (TransactionType == GARDAREX.Common.TransactionType.OwnTran)
             {
                 try
                 {
@@ -167,7 +170,7 @@ namespace GARDAREX.Db
             if (DbConnection.State == ConnectionState.Broken || DbConnection.State == ConnectionState.Closed)
             {
                 DbConnection.Open();
-                if (TransactionType == GARDAREX.Common.TransactionType.Dis)
+                if (TransactionType == GARDAREX.Common.TransactionType.ExtDis)
                 {
                     DbConnection.EnlistTransaction(this._DisTran);
                 }
@@ -194,7 +197,7 @@ namespace GARDAREX.Db
             // Under a distributed transaction the connection was enlisted when it was opened, so
             // the command's Transaction stays unset. In every other case the command is bound to
             // _DbTran.
-            if (TransactionType != GARDAREX.Common.TransactionType.Dis)
+            if (TransactionType != GARDAREX.Common.TransactionType.ExtDis)
             {
                 dbCommand.Transaction = this._DbTran;
             }
@@ -528,7 +531,7 @@ namespace GARDAREX.Db
 
                 if (selectText == null || selectText == "")
                 {
-                    dataTableSrv.BuildSelectCommand(GARDAREX.Common.CommandTextVer.Auto);
+                    dataTableSrv.BuildSelectCommand(GARDAREX.Common.CommandTextVer.Current);
                     selectText = dataTableSrv.SelectCommand.CommandText.Current;
                 }
 
@@ -788,7 +791,7 @@ namespace GARDAREX.Db
                         // description.
                         if (dataTableSrv.DeleteCommand.CommandText.Current == "")
                         {
-                            dataTableSrv.BuildDeleteCommand(GARDAREX.Common.CommandTextVer.Auto);
+                            dataTableSrv.BuildDeleteCommand(GARDAREX.Common.CommandTextVer.Current);
                         }
                         dbCommand = DbCommand(dataTableSrv.DeleteCommand.CommandText.Current);
                         dbCommand.CommandType = dataTableSrv.DeleteCommand.CommandType;
@@ -803,7 +806,7 @@ namespace GARDAREX.Db
                         }
                         if (dataTableSrv.UpdateCommand.CommandText.Current == "")
                         {
-                            dataTableSrv.BuildUpdateCommand(GARDAREX.Common.CommandTextVer.Auto);
+                            dataTableSrv.BuildUpdateCommand(GARDAREX.Common.CommandTextVer.Current);
                         }
                         dbCommand = DbCommand(dataTableSrv.UpdateCommand.CommandText.Current);
                         dbCommand.CommandType = dataTableSrv.UpdateCommand.CommandType;
@@ -817,7 +820,7 @@ namespace GARDAREX.Db
                         }
                         if (dataTableSrv.InsertCommand.CommandText.Current == "")
                         {
-                            dataTableSrv.BuildInsertCommand(GARDAREX.Common.CommandTextVer.Auto);
+                            dataTableSrv.BuildInsertCommand(GARDAREX.Common.CommandTextVer.Current);
                         }
                         dbCommand = DbCommand(dataTableSrv.InsertCommand.CommandText.Current);
                         dbCommand.CommandType = dataTableSrv.InsertCommand.CommandType;

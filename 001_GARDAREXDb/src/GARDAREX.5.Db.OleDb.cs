@@ -77,6 +77,14 @@ namespace GARDAREX.Db
 		/// <returns></returns>
 		public DbParameter[] ToDbParameters(object[] blobs)
 		{
+			return ToDbParameters(ToDataParameters(blobs),false);
+		}
+
+		/// <summary>
+		/// Types positional values as blob0, blob1 ... DataParameters; SqlClient shares it.
+		/// </summary>
+		internal static DataParameter[] ToDataParameters(object[] blobs)
+		{
 			// A null array gives zero parameters. Null elements are replaced in the caller's array
 			// with an empty string, which is then typed as String.
 			int dataCount = (blobs==null? 0 :blobs.Length);
@@ -124,7 +132,7 @@ namespace GARDAREX.Db
 				dataParameters[i].Value = blobs[i];
 			}
 
-			return ToDbParameters(dataParameters,false);
+			return dataParameters;
 		}
 
 		public DbParameter[] ToDbParameters(DataParameter[] dataParameters,bool returnValue)

@@ -1093,7 +1093,7 @@ namespace GARDAREX.Db
                     columnNull = columnNull == "1" ? "" : " NOT NULL ";
                     if (columnIdentity == "1")
                     {
-                        strBuilder.AppendLine(columnName + " " + columnDataType + " IDENTITY (" + columnIdentitySeed + "," + columnIdentityStep + ") ,");
+                        strBuilder.Append(columnName + " " + columnDataType + " IDENTITY (" + columnIdentitySeed + "," + columnIdentityStep + ") ,");
                     }
                     else
                     {

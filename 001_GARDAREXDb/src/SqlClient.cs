@@ -9,15 +9,31 @@ namespace GARDAREX.Db
     /// <summary>
     /// Sql数据库引擎
     /// </summary>
-    internal class SqlClient
+    internal class SqlClient : IDbSrv
     {
+        private DbSrv _DbBase;
         private SqlConnection _dbConn = null;
         private SqlTransaction _dbTran = null;
         private string _connectionString = "";
         private string _updateCommandText = "";
-        public SqlClient(string connectionString)
+        public SqlClient(DbSrv dbBase, string connectionString)
         {
+            _DbBase = dbBase;
             _connectionString = connectionString;
+        }
+        public DbSrv DbFactory
+        {
+            get
+            {
+                return _DbBase;
+            }
+        }
+        public DbConnection DbConnection
+        {
+            get
+            {
+                return SqlConnection;
+            }
         }
         public string ConnectionString
         {
@@ -118,6 +134,10 @@ namespace GARDAREX.Db
                 SqlConnection.Close();
             }
         }
+        public DbParameter[] ToDbParameters(object[] blobs)
+        {
+            return ToDbParameters(OleDb.ToDataParameters(blobs), false);
+        }
         /// <summary>
         /// Maps DataParameters to SqlParameters. With returnValue, slot 0 holds an Int ReturnValue
         /// parameter and the inputs shift by one. For example, 2 inputs give an array of 3, with
@@ -197,6 +217,12 @@ namespace GARDAREX.Db
         public virtual string GetEndSaveCommand(bool IsSkipTrigger, bool IsSkipConstraint)
         {
             return "";
+        }
+        public virtual void BeforeSaveCommand(string tableName, bool IsSkipTrigger, bool IsSkipConstraint)
+        {
+        }
+        public virtual void AfterSaveCommand(string tableName, bool IsSkipTrigger, bool IsSkipConstraint)
+        {
         }
         /// <summary>
         /// Rewrites the adapter's generated SQL per row. Only text statements other than SELECT are
@@ -402,6 +428,66 @@ namespace GARDAREX.Db
                 default: return null;
             }
             return null;
+        }
+        public DataTable GetEntityObjects(bool hasTable, bool hasView, bool hasProcedure, bool hasTrigger)
+        {
+            return GetSchemaTables();
+        }
+        public DataTable GetEntityColumns(string objectType, string objectSchema, string objectName)
+        {
+            return GetSchemaColumns(objectType, objectName);
+        }
+        public void ListenTable(DataTable dataTable)
+        {
+            throw new Exception("当前数据库不支持数据监听!");
+        }
+        public void UnListenTable(string itemID)
+        {
+            throw new Exception("当前数据库不支持数据监听!");
+        }
+        public void DummyTable(DataTable dataTable)
+        {
+            throw new Exception("当前数据库不支持虚表或虚字段的创建!");
+        }
+        public void UnDummyTable(DataTable dataTable)
+        {
+            throw new Exception("当前数据库不支持虚表或虚字段的创建!");
+        }
+        public void BuildBaseColumn(string tableName)
+        {
+            throw new Exception("数据库驱动未实现当前接口.");
+        }
+        public DataSet GetDbTableColumns(string tableName)
+        {
+            throw new Exception("数据库驱动未实现当前接口.");
+        }
+        public void RenameDbObject(string oldName, string newName)
+        {
+            throw new Exception("数据库驱动未实现当前接口.");
+        }
+        public DataTable GetDbTableTriggers(string tableName)
+        {
+            throw new Exception("数据库驱动未实现当前接口.");
+        }
+        public DataTable GetDbObjectText(string objectName)
+        {
+            throw new Exception("数据库驱动未实现当前接口.");
+        }
+        public string[] GetDbColumnIndexs(string tableName, string columnName)
+        {
+            throw new Exception("数据库驱动未实现当前接口.");
+        }
+        public string[] GetDbColumnFks(string tableName, string columnName)
+        {
+            throw new Exception("数据库驱动未实现当前接口.");
+        }
+        public string GetDbTableScript(DataSet columnSchema)
+        {
+            throw new Exception("数据库驱动未实现当前接口.");
+        }
+        public string GetEntityScript(DataTable dataTableEntity, string scriptMode)
+        {
+            throw new Exception("数据库驱动未实现当前接口.");
         }
     }
 }

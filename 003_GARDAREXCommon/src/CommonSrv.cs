@@ -172,7 +172,7 @@ namespace GARDAREX.Common
                         {
                             if (oldValue.EndsWith(")"))
                             {
-                                oldValue = oldValue.Insert(oldValue.Length - 1, sqlExp);
+                                oldValue = oldValue.Insert(oldValue.Length - 1, " , " + sqlExp);
                             }
                             else
                             {
@@ -2264,7 +2264,7 @@ namespace GARDAREX.Common
 
             mailAddr=mailAddr.ToLower();
             string validChars = "abcdefghijklmnopqrstuvwxyz_-.0123456789";
-            string[] temps = mailAddr.Split("@".ToCharArray(),StringSplitOptions.RemoveEmptyEntries);
+            string[] temps = mailAddr.Split("@".ToCharArray(),StringSplitOptions.None);
             if (temps.Length != 2 || temps[1].Contains(".") == false)
             {
                 return false;

@@ -280,7 +280,11 @@ namespace GARDAREX.Common
         /// <summary>
         /// MySQL
         /// </summary>
-        OleDbMySQL
+        OleDbMySQL,
+        /// <summary>
+        /// MS Sql Server (System.Data.SqlClient)
+        /// </summary>
+        SqlClient
     }
     /// <summary>
     /// 系统字符集
@@ -320,6 +324,10 @@ namespace GARDAREX.Common
         /// the four names both enums share.
         /// </summary>
         OleDbDB2,
+        /// <summary>
+        /// 数值
+        /// </summary>
+        Number
     }
     /// <summary>
     /// 事务处理模式
