@@ -14,6 +14,8 @@ using Microsoft.VisualBasic;
 using GARDAREX.Common;
 using GARDAREX.Win.Web;
 using GARDAREX.Win.Log;
+using UploadFileCompletedEventHandler = GARDAREX.Win.Web.UploadFileCompletedEventHandler;
+using UploadFileCompletedEventArgs = GARDAREX.Win.Web.UploadFileCompletedEventArgs;
 
 namespace GARDAREX.Win
 {
@@ -436,6 +438,22 @@ namespace GARDAREX.Win
             {
                 string base64 = Convert.ToBase64String(File.ReadAllBytes(filePath));
                 return base64;
+            }
+            catch { return ""; }
+        }
+
+        /// <summary>
+        /// 图像转Base64格式(按图像原格式)
+        /// </summary>
+        public static string ConvertImageToBase64(Image image)
+        {
+            try
+            {
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    image.Save(stream, image.RawFormat);
+                    return Convert.ToBase64String(stream.ToArray());
+                }
             }
             catch { return ""; }
         }
@@ -869,7 +887,7 @@ namespace GARDAREX.Win
         /// <summary>
         /// 获取当前用户登录到那个站点
         /// </summary>
-        public static string WebSrvUrlGet(string godLogin, string channelMode)
+        public static string WebSrvUrlGet(string godLogin, string channelMode = "")
         {
             string WebSrvSiteUser = LogSrv.WebSrvUrl(godLogin, channelMode);
             if (string.IsNullOrEmpty(WebSrvSiteUser)) throw (new Exception("当前用户不存在或密码不匹配"));
@@ -1662,6 +1680,14 @@ namespace GARDAREX.Win
             {
                 throw new RemoteException(msg.ErrText, msg.ErrNote, msg.ErrCode);
             }
+        }
+
+        /// <summary>
+        /// 导入数据,不传item_man时按false
+        /// </summary>
+        public static DataSet ItemImport(string itemType, string itemParent, bool itemSkip, DataSet dataSet, string traceID)
+        {
+            return ItemImport(itemType, itemParent, itemSkip, false, dataSet, traceID);
         }
         #endregion
 

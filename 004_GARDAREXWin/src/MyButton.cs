@@ -191,9 +191,9 @@ namespace GARDAREX.Win
             }
         }
 
-        private RightType _RightType = RightType.All;
+        private RightType _RightType = RightType.None;
         [Category("GARDAREX"), DisplayName("6.RightType")]
-        [DefaultValue(RightType.All)]
+        [DefaultValue(RightType.None)]
         [Description("定义当前控件所属的权限")]
         public RightType RightType
         {

@@ -103,11 +103,11 @@ namespace GARDAREX.Win
             set { _DisplayRowNumber = value; }
         }
 
-        private RightType _RightType = RightType.无动态控制;
+        private RightType _RightType = RightType.None;
         /// <summary>
         /// 设定当前权限.
         /// </summary>
-        [Description("定义当前控件所属的权限"), DisplayName("2.RightType"), Category("GARDAREX"), DefaultValue(RightType.无动态控制)]
+        [Description("定义当前控件所属的权限"), DisplayName("2.RightType"), Category("GARDAREX"), DefaultValue(RightType.None)]
         public RightType RightType { get { return this._RightType; } set { this._RightType = value; } }
 
         private bool _CanReadOnly = true;
@@ -792,7 +792,7 @@ namespace GARDAREX.Win
             Sort(new MyDataGridViewMulCompare(sortString));
         }
 
-        public void SelectRow(object[] pKeys)
+        public void SelectRow(params object[] pKeys)
         {
             if (this._BindTable == null) return;
             try

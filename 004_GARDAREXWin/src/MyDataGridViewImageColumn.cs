@@ -15,11 +15,11 @@ namespace GARDAREX.Win
     public class MyDataGridViewImageColumn : DataGridViewImageColumn, IGridColumn, ICommonControl
     {
         #region 属性
-        private RightType _RightType = RightType.NeedRight;
+        private RightType _RightType = RightType.Edit;
         /// <summary>
         /// 定义当前控件权限类型
         /// </summary>
-        [DefaultValue(RightType.NeedRight)]
+        [DefaultValue(RightType.Edit)]
         [Category("GARDAREX")]
         [Description("定义当前控件所属的权限")]
         [DisplayName("3.RightType")]

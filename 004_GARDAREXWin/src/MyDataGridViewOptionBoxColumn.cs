@@ -14,7 +14,7 @@ namespace GARDAREX.Win
     /// </summary>
     public class MyDataGridViewOptionBoxColumn : DataGridViewColumn,IGridColumn,ICommonControl
     {
-        private RightType _RightType = RightType.All;
+        private RightType _RightType = RightType.None;
         private bool _CanReadOnly = false;
         private bool _ReadOnly = false;
 
@@ -63,7 +63,7 @@ namespace GARDAREX.Win
 
         #region ICommonControl 成员
 
-        [DefaultValue(RightType.All)]
+        [DefaultValue(RightType.None)]
         [Category("GARDAREX"), DisplayName("3.RightType")]
         [Description("定义当前控件所属的权限")]
         public GARDAREX.Common.RightType RightType

@@ -33,13 +33,13 @@ namespace GARDAREX.Win
 
         
 
-        GARDAREX.Common.RightType _RightType = RightType.空闲;                      //定义该控件所属的权限
+        GARDAREX.Common.RightType _RightType = RightType.None;                      //定义该控件所属的权限
         /// <summary>
         /// 定义该控件所属的权限
         /// </summary>
         [DisplayName("3.RightType")]
         [Category("GARDAREX")]
-        [DefaultValue(GARDAREX.Common.RightType.空闲)]
+        [DefaultValue(GARDAREX.Common.RightType.None)]
         [Description("定义当前控件所属的权限")]
         public GARDAREX.Common.RightType RightType
         {

@@ -90,6 +90,16 @@ namespace GARDAREX.Win
             }
             set { _AppID = value; }
         }
+        /// <summary>
+        /// 窗体ID,即AppID
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public string FormID
+        {
+            get { return AppID; }
+            set { AppID = value; }
+        }
 
         private DataSet _AppDataSet = null;
         /// <summary>
@@ -415,6 +425,23 @@ namespace GARDAREX.Win
         #endregion
 
         #region 对话框函数
+        /// <summary>
+        /// 弹出窗口输出提示信息,使用Ok按钮
+        /// </summary>
+        /// <param name="msgText">信息内容</param>
+        public DialogResult MessageBoxShow(string msgText)
+        {
+            return MessageBoxShow(msgText, "", false);
+        }
+        /// <summary>
+        /// 弹出窗口输出提示信息及附加信息,使用Ok按钮
+        /// </summary>
+        /// <param name="msgText">信息内容</param>
+        /// <param name="msgNote">附加信息</param>
+        public DialogResult MessageBoxShow(string msgText, string msgNote)
+        {
+            return MessageBoxShow(msgText, msgNote, false);
+        }
         /// <summary>
         /// 弹出窗口输出提示信息
         /// </summary>

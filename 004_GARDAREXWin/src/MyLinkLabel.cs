@@ -118,14 +118,14 @@ namespace GARDAREX.Win
             get { return _BindColumnName; }
             set { _BindColumnName = value; }
         }
-        private DataBindType _BindType = DataBindType.Normal;
+        private DataBindType _BindType = DataBindType.Value;
         /// <summary>
         /// 绑定的字段的属性类型
         /// </summary>
         [DisplayName("3.BindType")]
         [Description("定义控件绑定到来源数据中表所对应字段的方式:字段值或字段标签")]
         [Category("GARDAREX")]
-        [DefaultValue(DataBindType.Normal)]
+        [DefaultValue(DataBindType.Value)]
         public DataBindType BindType
         {
             get { return _BindType; }
@@ -168,7 +168,7 @@ namespace GARDAREX.Win
             }
             _BindColumn = dataSet.Tables[BindTableName].Columns[BindColumnName];
             GARDAREX.Common.DataColumnSrv dr = new DataColumnSrv(_BindColumn);
-            if (this.BindType == DataBindType.Caption)
+            if (this.BindType == DataBindType.Text)
             {
                 // For a required field the caption gets a star, e.g. "Name*:".
                 Text = AppSrv.Trans(dr.Caption) + (dr.IsRequired ? "*" : "") + ":";
@@ -186,7 +186,7 @@ namespace GARDAREX.Win
                 if (!string.IsNullOrEmpty(dr.DataFormat)) b.FormatString = dr.DataFormat;
                 // Stored values are mapped to list text when the bind type asks for it or the
                 // column has a list.
-                if (this.BindType == DataBindType.ShowList || dr.BoxListItem != "")
+                if (this.BindType == DataBindType.DisplayValue || dr.BoxListItem != "")
                 {
                     b.Format += new ConvertEventHandler(bind_Format);
                 }

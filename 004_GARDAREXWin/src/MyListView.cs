@@ -76,7 +76,7 @@ namespace GARDAREX.Win
 
 
 
-        private GARDAREX.Common.RightType _RightType = RightType.空闲;                      //定义该控件所属的权限
+        private GARDAREX.Common.RightType _RightType = RightType.None;                      //定义该控件所属的权限
         private bool _CanReadOnly = true;                                              //当前控件是否参与只读控制
         private bool _ReadOnly = false;                                              //当前控件是否已被设置成只读
 
@@ -103,7 +103,7 @@ namespace GARDAREX.Win
         /// </summary>
         [DisplayName("3.RightType")]
         [Category("GARDAREX")]
-        [DefaultValue(GARDAREX.Common.RightType.空闲)]
+        [DefaultValue(GARDAREX.Common.RightType.None)]
         [Description("定义当前控件所属的权限")]
         public GARDAREX.Common.RightType RightType
         {

@@ -19,7 +19,7 @@ namespace GARDAREX.Win
     {
         private IForm _iForm = null;
 
-        private RightType _RightType = RightType.All;
+        private RightType _RightType = RightType.None;
         private bool _CanReadOnly = true;
         private bool _ReadOnly = false;
   
@@ -41,7 +41,7 @@ namespace GARDAREX.Win
         }
 
         [Category("GARDAREX"), DisplayName("5.RightType")]
-        [DefaultValue(RightType.All)]
+        [DefaultValue(RightType.None)]
         [Description("定义当前控件所属的权限")]
         public RightType RightType
         {
@@ -120,9 +120,9 @@ namespace GARDAREX.Win
             }
         }
 
-        private DataBindType _BindType = DataBindType.ValueBind;
+        private DataBindType _BindType = DataBindType.Value;
         [Browsable(false)]
-        [DefaultValue(DataBindType.ValueBind)]
+        [DefaultValue(DataBindType.Value)]
         [Category("GARDAREX"), DisplayName("3.BindType")]
         [Description("定义控件绑定到来源数据中表所对应字段的方式:字段值或字段标签")]
         public DataBindType BindType
@@ -171,7 +171,7 @@ namespace GARDAREX.Win
             _BindColumn=dataSet.Tables[BindTableName].Columns[BindColumnName];
             DataColumnSrv dataColumnSrv = new DataColumnSrv(_BindColumn);
             // TextBind shows the translated caption of the column instead of binding its value.
-            if (BindType == DataBindType.TextBind)
+            if (BindType == DataBindType.Text)
             {
                 this.Text = AppSrv.Trans(dataColumnSrv.Caption);
             }

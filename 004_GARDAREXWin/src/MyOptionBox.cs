@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using GARDAREX.Common.Win;
 using GARDAREX.Common;
 namespace GARDAREX.Win
 {
@@ -238,7 +237,7 @@ namespace GARDAREX.Win
             _BindColumn = dataSet.Tables[BindTableName].Columns[BindColumnName];
 
             DataColumnSrv c = new DataColumnSrv(_BindColumn);
-            if (BindType == DataBindType.Label)
+            if (BindType == DataBindType.Text)
             {
                 this.Text = AppSrv.Trans(c.Caption);//绑定标签
             }

@@ -156,9 +156,9 @@ namespace GARDAREX.Win
 
         #region ICommonControl 成员
 
-        private RightType _RightType = RightType.All;
+        private RightType _RightType = RightType.None;
         [Category("GARDAREX"), DisplayName("2.RightType")]
-        [DefaultValue(RightType.All)]
+        [DefaultValue(RightType.None)]
         [Description("定义当前控件所属的权限")]
         public RightType RightType
         {
@@ -262,9 +262,9 @@ namespace GARDAREX.Win
             }
         }
 
-        private DataBindType _MyBindType = DataBindType.ValueBind;
+        private DataBindType _MyBindType = DataBindType.Value;
         [Browsable(false)]
-        [DefaultValue(DataBindType.ValueBind)]
+        [DefaultValue(DataBindType.Value)]
         [Category("GARDAREX"), DisplayName("4.MyBindType")]
         [Description("定义控件绑定到来源数据中表所对应字段的方式:字段值或字段标签")]
         public DataBindType BindType
@@ -309,7 +309,7 @@ namespace GARDAREX.Win
             }
             _SourceColumn=dataSet.Tables[BindTableName].Columns[BindColumnName];
             DataColumnSrv dataColumnSrv = new DataColumnSrv(_SourceColumn);
-            if (BindType == DataBindType.TextBind)
+            if (BindType == DataBindType.Text)
             {
                 this.Text = AppSrv.Trans(dataColumnSrv.Caption);
             }

@@ -38,7 +38,7 @@ namespace GARDAREX.Win
         private bool _IsEditable = true;
         private bool _ToolBarVisible = true;
         private bool _ToolBarEnabled = true;
-        private RightType _RightType = RightType.无;
+        private RightType _RightType = RightType.None;
         private bool _CanReadOnly = true;
         private bool _ReadOnly = false;
 
@@ -121,7 +121,7 @@ namespace GARDAREX.Win
             get { return _CanReadOnly; }
             set { _CanReadOnly = value; }
         }
-        [Category("GARDAREX"), DefaultValue(RightType.无), Description("定义当前控件所属的权限"), DisplayName("5.RightType")]
+        [Category("GARDAREX"), DefaultValue(RightType.None), Description("定义当前控件所属的权限"), DisplayName("5.RightType")]
         public RightType RightType
         {
             get { return _RightType; }

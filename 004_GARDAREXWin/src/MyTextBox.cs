@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using GARDAREX.Common;
 using System.Data;
-using GARDAREX.Common.Win;
 
 namespace GARDAREX.Win
 {
@@ -215,7 +214,7 @@ namespace GARDAREX.Win
 
             DataColumnSrv c = new DataColumnSrv(_BindColumn);
             // Label mode shows the translated caption and creates no binding.
-            if (_BindType == DataBindType.Label)
+            if (_BindType == DataBindType.Text)
             {
                 this.Text = AppSrv.Trans(c.Caption);//绑定标签
             }

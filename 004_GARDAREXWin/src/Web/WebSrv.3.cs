@@ -8,6 +8,38 @@ namespace GARDAREX.Win.Web {
     
     public partial class WebSrv : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private MailWarnGetCompletedEventHandler bp;
+        private MailWarnSaveCompletedEventHandler bq;
+        private MailWarnClearCompletedEventHandler br;
+        private WebSrvRefreshCompletedEventHandler bs;
+        private MailSafeSetCompletedEventHandler bt;
+        private MailSafeGetCompletedEventHandler bu;
+        private MailSafeSaveCompletedEventHandler bv;
+        private MailNoteSendCompletedEventHandler bw;
+        private TaskSendCompletedEventHandler bx;
+        private MailSendCompletedEventHandler bz;
+        private MailSetTopCompletedEventHandler ca;
+        private MailSetDescCompletedEventHandler cb;
+        private MailSetReadCompletedEventHandler cc;
+        private ItemFlagSetCompletedEventHandler cd;
+        private MailSetStaCompletedEventHandler ce;
+        private FileDeleteCompletedEventHandler cf;
+        private UploadTempFileCompletedEventHandler cg;
+        private UploadFileCompletedEventHandler ch;
+        private DownloadFileCompletedEventHandler ci;
+        private ChatCrateCompletedEventHandler cj;
+        private ChatGetCompletedEventHandler ck;
+        private ChatSendCompletedEventHandler cl;
+        private ChatManAddCompletedEventHandler cm;
+        private ChatStopCompletedEventHandler cn;
+        private TelCrateCompletedEventHandler co;
+        private TelStopCompletedEventHandler cp;
+        private TelGetCompletedEventHandler cq;
+        
+        private TelSaveCompletedEventHandler p { get { return this.TelSaveCompleted; } }
+        
+        private GodSmsBalanceCompletedEventHandler q { get { return this.GodSmsBalanceCompleted; } }
+        
         /// <summary>
         /// Lock-free add: retries until no other thread swapped the field between the read and the
         /// exchange, so no concurrent subscription is lost. Combining with a null handler leaves
@@ -288,6 +320,274 @@ namespace GARDAREX.Win.Web {
             }
             this.InvokeAsync("GodSmsSend", new object[] {
                         msg}, this.GodSmsSendOperationCompleted, userState);
+        }
+        
+        private void OnGodSmsSendOperationCompleted(object arg) {
+            if ((this.GodSmsSendCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GodSmsSendCompleted(this, new GodSmsSendCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailWarnGet", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailWarnGet(ref Msg msg) {
+            object[] results = this.Invoke("MailWarnGet", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailWarnSave", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailWarnSave(ref Msg msg) {
+            object[] results = this.Invoke("MailWarnSave", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailWarnClear", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailWarnClear(ref Msg msg) {
+            object[] results = this.Invoke("MailWarnClear", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/WebSrvRefresh", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int WebSrvRefresh(ref Msg msg) {
+            object[] results = this.Invoke("WebSrvRefresh", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        public void WebSrvRefreshAsync(Msg msg, object userState) {
+            if ((this.WebSrvRefreshOperationCompleted == null)) {
+                this.WebSrvRefreshOperationCompleted = new System.Threading.SendOrPostCallback(this.OnWebSrvRefreshOperationCompleted);
+            }
+            this.InvokeAsync("WebSrvRefresh", new object[] {
+                        msg}, this.WebSrvRefreshOperationCompleted, userState);
+        }
+        
+        private void OnWebSrvRefreshOperationCompleted(object arg) {
+            if ((this.bs != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bs(this, new WebSrvRefreshCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailSafeSet", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailSafeSet(ref Msg msg) {
+            object[] results = this.Invoke("MailSafeSet", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailSafeGet", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailSafeGet(ref Msg msg) {
+            object[] results = this.Invoke("MailSafeGet", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailSafeSave", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailSafeSave(ref Msg msg) {
+            object[] results = this.Invoke("MailSafeSave", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailNoteSend", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailNoteSend(ref Msg msg) {
+            object[] results = this.Invoke("MailNoteSend", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TaskSend", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int TaskSend(ref Msg msg) {
+            object[] results = this.Invoke("TaskSend", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailSend", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailSend(ref Msg msg) {
+            object[] results = this.Invoke("MailSend", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailSetTop", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailSetTop(ref Msg msg) {
+            object[] results = this.Invoke("MailSetTop", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailSetDesc", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailSetDesc(ref Msg msg) {
+            object[] results = this.Invoke("MailSetDesc", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailSetRead", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailSetRead(ref Msg msg) {
+            object[] results = this.Invoke("MailSetRead", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ItemFlagSet", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ItemFlagSet(ref Msg msg) {
+            object[] results = this.Invoke("ItemFlagSet", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MailSetSta", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int MailSetSta(ref Msg msg) {
+            object[] results = this.Invoke("MailSetSta", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/FileDelete", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int FileDelete(ref Msg msg) {
+            object[] results = this.Invoke("FileDelete", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UploadTempFile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int UploadTempFile(ref Msg msg) {
+            object[] results = this.Invoke("UploadTempFile", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UploadFile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int UploadFile(ref Msg msg) {
+            object[] results = this.Invoke("UploadFile", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        public void UploadFileAsync(Msg msg, object userState) {
+            if ((this.UploadFileOperationCompleted == null)) {
+                this.UploadFileOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUploadFileOperationCompleted);
+            }
+            this.InvokeAsync("UploadFile", new object[] {
+                        msg}, this.UploadFileOperationCompleted, userState);
+        }
+        
+        private void OnUploadFileOperationCompleted(object arg) {
+            if ((this.ch != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ch(this, new UploadFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DownloadFile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int DownloadFile(ref Msg msg) {
+            object[] results = this.Invoke("DownloadFile", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        public void DownloadFileAsync(Msg msg, object userState) {
+            if ((this.DownloadFileOperationCompleted == null)) {
+                this.DownloadFileOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDownloadFileOperationCompleted);
+            }
+            this.InvokeAsync("DownloadFile", new object[] {
+                        msg}, this.DownloadFileOperationCompleted, userState);
+        }
+        
+        private void OnDownloadFileOperationCompleted(object arg) {
+            if ((this.ci != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ci(this, new DownloadFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ChatCrate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ChatCrate(ref Msg msg) {
+            object[] results = this.Invoke("ChatCrate", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ChatGet", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ChatGet(ref Msg msg) {
+            object[] results = this.Invoke("ChatGet", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ChatSend", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ChatSend(ref Msg msg) {
+            object[] results = this.Invoke("ChatSend", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ChatManAdd", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ChatManAdd(ref Msg msg) {
+            object[] results = this.Invoke("ChatManAdd", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ChatStop", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ChatStop(ref Msg msg) {
+            object[] results = this.Invoke("ChatStop", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TelCrate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int TelCrate(ref Msg msg) {
+            object[] results = this.Invoke("TelCrate", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TelStop", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int TelStop(ref Msg msg) {
+            object[] results = this.Invoke("TelStop", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TelGet", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int TelGet(ref Msg msg) {
+            object[] results = this.Invoke("TelGet", new object[] {
+                        msg});
+            msg = ((Msg)(results[1]));
+            return ((int)(results[0]));
         }
     }
 }
