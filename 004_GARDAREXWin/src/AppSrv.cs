@@ -1681,14 +1681,6 @@ namespace GARDAREX.Win
                 throw new RemoteException(msg.ErrText, msg.ErrNote, msg.ErrCode);
             }
         }
-
-        /// <summary>
-        /// 导入数据,不传item_man时按false
-        /// </summary>
-        public static DataSet ItemImport(string itemType, string itemParent, bool itemSkip, DataSet dataSet, string traceID)
-        {
-            return ItemImport(itemType, itemParent, itemSkip, false, dataSet, traceID);
-        }
         #endregion
 
         #region -----------------------邮件模块接口-----------------------
