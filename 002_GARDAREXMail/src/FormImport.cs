@@ -301,7 +301,7 @@ namespace GARDAREX.Mail {
 			Thread thread = new Thread(delegate() {
 				Exception threadException = null;
 				try {
-					dsExcel = AppSrv.ItemImport(this._ItemType, this._ParentItem, itemSkip, dsExcel, traceID);
+					dsExcel = AppSrv.ItemImport(this._ItemType, this._ParentItem, itemSkip, false, dsExcel, traceID);
 				} catch (Exception ex) {
 					threadException = ex;
 				}

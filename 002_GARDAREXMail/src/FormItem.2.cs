@@ -7,7 +7,6 @@ using GARDAREX.Win;
 using GARDAREX.Db;
 using System.Threading;
 using GARDAREX.Mail.Properties;
-using Message = GARDAREX.Common.Message;
 
 namespace GARDAREX.Mail
 {

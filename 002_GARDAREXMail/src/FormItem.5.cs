@@ -257,7 +257,7 @@ namespace GARDAREX.Mail
             // Any direction other than "DESC", including empty, sorts ascending.
             dgvItem.BindData(dataSet.Tables["aop_item"], itemGroup, itemSort2, itemSort == "DESC" ? SortOrder.Descending : SortOrder.Ascending);
 
-            pageBoxItem.BindPage(dataSet.Tables["aop_item"], PageBoxStyle.Page);
+            pageBoxItem.BindPage(dataSet.Tables["aop_item"], PageBoxStyle.General);
             int itemRowsCount = new DataTableSrv(dataSet.Tables["aop_item"]).AddPageRows;
             string itemCountDesc = itemRowsCount.ToString();
             // "Current" counts only rows with a non-empty item_type, while the total comes from
@@ -741,18 +741,18 @@ namespace GARDAREX.Mail
 
         void tsbRec_ButtonClick(object sender, EventArgs e)
         {
-            string msg = AppSrv.AppFrame.MailAutoRec(false, true);
+            AppSrv.AppFrame.MailAutoRec(false, true);
         }
 
         void tsbRec_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             if (e.ClickedItem == tsbRecHead)
             {
-                string msg = AppSrv.AppFrame.MailAutoRec(true, true);
+                AppSrv.AppFrame.MailAutoRec(true, true);
             }
             else if (e.ClickedItem == tsbRecAuto)
             {
-                string msg = AppSrv.AppFrame.MailAutoRec(false, true);
+                AppSrv.AppFrame.MailAutoRec(false, true);
             }
         }
 

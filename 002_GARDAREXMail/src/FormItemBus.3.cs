@@ -7,7 +7,6 @@ using GARDAREX.Common;
 using GARDAREX.Db;
 using System.Threading;
 using System.IO;
-using Microsoft.Reporting.WinForms;
 using System.Xml.Serialization;
 using System.Drawing.Printing;
 using System.Diagnostics;
@@ -16,39 +15,6 @@ namespace GARDAREX.Mail
 {
     public partial class FormItemBus : MyForm
     {
-        private MyDataGridView dgvItem;
-        private DataGridViewTextBoxColumn item_name;
-        private DataGridViewTextBoxColumn item_busph;
-        private ContextMenuStrip cmsdgvItem;
-        private ToolStripMenuItem tsmMailReply;
-        private ToolStripMenuItem tsmMailReplyAll;
-        private ToolStripMenuItem tsmMailTrans;
-        private ToolStripMenuItem tsmMailSendMail;
-        private ToolStripMenuItem tsmMailSendIm;
-        private ToolStripMenuItem tsmMailSendSms;
-        private ToolStripMenuItem tsmMailSendFax;
-        private ToolStripMenuItem tsmMailNew;
-        private ToolStripMenuItem tsmMailGroup;
-        private ToolStripSeparator toolStripSeparator14;
-        private ToolStripMenuItem tsmMailCopy;
-        private ToolStripMenuItem tsmMailCut;
-        private ToolStripMenuItem tsmMailPaste;
-        private ToolStripMenuItem tsmMailShortCut;
-        private ToolStripMenuItem tsmMailSafe;
-        private ToolStripSeparator toolStripSeparator6;
-        private ToolStripMenuItem tsmMailDel;
-        private ToolStripMenuItem tsmMailRefresh;
-        private MyToolStripButton tsbReply;
-        private MyToolStripButton tsbTrans;
-        private MyToolStripButton tsbDelete;
-        private ToolStripButton tsbUndo;
-        private string _ItemID;
-        private string _ItemType;
-        private string _ParentNamePath;
-
-        private string _DisplayItem;
-        private string _DisplayIdPath;
-        private string _DisplayNamePath;
         /// <summary>
         /// 移动、复制项目
         /// </summary>

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using GARDAREX.Common;
-using GARDAREX.Win.AppSrv;
+using static GARDAREX.Win.AppSrv;
 using GARDAREX.Win;
 namespace GARDAREX.Mail
 {
@@ -233,7 +233,7 @@ namespace GARDAREX.Mail
                     if (dr["item_type"].ToString() == "") continue;
                     strItemID += (strItemID == "" ? "" : "|") + strItemID1;
                 }
-                FormItemMail frmItem = new FormItemMail(AppFrame.ItemDataScalar("TypeIDGet", "E01"), _DisplayItem, _DisplayNamePath, strItemID);
+                FormItemMail frmItem = new FormItemMail(AppSrv.ItemDataScalar("TypeIDGet", "E01"), _DisplayItem, _DisplayNamePath, strItemID);
                 frmItem.Show(this);
             }
             else if (e.ClickedItem == tsmMailRefresh)
@@ -263,7 +263,7 @@ namespace GARDAREX.Mail
                 }
                 // The box found for "B03" is the target here, and "B04" in the next entry. Nothing
                 // moves when the lookup returns null or empty.
-                string outBoxID = AppFrame.ItemDataScalar("ItemBoxGet", "B03");
+                string outBoxID = AppSrv.ItemDataScalar("ItemBoxGet", "B03");
                 if (!string.IsNullOrEmpty(outBoxID))
                 {
                     ItemMove(strItemID, outBoxID, "2");
@@ -278,7 +278,7 @@ namespace GARDAREX.Mail
                     string itemID = dr["item_id"].ToString();
                     strItemID += (strItemID == "" ? "" : "|") + itemID;
                 }
-                string outBoxID = AppFrame.ItemDataScalar("ItemBoxGet", "B04");
+                string outBoxID = AppSrv.ItemDataScalar("ItemBoxGet", "B04");
                 if (!string.IsNullOrEmpty(outBoxID))
                 {
                     ItemMove(strItemID, outBoxID, "2");
@@ -299,7 +299,7 @@ namespace GARDAREX.Mail
                 }
                 // The second argument "0" or "1" picks the list that the addresses or domains go
                 // into.
-                AppFrame.MailSafeSet(strAddrs, "0");
+                AppSrv.MailSafeSet(strAddrs, "0");
             }
             else if (e.ClickedItem == tsmMailSafe4)
             {
@@ -314,7 +314,7 @@ namespace GARDAREX.Mail
                         strAddrs += (strAddrs == "" ? "" : "|") + ha.Value;
                     }
                 }
-                AppFrame.MailSafeSet(strAddrs, "1");
+                AppSrv.MailSafeSet(strAddrs, "1");
             }
             else if (e.ClickedItem == tsmMailSafe5)
             {
@@ -329,7 +329,7 @@ namespace GARDAREX.Mail
                         strDomains += (strDomains == "" ? "" : "|") + ha.Value.Substring(ha.Value.IndexOf("@"));
                     }
                 }
-                AppFrame.MailSafeSet(strDomains, "0");
+                AppSrv.MailSafeSet(strDomains, "0");
             }
             else if (e.ClickedItem == tsmMailSafe6)
             {
@@ -344,7 +344,7 @@ namespace GARDAREX.Mail
                         strDomains += (strDomains == "" ? "" : "|") + ha.Value.Substring(ha.Value.IndexOf("@"));
                     }
                 }
-                AppFrame.MailSafeSet(strDomains, "1");
+                AppSrv.MailSafeSet(strDomains, "1");
             }
             else if (e.ClickedItem == tsmMailSafe7)
             {
@@ -421,7 +421,7 @@ namespace GARDAREX.Mail
                 itemIDs += (itemIDs == "" ? "" : ",") + itemID;
             }
             if (itemIDs == "") return;
-            AppFrame.MailSetTop(itemIDs, itemTop);
+            AppSrv.MailSetTop(itemIDs, itemTop);
             RefreshItemBus();
         }
         private void MailSetRead(bool read, bool incServer)
@@ -442,7 +442,7 @@ namespace GARDAREX.Mail
             if (itemIDs == "") return;
             if (incServer)
             {
-                AppFrame.MailSetRead(itemIDs, itemRead);
+                AppSrv.MailSetRead(itemIDs, itemRead);
             }
             int readCount = 0;
             foreach (DataRow dr in drs)
@@ -475,7 +475,7 @@ namespace GARDAREX.Mail
             if (itemIDs == "") return;
             // The server is updated first, and the local rows only afterwards. They are compared
             // again, so rows that already had the flag stay untouched.
-            AppFrame.ItemFlagSet(itemIDs, itemFlag);
+            AppSrv.ItemFlagSet(itemIDs, itemFlag);
             foreach (DataRow dr in drs)
             {
                 if (dr["item_flag"].ToString() != itemFlag)
@@ -504,7 +504,7 @@ namespace GARDAREX.Mail
             }
             if (itemIDs == "") return;
             // Other item states are not changed on the server.
-            AppFrame.MailSetSta(itemIDs, itemSta);
+            AppSrv.MailSetSta(itemIDs, itemSta);
 
             foreach (DataRow dr in drs)
             {

@@ -24,7 +24,7 @@ namespace GARDAREX.Mail
         {
             this.AppDataSet = AppSrv.ItemDataGet("aop_itembus", new object[] { 1 });
             base.BindData();
-            this.pageItem.BindPage(this.AppDataSet.Tables[0], PageBoxStyle.OnlyBack);
+            this.pageItem.BindPage(this.AppDataSet.Tables[0], PageBoxStyle.Simple);
         }
 
         private void FormListBusty_TableNewRow(object sender, DataTableNewRowEventArgs e)
@@ -144,7 +144,7 @@ namespace GARDAREX.Mail
         {
             // Each page change reloads that page from the server; loading starts at page 1.
             base.AppDataSet = GARDAREX.Win.AppSrv.ItemDataGet("aop_itembus", new object[] { this.pageItem.PageIndex });
-            this.pageItem.BindPage(this.AppDataSet.Tables[0], PageBoxStyle.OnlyBack);
+            this.pageItem.BindPage(this.AppDataSet.Tables[0], PageBoxStyle.Simple);
         }
 
         private void bOk_Click(object sender, EventArgs e)

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using GARDAREX.Win;
-using GARDAREX.Win.com.pritevan.app;
-using GARDAREX.Win.com.pritevan.util;
 using GARDAREX.Win.Properties;
 
 namespace GARDAREX.Mail {

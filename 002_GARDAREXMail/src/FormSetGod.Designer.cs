@@ -606,7 +606,7 @@ namespace GARDAREX.Mail
             this.DbGodSta.AutoSize = true;
             this.DbGodSta.BindColumnName = "god_sta";
             this.DbGodSta.BindTableName = "aoa_god";
-            this.DbGodSta.BindType = GARDAREX.Common.DataBindType.ItemList;
+            this.DbGodSta.BindType = GARDAREX.Common.DataBindType.DisplayValue;
             this.DbGodSta.CanReadOnly = true;
             this.DbGodSta.ForeColor = System.Drawing.Color.DarkSlateGray;
             this.DbGodSta.Location = new System.Drawing.Point(65, 33);

@@ -105,6 +105,7 @@ namespace GARDAREX.Mail
             this.pMan.Name = "pMan";
             this.pMan.Size = new System.Drawing.Size(268, 163);
             this.pMan.TabIndex = 219;
+            this.pMan.Click += new System.EventHandler(this.pMan_Click);
             // 
             // bSendMail
             // 
@@ -375,6 +376,19 @@ namespace GARDAREX.Mail
         /// </summary>
         [System.ComponentModel.Description("项目行的颜色"), System.ComponentModel.Category("框架")]
         public Color RowBackColor { get { return pMan.BackColor; } set { pMan.BackColor = value; } }
+
+        private bool _Selected = false;
+        /// <summary>
+        /// 名片是否被选中(单击名片空白处切换,选中时加边框)
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public bool Selected { get { return _Selected; } }
+
+        private void pMan_Click(object sender, EventArgs e)
+        {
+            _Selected = !_Selected;
+            pMan.BorderStyle = _Selected ? BorderStyle.FixedSingle : BorderStyle.None;
+        }
 
         public PageChildMan(string itemManName, string itemManBus, string itemManTel, string itemManMobi, string itemManFax, string itemManMail, string itemManMsn, string itemManQQ, string itemManDesc, string itemManSta)
         {

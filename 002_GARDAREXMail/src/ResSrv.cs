@@ -330,6 +330,129 @@ namespace GARDAREX.Mail
         }
 
         /// <summary>
+        /// 构建扩展字段表单：每个字段一个标签加一个绑定到aop_item的输入控件，按colCount列排列
+        /// </summary>
+        /// <param name="typeCols">扩展字段定义(aop_typecolcache)</param>
+        /// <param name="container">容器(Panel或TabPage)</param>
+        /// <param name="colCount">每行字段数</param>
+        /// <param name="left">首列标签左边距</param>
+        /// <param name="top">首行上边距</param>
+        /// <param name="labelWidth">标签到输入控件的距离</param>
+        /// <param name="boxWidth">输入控件宽度</param>
+        /// <param name="readOnly">是否只读</param>
+        public static void BuildTypeColForm(DataTable typeCols, Control container, int colCount, int left, int top, int labelWidth, int boxWidth, bool readOnly)
+        {
+            container.Controls.Clear();
+            IForm iForm = AppSrv.FindIForm(container);
+            MyForm form = container.FindForm() as MyForm;
+            DataTable itemTable = (form != null && form.AppDataSet != null) ? form.AppDataSet.Tables["aop_item"] : null;
+            int colStep = labelWidth + boxWidth + 27;
+            int col = 0, y = top;
+            foreach (DataRow dr in typeCols.Rows)
+            {
+                string dbType = dr["typecol_dbtype"].ToString();
+                string name = dr["typecol_name"].ToString();
+                string column = dr["typecol_column"].ToString();
+                string format = dr["typecol_format"].ToString();
+                string box = dr["typecol_box"].ToString();
+                string list = dr["typecol_list"].ToString();
+                string itemType = dr["typecol_type"].ToString();
+                if (!string.IsNullOrEmpty(list))
+                {
+                    list = list.Replace(",", "|").Replace(";", "|").Replace(" ", "|").Replace("，", "|").Replace("；", "|").Replace("、", "|");
+                }
+                list = new HashItemSrv(list, false).Join();
+                int x = left + col * colStep;
+
+                MyLabel lName = new MyLabel();
+                lName.Text = name + "：";
+                lName.AutoSize = true;
+                lName.ForeColor = Color.FromArgb(64, 64, 64);
+                lName.Location = new Point(x, y + 4);
+                container.Controls.Add(lName);
+
+                Control ctrl;
+                if (dbType == "4")
+                {
+                    MyDateTimePicker box4 = new MyDateTimePicker();
+                    box4.BindTableName = "aop_item";
+                    box4.BindColumnName = column;
+                    ctrl = box4;
+                }
+                else if (box == "2")
+                {
+                    MyComboBox box2 = new MyComboBox();
+                    box2.DropDownStyle = ComboBoxStyle.DropDownList;
+                    box2.BindTableName = "aop_item";
+                    box2.BindColumnName = column;
+                    box2.DefaultItemList = list;
+                    ctrl = box2;
+                }
+                else if (box == "3")
+                {
+                    MyOptionBox box3 = new MyOptionBox();
+                    box3.ReadOnly = true;
+                    box3.BindTableName = "aop_item";
+                    box3.BindColumnName = column;
+                    // 候选框：从该类型该字段的候选值中选择
+                    box3.PopOptionBox += delegate(object sender, PopOptionBoxEventArgs e)
+                    {
+                        if (!e.IsActionClick) return null;
+                        string oldValue = e.DataRow[box3.BindColumnName].ToString();
+                        FormListBusCol colForm = new FormListBusCol(itemType, box3.BindColumnName);
+                        colForm.Text = name;
+                        if (colForm.ShowDialog() == DialogResult.OK)
+                        {
+                            string newValue = colForm.Message as string;
+                            if (newValue != null && newValue != oldValue)
+                            {
+                                e.DataRow[box3.BindColumnName] = newValue;
+                                oldValue = newValue;
+                            }
+                        }
+                        box3.Focus();
+                        return oldValue;
+                    };
+                    ctrl = box3;
+                }
+                else
+                {
+                    MyTextBox box1 = new MyTextBox();
+                    box1.BindTableName = "aop_item";
+                    box1.BindColumnName = column;
+                    ctrl = box1;
+                }
+                ctrl.Width = boxWidth;
+                ctrl.Location = new Point(x + labelWidth, y);
+                // 最后一列随容器拉伸
+                if (col == colCount - 1)
+                {
+                    ctrl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+                }
+                container.Controls.Add(ctrl);
+                ICommonControl iCtrl = ctrl as ICommonControl;
+                if (iCtrl != null)
+                {
+                    if (iForm != null) { iCtrl.FormLoad(iForm); }
+                    if (readOnly) { iCtrl.SetReadOnly(true); }
+                }
+
+                // The display format goes onto the bound column, as the record forms do.
+                if (!string.IsNullOrEmpty(format) && itemTable != null && itemTable.Columns.Contains(column))
+                {
+                    new DataColumnSrv(itemTable.Columns[column]).DataFormat = format;
+                }
+
+                col++;
+                if (col >= colCount)
+                {
+                    col = 0;
+                    y += 28;
+                }
+            }
+        }
+
+        /// <summary>
         /// 显示附件物名
         /// </summary>
         /// <param name="lvAttachment"></param>

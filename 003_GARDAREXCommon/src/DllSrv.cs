@@ -183,6 +183,8 @@ namespace GARDAREX.Common
                 fileTypeName = "." + fileTypeName;
             }
 
+            // shell32 exists only on Windows; elsewhere every file type gets the stock application icon.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return (Icon)SystemIcons.Application.Clone();
             SHFILEINFO shfI = new SHFILEINFO();
 
             if (isSmallIcon)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -226,7 +227,8 @@ namespace GARDAREX.Win
 
         void MyDataGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.RowIndex > -1 && e.ColumnIndex == this.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index && this.Rows[e.RowIndex].DataBoundItem is DataRowView)
+            // The first visible column by display order (Columns.GetFirstColumn answers null under Mono).
+            if (e.RowIndex > -1 && e.ColumnIndex == this.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().Index && this.Rows[e.RowIndex].DataBoundItem is DataRowView)
             {
                 DataRowView r = (DataRowView)this.Rows[e.RowIndex].DataBoundItem;
                 if (r.DataView.Table.Columns.Contains("__selmebex__kind") && r.DataView.Table.Columns.Contains("__selmebex__expand"))
@@ -326,7 +328,7 @@ namespace GARDAREX.Win
                             textBounds.Y = textBounds.Bottom - 20;
                             textBounds.Height = 20;
 
-                            Font rowFont = new Font(e.InheritedRowStyle.Font, FontStyle.Regular);
+                            Font rowFont = new Font(e.InheritedRowStyle.Font ?? this.Font, FontStyle.Regular);
                             e.Graphics.DrawString(str, rowFont, forebrush, textBounds);
                         }
                         finally
@@ -352,7 +354,7 @@ namespace GARDAREX.Win
                 string strRowNumber = (e.RowIndex + 1).ToString();
                 TextFormatFlags flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
                 Rectangle bounds = new Rectangle(e.RowBounds.X, e.RowBounds.Y, this.RowHeadersWidth, e.RowBounds.Height);
-                TextRenderer.DrawText(e.Graphics, strRowNumber, new Font(e.InheritedRowStyle.Font, FontStyle.Regular), bounds, Color.Black, flags);
+                TextRenderer.DrawText(e.Graphics, strRowNumber, new Font(e.InheritedRowStyle.Font ?? this.Font, FontStyle.Regular), bounds, Color.Black, flags);
             }
         }
 

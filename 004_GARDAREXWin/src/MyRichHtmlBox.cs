@@ -161,6 +161,14 @@ namespace GARDAREX.Win
         }
         #endregion
 
+        /// <summary>
+        /// Runs an editing command on the document; without a browser engine (Mono) there is none.
+        /// </summary>
+        private void DocumentExecCommand(string command, bool showUI, object value)
+        {
+            if (webBrowser.Document != null) webBrowser.Document.ExecCommand(command, showUI, value);
+        }
+
         public MyRichHtmlBox()
         {
             InitializeComponent();
@@ -171,6 +179,8 @@ namespace GARDAREX.Win
             WebBrowser.ObjectForScripting = this;
             //打开文档流
             webBrowser.DocumentText = "<html><body style=\"MARGIN: 3px;\"></body></html>";
+            // Without a browser engine (Mono) there is no document, as DocumentText's own checks allow.
+            if (webBrowser.Document == null) return;
             webBrowser.Document.OpenNew(true);
             webBrowser.Document.Write(RichDefaultHtml);
         }
@@ -311,12 +321,12 @@ namespace GARDAREX.Win
         }
         public void InsertHorizontalRule()
         {
-            webBrowser.Document.ExecCommand("InsertHorizontalRule", false, null);
+            DocumentExecCommand("InsertHorizontalRule", false, null);
         }
 
         private void tsbUndo_Click(object sender, EventArgs e)
         {
-            webBrowser.Document.ExecCommand("undo", false, null);
+            DocumentExecCommand("undo", false, null);
         }
         private void tscbFontSize_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -350,17 +360,17 @@ namespace GARDAREX.Win
                     size = "8";
                     break;
             }
-            webBrowser.Document.ExecCommand("fontSize", true, size);
+            DocumentExecCommand("fontSize", true, size);
         }
         private void tscbFontName_TextChanged(object sender, EventArgs e)
         {
-            webBrowser.Document.ExecCommand("fontname", false, tscbFontName.Text);
+            DocumentExecCommand("fontname", false, tscbFontName.Text);
         }
         private void tsbFontColor_ButtonClick(object sender, EventArgs e)
         {
             if (tsbFontColor.Tag != null)
             {
-                webBrowser.Document.ExecCommand("forecolor", false, tsbFontColor.Tag.ToString());
+                DocumentExecCommand("forecolor", false, tsbFontColor.Tag.ToString());
             }
         }
         private void tsbFontColor_Click(object sender, EventArgs e)
@@ -378,7 +388,7 @@ namespace GARDAREX.Win
                 // For unnamed colors Color.Name is eight ARGB hex digits, so "ff00ff00" becomes
                 // "00ff00". Named colors such as "Red" are passed on as names.
                 string colorString = color.Name.ToLower().StartsWith("ff") ? color.Name.Substring(2) : color.Name;
-                webBrowser.Document.ExecCommand("forecolor", false, colorString);
+                DocumentExecCommand("forecolor", false, colorString);
                 // The Tag keeps the last color so a plain button click applies it again; it starts
                 // as "Red".
                 tsbFontColor.Tag = colorString;
@@ -398,31 +408,31 @@ namespace GARDAREX.Win
         }
         private void tsbFontBold_Click(object sender, EventArgs e)
         {
-            webBrowser.Document.ExecCommand("bold", false, null);
+            DocumentExecCommand("bold", false, null);
         }
         private void tsbFontItalic_Click(object sender, EventArgs e)
         {
-            webBrowser.Document.ExecCommand("Italic", false, null);
+            DocumentExecCommand("Italic", false, null);
         }
         private void tsbFontUnline_Click(object sender, EventArgs e)
         {
-            webBrowser.Document.ExecCommand("Underline", false, null);
+            DocumentExecCommand("Underline", false, null);
         }
         private void tsbJustifyLeft_Click(object sender, EventArgs e)
         {
-            webBrowser.Document.ExecCommand("JustifyLeft", false, null);
+            DocumentExecCommand("JustifyLeft", false, null);
         }
         private void tsbJustifyCenter_Click(object sender, EventArgs e)
         {
-            webBrowser.Document.ExecCommand("JustifyCenter", false, null);
+            DocumentExecCommand("JustifyCenter", false, null);
         }
         private void tsbJustifyRight_Click(object sender, EventArgs e)
         {
-            webBrowser.Document.ExecCommand("JustifyRight", false, null);
+            DocumentExecCommand("JustifyRight", false, null);
         }
         private void tsbRule_Click(object sender, EventArgs e)
         {
-            webBrowser.Document.ExecCommand("InsertHorizontalRule", false, null);
+            DocumentExecCommand("InsertHorizontalRule", false, null);
         }
         private void cbHtml_SelectedIndexChanged(object sender, EventArgs e)
         {

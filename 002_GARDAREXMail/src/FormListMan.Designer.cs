@@ -1,6 +1,6 @@
 namespace GARDAREX.Mail
 {
-    partial class FormListMan1
+    partial class FormListMan
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -49,9 +49,10 @@ namespace GARDAREX.Mail
             this.TvItem.Size = new System.Drawing.Size(250, 324);
             this.TvItem.TabIndex = 3;
             this.TvItem.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.TvItem_AfterCheck);
+            this.TvItem.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler(this.TvItem_BeforeExpand);
             this.TvItem.PreAddTreeNode += new GARDAREX.Win.PreAddTreeNodeEventHandler(this.TvItem_PreAddTreeNode);
             // 
-            // FormListMan1
+            // FormListMan
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
