@@ -1175,7 +1175,7 @@ namespace GARDAREX.Mail
 					// bytes. A path containing ":\" is a local file and must still exist.
 					aSize += long.Parse(r[2]);
 					string fPath = r[0];
-					if (fPath.Contains(":\\") && !File.Exists(fPath))
+					if (Path.IsPathRooted(fPath) && !File.Exists(fPath))
 					{
 						throw new Exception("文件不存在：" + fPath);
 					}
@@ -1276,7 +1276,7 @@ namespace GARDAREX.Mail
 						drRes = this.AppDataSet.Tables["aop_res"].NewRow();
 						drRes["res_id"] = fNo;
 						drRes["res_name"] = iItem.Name;
-						drRes["res_path"] = (fNo.Contains(":\\") ? "*3*" : "*4*");
+						drRes["res_path"] = (Path.IsPathRooted(fNo) ? "*3*" : "*4*");
 						drRes["res_item"] = _ItemID;
 						this.AppDataSet.Tables["aop_res"].Rows.Add(drRes);
 					}
@@ -1288,7 +1288,7 @@ namespace GARDAREX.Mail
 						}
 						else
 						{
-							drsRes[0]["res_path"] = (fNo.Contains(":\\") ? "*3*" : "*4*");
+							drsRes[0]["res_path"] = (Path.IsPathRooted(fNo) ? "*3*" : "*4*");
 						}
 					}
 				}

@@ -83,7 +83,7 @@ namespace GARDAREX.Mail
 				Icon ico = CommonSrv.GetFileSmallIcon(ResName);
 				imageList1.Images.Add(ResName, ico);
 				// Each loaded item is keyed by res_id, and Tag holds only the stored name. Save
-				// relies on this: only Tags containing ":\\" count as local files.
+				// relies on this: only rooted Tags count as local files.
 				ListViewItem lvi = new ListViewItem(ResName + " (" + CommonSrv.FormatSizeToKB(ResSize) + ")", ResName);
 				lvi.Name = ResID;
 				lvi.Tag = ResName;
@@ -164,7 +164,7 @@ namespace GARDAREX.Mail
 				{
 					// A drive-qualified path means a local file picked or recorded in this
 					// session. Other Tags are stored names only.
-					if (fileName.Contains(":\\"))
+					if (Path.IsPathRooted(fileName))
 					{
 						Process.Start(fileName);
 					}
@@ -196,7 +196,7 @@ namespace GARDAREX.Mail
 					try
 					{
 						string strFileName = s.FileName;
-						if (fileName.Contains(":\\"))
+						if (Path.IsPathRooted(fileName))
 						{
 							// Only local files are copied. For stored attachments the dialog
 							// closes without writing anything.
@@ -244,7 +244,7 @@ namespace GARDAREX.Mail
 					//直接打开
 					try
 					{
-						if (fileName.Contains(":\\"))
+						if (Path.IsPathRooted(fileName))
 						{
 							Process.Start(fileName);
 						}
@@ -266,7 +266,7 @@ namespace GARDAREX.Mail
 					//另存
 					try
 					{
-						if (fileName.Contains(":\\"))
+						if (Path.IsPathRooted(fileName))
 						{
 							File.Copy(fileName, strResult, true);
 						}
@@ -377,7 +377,7 @@ namespace GARDAREX.Mail
 				foreach (ListViewItem lvi in lvAttachment.Items)
 				{
 					string strFilenName = lvi.Tag.ToString();
-					if (strFilenName.Contains(":\\"))
+					if (Path.IsPathRooted(strFilenName))
 					{
 						if (File.Exists(strFilenName))
 						{
@@ -426,7 +426,7 @@ namespace GARDAREX.Mail
 					if (AppDataSet.Tables["aop_res"].Rows.Find(ResID) == null)
 					{
 						string ResName = lvi.Tag.ToString();
-						if (ResName.Contains(":\\"))
+						if (Path.IsPathRooted(ResName))
 						{
 							if (File.Exists(ResName))
 							{

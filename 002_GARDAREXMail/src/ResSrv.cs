@@ -540,7 +540,7 @@ namespace GARDAREX.Mail
         public static void AttachmentAdd(MyListView lvAttachment)
         {
             // Tag[0] holds the full local path here, while attachments loaded from the server hold
-            // res_id there. AttachmentOpen and AttachmentSave tell the two apart by ":\\".
+            // res_id there. AttachmentOpen and AttachmentSave tell the two apart by a rooted path.
             OpenFileDialog fileDialog = new OpenFileDialog();
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
@@ -588,7 +588,7 @@ namespace GARDAREX.Mail
                     string resFileName = lvAttachment.SelectedItems[0].Name;
                     // A drive-letter path means the attachment was added from disk and has not
                     // come from the server cache.
-                    if (resId.Contains(":\\"))   //只有物理路径的附件，才能直接显示
+                    if (Path.IsPathRooted(resId))   //只有物理路径的附件，才能直接显示
                     {
                         Process.Start(resId);
                     }
@@ -646,7 +646,7 @@ namespace GARDAREX.Mail
                     else { return; }
 
                     // A local file is copied directly, overwriting the chosen target.
-                    if (resId.Contains(":\\"))   //只有物理路径的附件，直接拷贝
+                    if (Path.IsPathRooted(resId))   //只有物理路径的附件，直接拷贝
                     {
                         File.Copy(resId, strTo, true);
                     }

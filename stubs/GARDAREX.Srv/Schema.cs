@@ -48,16 +48,18 @@ namespace GARDAREX.Srv
             "aoa_area|area_id|||area_id,area_parent,area_name,area_type,area_no:i",
             "aop_busph|busph_id|busph_type|busph_org|busph_org,busph_id,busph_type,busph_name,busph_sta,busph_no:i,busph_day:i,busph_firstuser,busph_firstdate:d,busph_lastuser,busph_lastdate:d",
             "aop_busty|busty_id|busty_type|busty_org|busty_org,busty_id,busty_name,busty_type,busty_sta,busty_no:i,busty_firstuser,busty_firstdate:d,busty_lastuser,busty_lastdate:d",
+            "aop_busgr|busgr_id|busgr_type|busgr_org|busgr_org,busgr_id,busgr_type,busgr_name,busgr_sta,busgr_no:i",
+            "aop_busfm|busfm_id|busfm_type|busfm_org|busfm_org,busfm_id,busfm_type,busfm_name,busfm_sta,busfm_no:i",
             "aop_typecol1|typecol1_id|typecol1_type,typecol1_column|typecol1_org|typecol1_org,typecol1_id,typecol1_type,typecol1_column,typecol1_name,typecol1_sta,typecol1_no:i",
             "aop_tabs|tabs_id||tabs_org|tabs_org,tabs_id,tabs_type,tabs_name,tabs_item,item_path2,tabs_god,tabs_sta,tabs_no:i",
-            "aop_docgr|docgr_id||docgr_org|docgr_org,docgr_id,docgr_name,docgr_desc,docgr_parent,docgr_sta,docgr_no:i",
+            "aop_docgr|docgr_id|docgr_id|docgr_org|docgr_org,docgr_id,docgr_name,docgr_desc,docgr_parent,docgr_sta,docgr_no:i",
             "aop_doc|doc_id|doc_id|doc_org|doc_org,doc_id,doc_docgr,docgr_name,doc_name,doc_desc,doc_body,doc_type,doc_sta,doc_flow,doc_right,doc_no:i,doc_firstuser,doc_firstdate:d,doc_lastuser,doc_lastdate:d",
             "aop_flow|flow_id|flow_doc|flow_org|flow_org,flow_id,flow_doc,flow_type,flow_name,flow_desc,flow_code:i,flow_auto,flow_box,flow_rule,flow_dates,flow_day,flow_time,flow_users,flow_roles,flow_users_limit:i,flow_roles_limit:i,flow_right,flow_no:i,flow_firstuser,flow_firstdate:d,flow_lastuser,flow_lastdate:d",
             "aob_imp|imp_id|imp_type|imp_org|imp_org,imp_id,imp_type,imp_code,imp_name,imp_need,imp_max:i,imp_col0,imp_col1,imp_col2,imp_col3,imp_col4,imp_col5,imp_col6,imp_col7,imp_col8,imp_col9",
             "aop_itemseo|itemseo_id|itemseo_id|itemseo_org|itemseo_org,itemseo_id,itemseo_god,itemseo_name,itemseo_type,itemseo_rang,itemseo_path,itemseo_no:i,itemseo_sta,itemseo_column1,itemseo_column2,itemseo_column3,itemseo_column4,itemseo_column5,itemseo_value1,itemseo_value2,itemseo_value3,itemseo_value4,itemseo_value5,itemseo_sort,itemseo_group",
             "aop_itemview|itemview_id|itemview_item|itemview_org|itemview_org,itemview_id,itemview_item,itemview_type,itemview_column,itemview_name,itemview_sort,itemview_rang,itemview_width:i,itemview_no:i,itemview_display,itemview_sys",
-            // black (0) and white (1) lists of mail addresses/domains
-            "aop_emsl|emsl_god,emsl_addr|emsl_type|emsl_org|emsl_org,emsl_god,emsl_addr,emsl_type,emsl_firstdate:d",
+            // blocked (0) and safe (1) senders by address or @domain; emsl_god "" holds for the whole organisation
+            "aop_emsl|emsl_org,emsl_god,emsl_addr|emsl_type|emsl_org|emsl_org,emsl_god,emsl_addr,emsl_type,emsl_firstdate:d",
             // reminders on items (MailWarn*)
             "aop_itemwarn|warn_item,warn_god|warn_item|warn_org|warn_org,warn_item,warn_god,warn_date:d,warn_text,warn_sta",
             // telephone calls

@@ -61,6 +61,8 @@ namespace GARDAREX.Srv
                     case "aop_itembus": ds = Store.Set(BusPage(c, c.A(0))); break;
                     case "aov_itemlist": ds = Store.Set(FolderList(c)); break;
                     case "aoa_flow": ds = Store.Set(FlowOf(c, c.A(0), c.A(1))); break;
+                    case "aov_itemuser": ds = Store.Set(UserTree(c)); break;
+                    case "aop_doclist": ds = Store.Set(OrgRows(c, "aop_docgr", null), OrgRows(c, "aop_doc", null)); break;
                     case "aop_tabs":
                         ds = Store.Set(Store.Copy(_S["aop_tabs"], Store.Rows(_S["aop_tabs"]).Where(t => Store.S(t, "tabs_org") == c.Org && (Store.S(t, "tabs_god") == c.User || Store.S(t, "tabs_type") == "1"))));
                         break;
@@ -115,7 +117,7 @@ namespace GARDAREX.Srv
         /// <summary>One record (or none for a new one) with its cards, files and rights: aop_item, aop_itemman, aop_res, aov_itemown, aop_itemown, aop_itemset.</summary>
         DataSet RecordSet(Ctx c, string id)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             DataRow r = Item(id);
             if (r != null && !Visible(c, idx, r)) throw new Exception("无权查看此项目");
             if (id != "" && r == null) throw new Exception("项目不存在或已被删除：" + id);
@@ -125,7 +127,15 @@ namespace GARDAREX.Srv
                 ResTable(ResOf(id)),
                 OwnView(c, idx, r),
                 Store.Copy(_S["aop_itemown"], Store.Rows(_S["aop_itemown"]).Where(o => Store.S(o, "itemown_item") == id && id != "")),
-                Store.Copy(_S["aop_itemset"], Store.Rows(_S["aop_itemset"]).Where(o => Store.S(o, "itemset_item") == id && id != "")));
+                SetNames(Store.Copy(_S["aop_itemset"], Store.Rows(_S["aop_itemset"]).Where(o => Store.S(o, "itemset_item") == id && id != ""))));
+        }
+
+        /// <summary>Fills itemuser_name of aop_itemset rows with the current name of the user, department or organisation.</summary>
+        DataTable SetNames(DataTable t)
+        {
+            foreach (DataRow o in t.Rows) o["itemuser_name"] = OwnName(Store.S(o, "itemset_own"));
+            t.AcceptChanges();
+            return t;
         }
 
         IEnumerable<DataRow> ResOf(string id)
@@ -178,10 +188,34 @@ namespace GARDAREX.Srv
             return n != "" ? n : Store.S(Item(own), "item_name");
         }
 
+        /// <summary>
+        /// The user/department picker: the organisation (itemuser_parent ""), its departments (Ba3 items) under
+        /// their nearest department above, and its users under the department of their employee item (Ba2/Ba5;
+        /// none: under the organisation); itemuser_id is the organisation, item or user id.
+        /// </summary>
+        DataTable UserTree(Ctx c)
+        {
+            var t = new DataTable("aov_itemuser");
+            foreach (string col in new[] { "itemuser_id", "itemuser_parent", "itemuser_name", "itemuser_type" }) t.Columns.Add(col, typeof(string));
+            t.Columns.Add("itemuser_no", typeof(int));
+            t.PrimaryKey = new[] { t.Columns["itemuser_id"] };
+            t.Rows.Add(c.Org, "", GodName(c.Org), "Ba4", 0);
+            foreach (DataRow d in Store.Rows(Items).Where(r => Store.S(r, "item_org") == c.Org && Store.S(r, "item_del") != "1" && TypeCode(r) == "Ba3"))
+                t.Rows.Add(d["item_id"], DeptsAbove(d).FirstOrDefault() ?? c.Org, d["item_name"], "Ba3", d["item_no"] == DBNull.Value ? 10 : d["item_no"]);
+            foreach (DataRow g in Store.Rows(_S["god"]).Where(g => Store.S(g, "god_org") == c.Org && Store.S(g, "god_type") != "9"))
+            {
+                string id = Store.S(g, "god_id");
+                DataRow emp = EmpOf(id, c.Org);
+                t.Rows.Add(id, DeptsAbove(emp).FirstOrDefault() ?? c.Org, GodName(id), emp == null ? "Ba2" : TypeCode(emp), emp == null || emp["item_no"] == DBNull.Value ? 10 : emp["item_no"]);
+            }
+            t.AcceptChanges();
+            return t;
+        }
+
         /// <summary>The preview of an item: aop_item (with body), aop_itemman, aop_itemlist (children), aop_res.</summary>
         DataSet BodySet(Ctx c, string id)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             DataRow r = Item(id);
             if (r == null || !Visible(c, idx, r)) throw new Exception("项目不存在或已被删除：" + id);
             string code = TypeCode(r);
@@ -201,7 +235,7 @@ namespace GARDAREX.Srv
         /// <summary>The children of an item (follow-ups of a customer, the entries of a folder), newest first.</summary>
         DataTable ChildList(Ctx c, string id)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             DataRow parent = Item(id);
             var t = new DataTable("aop_itemlist");
             foreach (string col in new[] { "item_id", "item_name", "item_type", "type1_type", "type1_imag", "item_body", "item_loguser", "item_read", "item_fm", "item_parent" })
@@ -224,7 +258,7 @@ namespace GARDAREX.Srv
         /// <summary>Items under a parent that have one of the given names: item_id, item_name, item_right (1 may overwrite).</summary>
         DataTable DupFromName(Ctx c, string parent, string names)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             var t = new DataTable("aop_item");
             foreach (string col in new[] { "item_id", "item_name", "item_right" }) t.Columns.Add(col, typeof(string));
             t.PrimaryKey = new[] { t.Columns["item_id"] };
@@ -238,7 +272,7 @@ namespace GARDAREX.Srv
         /// <summary>Items under a target with the same name as one of the sources: item_id, item_name, item_right, item_oldid.</summary>
         DataTable DupFromId(Ctx c, string parent, string ids)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             var t = new DataTable("aop_item");
             foreach (string col in new[] { "item_id", "item_name", "item_right", "item_oldid" }) t.Columns.Add(col, typeof(string));
             t.PrimaryKey = new[] { t.Columns["item_id"] };
@@ -277,19 +311,23 @@ namespace GARDAREX.Srv
             return t;
         }
 
-        /// <summary>A type limited to some users (aop_typeown rows) is offered only to them and to administrators.</summary>
+        /// <summary>A type limited to some users, departments or the organisation (aop_typeown rows) is offered only to them and to administrators.</summary>
         bool TypeAllowed(Ctx c, DataRow type)
         {
             string id = Store.S(type, "type1_id");
             var owns = Store.Rows(_S["aop_typeown"]).Where(o => Store.S(o, "typeown_type") == id && Store.S(o, "typeown_org") == c.Org).ToList();
-            return owns.Count == 0 || c.IsAdmin || owns.Any(o => Store.S(o, "typeown_own") == c.User);
+            if (owns.Count == 0 || c.IsAdmin) return true;
+            List<string> mine = DeptsAbove(EmpOf(c.User, c.Org));
+            mine.Add(c.User);
+            mine.Add(c.Org);
+            return owns.Any(o => mine.Contains(Store.S(o, "typeown_own")));
         }
 
         /// <summary>The name path of a default parent item ("" if none).</summary>
         string PathName(Ctx c, string id)
         {
             DataRow r = Item(id);
-            return r == null ? "" : new Index(this, c.Org).Path(r)[1];
+            return r == null ? "" : new Index(this, c.Org, c.User).Path(r)[1];
         }
 
         DataTable TypeList(Ctx c, string code)
@@ -360,6 +398,13 @@ namespace GARDAREX.Srv
             DataTable g = Store.Copy(_S["god"], new[] { c.God }, "aoa_god");
             g.Columns.Remove("god_pwd");
             g.Columns.Remove("god_regcode");
+            // the forms bind these in numeric boxes
+            foreach (DataRow r in g.Rows)
+            {
+                if (r["god_rows"] == DBNull.Value) r["god_rows"] = 100;
+                if (r["god_timer"] == DBNull.Value) r["god_timer"] = 5;
+            }
+            g.AcceptChanges();
             return Store.Set(g, Store.Copy(_S["aop_ema"], EmasOf(c.User)));
         }
 
@@ -371,7 +416,11 @@ namespace GARDAREX.Srv
             return Store.Set(seo, view);
         }
 
-        /// <summary>The field rows (aop_itemview) of a scheme or item; without saved rows, the default list columns.</summary>
+        /// <summary>
+        /// The field rows (aop_itemview) of a scheme or item; without saved rows, the default list columns
+        /// (type 1, the five leading ones fixed: itemview_sys 1) and one grouping row (type 2) as the list
+        /// groups by default.
+        /// </summary>
         DataTable ViewRows(Ctx c, string owner)
         {
             DataTable t = OrgRows(c, "aop_itemview", new[] { owner });
@@ -380,13 +429,10 @@ namespace GARDAREX.Srv
                 int no = 1;
                 foreach (string[] d in DefaultView)
                 {
-                    t.Rows.Add(c.Org, NewId(c.Org), owner, "1", d[0], d[1], "0", "", int.Parse(d[2]), no++, "1", "1");
+                    t.Rows.Add(c.Org, NewId(c.Org), owner, "1", d[0], d[1], "0", "", int.Parse(d[2]), no, "1", no <= 5 ? "1" : "0");
+                    no++;
                 }
-                foreach (string g in new[] { "item_no", "item_busph", "item_type", "item_ownname", "item_logdate" })
-                {
-                    string cap = g == "item_no" ? "置顶" : g == "item_busph" ? "状态" : g == "item_type" ? "类型" : g == "item_ownname" ? "负责人" : "日期";
-                    t.Rows.Add(c.Org, NewId(c.Org), owner, "2", g, cap, g == "item_logdate" ? "1" : "0", "", 0, no++, g == "item_logdate" ? "1" : "0", "1");
-                }
+                t.Rows.Add(c.Org, NewId(c.Org), owner, "2", "item_logdate", "", "1", "0", 0, 1000, "1", "0");
                 t.AcceptChanges();
             }
             return t;
@@ -395,7 +441,7 @@ namespace GARDAREX.Srv
         /// <summary>The caller's effective rights on an item, one row.</summary>
         DataTable RightsOf(Ctx c, string id)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             var t = new DataTable("aop_itemowns");
             t.Columns.Add("itemuser_name", typeof(string));
             for (int i = 1; i <= 8; i++) t.Columns.Add(RightCols[i], typeof(string));
@@ -415,7 +461,7 @@ namespace GARDAREX.Srv
         /// <summary>One page (100 rows) of the organisation's customers, with paging properties.</summary>
         DataTable BusPage(Ctx c, string pageText)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             var all = Store.Rows(Items).Where(r => Store.S(r, "item_org") == c.Org && TypeCode(r) == "B11" && Store.S(r, "item_del") != "1" && Visible(c, idx, r))
                 .OrderBy(r => Store.S(r, "item_name")).ToList();
             int page;
@@ -434,7 +480,7 @@ namespace GARDAREX.Srv
 
         DataTable FolderList(Ctx c)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             var t = new DataTable("aov_itemlist");
             foreach (string col in new[] { "item_id", "item_parent", "item_name", "item_type", "item_path2" }) t.Columns.Add(col, typeof(string));
             t.Columns.Add("item_no", typeof(int));
@@ -496,7 +542,10 @@ namespace GARDAREX.Srv
                 {
                     case "E09": result = SaveFiles(c, c.Ds); break;
                     case "E01": result = SaveMail(c, c.Ds); break;
-                    case "B08": case "B09": case "B11": case "B13": case "B15": case "E03":
+                    case "E06": result = SaveNote(c, c.Ds); break;
+                    case "aop_itemseo": SeoOwn(c, c.Ds); result = SaveGeneric(c, c.Ds); break;
+                    case "B08": case "B09": case "B11": case "B13": case "B15": case "E03": case "B10": case "Ba3": case "Ba2": case "Ba5":
+                        if (name == "Ba2" || name == "Ba5") JoinOrg(c, c.Ds);
                         result = SaveItemSet(c, c.Ds);
                         if (c.A(0) == "1" || (name == "B08" || name == "B09") && c.A(0) != "") InheritRights(c, c.Ds);
                         if (c.A(1) == "1") InheritOwner(c, c.Ds);
@@ -508,6 +557,27 @@ namespace GARDAREX.Srv
             });
         }
 
+        /// <summary>
+        /// A search scheme's field rows are its own: rows it was given from a folder's view (a new scheme) are
+        /// saved as new rows of the scheme, and the folder's rows are left alone.
+        /// </summary>
+        void SeoOwn(Ctx c, DataSet ds)
+        {
+            if (!ds.Tables.Contains("aop_itemseo") || !ds.Tables.Contains("aop_itemview") || ds.Tables["aop_itemseo"].Rows.Count == 0) return;
+            DataRow seo = ds.Tables["aop_itemseo"].Rows[0];
+            string id = Store.S(seo, "itemseo_id");
+            foreach (DataRow v in ds.Tables["aop_itemview"].Rows.Cast<DataRow>().Where(v => Store.S(v, "itemview_item") != id).ToList())
+            {
+                bool keep = v.RowState != DataRowState.Deleted && seo.RowState != DataRowState.Deleted;
+                v.AcceptChanges();
+                if (!keep) continue;
+                v["itemview_item"] = id;
+                v["itemview_id"] = NewId(c.Org);
+                v.AcceptChanges();
+                v.SetAdded();
+            }
+        }
+
         /// <summary>Applies every table of the set (aov_* views and unknown tables are skipped).</summary>
         DataSet SaveGeneric(Ctx c, DataSet ds)
         {
@@ -517,6 +587,12 @@ namespace GARDAREX.Srv
                 if (t.TableName.StartsWith("aov_")) continue;
                 if (t.TableName == "aop_item") { result.Tables.Add(SaveItems(c, t)); continue; }
                 if (t.TableName == "aoa_god") { result.Tables.Add(SaveGod(c, t)); continue; }
+                if (t.TableName == "aop_doc")
+                {
+                    // a deleted template takes its workflow steps with it
+                    result.Tables.Add(_S.Apply(t, c.Org, null, d => { foreach (DataRow f in Store.Rows(_S["aop_flow"]).Where(f => Store.S(f, "flow_doc") == Store.S(d, "doc_id")).ToList()) f.Delete(); }));
+                    continue;
+                }
                 if (_S[t.TableName] == null || t.TableName == "god" || t.TableName == "session" || t.TableName == "reg" || t.TableName == "mailq") continue;
                 if (t.TableName == "aop_ema")
                 {
@@ -574,6 +650,47 @@ namespace GARDAREX.Srv
             }, r => { foreach (DataRow k in Store.Rows(Items).Where(k => Store.S(k, "item_parent") == Store.S(r, "item_id")).ToList()) DeleteItemRow(k); });
         }
 
+        /// <summary>
+        /// An employee (Ba2/Ba5) linked to an account (item_god): the account becomes a member of the caller's
+        /// organisation (an account alone in the organisation it registered with moves over as an employee,
+        /// with its personal tree and mail accounts); refused when the account belongs to another
+        /// organisation or already has another employee item.
+        /// </summary>
+        void JoinOrg(Ctx c, DataSet ds)
+        {
+            if (!ds.Tables.Contains("aop_item")) return;
+            foreach (DataRow r in ds.Tables["aop_item"].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && Store.S(r, "item_god") != ""))
+            {
+                string id = Store.S(r, "item_god");
+                DataRow god = _S["god"].Rows.Find(id);
+                if (god == null || Store.S(god, "god_type") == "9") throw new Exception("账号不存在：" + id);
+                DataRow emp = Store.Rows(Items).FirstOrDefault(e => Store.S(e, "item_god") == id && Store.S(e, "item_org") == c.Org && Store.S(e, "item_del") != "1"
+                    && (TypeCode(e) == "Ba2" || TypeCode(e) == "Ba5") && Store.S(e, "item_id") != Store.S(r, "item_id"));
+                if (emp != null) throw new Exception("账号【" + GodName(id) + "】已是员工：" + new Index(this, c.Org, c.User).Path(emp)[1]);
+                string old = Store.S(god, "god_org");
+                if (old == c.Org) continue;
+                if (Store.Rows(_S["god"]).Any(g => Store.S(g, "god_org") == old && Store.S(g, "god_type") != "9" && Store.S(g, "god_id") != id))
+                    throw new Exception("账号【" + GodName(id) + "】属于其他单位：" + GodName(old));
+                god["god_org"] = c.Org;
+                god["god_type"] = "2";
+                var idx = new Index(this, old, id);
+                foreach (DataRow root in idx.Of("").Where(x => TypeCode(x) == "Ba0" && Store.S(x, "item_own") == id).ToList())
+                    foreach (DataRow x in new[] { root }.Concat(idx.Descendants(Store.S(root, "item_id"))).ToList()) x["item_org"] = c.Org;
+                foreach (DataRow e in EmasOf(id).ToList()) e["ema_org"] = c.Org;
+            }
+        }
+
+        /// <summary>A note (E06): the aop_item row and its attachments by the markers of a mail (see SaveAtta).</summary>
+        DataSet SaveNote(Ctx c, DataSet ds)
+        {
+            var result = new DataSet("NewDataSet");
+            DataTable items = ds.Tables["aop_item"] ?? ds.Tables[0];
+            DataTable saved = SaveItems(c, items);
+            result.Tables.Add(saved);
+            SaveAtta(c, ds, items, saved, result);
+            return result;
+        }
+
         /// <summary>A record set: aop_item, aop_itemman, aop_itemown, aop_itemset (views skipped).</summary>
         DataSet SaveItemSet(Ctx c, DataSet ds)
         {
@@ -601,7 +718,7 @@ namespace GARDAREX.Srv
         void InheritRights(Ctx c, DataSet ds)
         {
             if (!ds.Tables.Contains("aop_item")) return;
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             foreach (DataRow src in ds.Tables["aop_item"].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted))
             {
                 string id = Store.S(src, "item_id");
@@ -625,7 +742,7 @@ namespace GARDAREX.Srv
         void InheritOwner(Ctx c, DataSet ds)
         {
             if (!ds.Tables.Contains("aop_item")) return;
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             foreach (DataRow src in ds.Tables["aop_item"].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted))
             {
                 DataRow item = Item(Store.S(src, "item_id"));
@@ -664,11 +781,7 @@ namespace GARDAREX.Srv
             return result;
         }
 
-        /// <summary>
-        /// A mail: the aop_item row (sent mail is in the B02 box until MailSend) and its attachments by marker
-        /// in res_path: *3* new local file (its id arrives with the upload), *4* link a stored file, *0* keep,
-        /// *2* remove.
-        /// </summary>
+        /// <summary>A mail: the aop_item row (sent mail is in the B02 box until MailSend) and its attachments (see SaveAtta).</summary>
         DataSet SaveMail(Ctx c, DataSet ds)
         {
             var result = new DataSet("NewDataSet");
@@ -686,7 +799,16 @@ namespace GARDAREX.Srv
             }
             saved.AcceptChanges();
             result.Tables.Add(saved);
+            SaveAtta(c, ds, items, saved, result);
+            return result;
+        }
 
+        /// <summary>
+        /// The attachments of a saved mail or note by marker in res_path: *3* new local file (its id arrives
+        /// with the upload), *4* link a stored file, *0* keep, *2* remove; item_atta counts them.
+        /// </summary>
+        void SaveAtta(Ctx c, DataSet ds, DataTable items, DataTable saved, DataSet result)
+        {
             if (ds.Tables.Contains("aop_res"))
             {
                 DataTable res = ds.Tables["aop_res"];
@@ -721,7 +843,7 @@ namespace GARDAREX.Srv
                         row["res_lastdate"] = stored != null ? stored["res_lastdate"] : (object)DateTime.Now;
                         _S["aop_res"].Rows.Add(row);
                     }
-                    // *3*: a local file, uploaded next (UploadFile finds it by mail id and name)
+                    // *3*: a local file, uploaded next (UploadFile finds it by item id and name)
                     row["res_path"] = mark == "*3*" ? "*3*" : "";
                     outRes.ImportRow(row);
                 }
@@ -739,7 +861,6 @@ namespace GARDAREX.Srv
                     if (item != null) item["item_atta"] = ResOf(Store.S(item, "item_id")).Count();
                 }
             }
-            return result;
         }
 
         #endregion
@@ -751,7 +872,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 switch (c.Msg.Name ?? "")
                 {
                     case "aop_ema":
@@ -850,27 +971,36 @@ namespace GARDAREX.Srv
 
         /// <summary>
         /// The recipients on the cards of some items: "Name &lt;mail&gt;,…" for itemman_mail, numbers for itemman_mobi.
-        /// An item that is a user (item_god) or has a mail of its own counts as its own card.
+        /// A container (folder, box, company, department, organisation) adds the cards of the customers,
+        /// contacts and records (B11/B13/B15) and the employees (Ba2/Ba5) below it. An employee is reached at
+        /// its account's mail and mobile; another item that is a user (item_god) with no card of its own too.
         /// </summary>
         string ManList(Ctx c, string ids, string column)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             var result = new List<string>();
+            var items = new List<DataRow>();
             foreach (DataRow r in Ids(ids, '|', ',').Select(Item).Where(r => r != null && Visible(c, idx, r)))
             {
-                string id = Store.S(r, "item_id");
+                items.Add(r);
+                if (IsTreeCode(TypeCode(r)))
+                    items.AddRange(idx.Descendants(Store.S(r, "item_id")).Where(d => new[] { "B11", "B13", "B15", "Ba2", "Ba5" }.Contains(TypeCode(d)) && Store.S(d, "item_del") != "1"));
+            }
+            foreach (DataRow r in items.Distinct())
+            {
+                string id = Store.S(r, "item_id"), god = Store.S(r, "item_god");
                 var cards = Store.Rows(_S["aop_itemman"]).Where(m => Store.S(m, "itemman_item") == id).ToList();
+                if (god != "" && (cards.Count == 0 || TypeCode(r) == "Ba2" || TypeCode(r) == "Ba5"))
+                {
+                    string v = column == "itemman_mail" ? UserMail(god) : Store.S(_S["god"].Rows.Find(god), "god_mobi");
+                    if (v != "") result.Add(column == "itemman_mail" ? GodName(god) + " <" + v + ">" : v);
+                    continue;
+                }
                 foreach (DataRow m in cards)
                 {
                     string v = Store.S(m, column);
                     if (v == "") continue;
                     result.Add(column == "itemman_mail" ? (Store.S(m, "itemman_name") == "" ? v : Store.S(m, "itemman_name") + " <" + v + ">") : v);
-                }
-                if (cards.Count == 0 && Store.S(r, "item_god") != "")
-                {
-                    DataRow god = _S["god"].Rows.Find(Store.S(r, "item_god"));
-                    string v = column == "itemman_mail" ? UserMail(Store.S(r, "item_god")) : Store.S(god, "god_mobi");
-                    if (v != "") result.Add(column == "itemman_mail" ? GodName(Store.S(r, "item_god")) + " <" + v + ">" : v);
                 }
             }
             return string.Join(",", result.Distinct());

@@ -45,16 +45,18 @@ namespace GARDAREX.Srv
             return (code.StartsWith("B0") && code != "B09" && code != "B08") || code.StartsWith("Ba") || code == "B10";
         }
 
-        /// <summary>The items of one call, indexed by parent, with paths computed on demand.</summary>
+        /// <summary>The items of one call, indexed by parent, with paths computed on demand; User is the caller.</summary>
         class Index
         {
             public readonly Dictionary<string, List<DataRow>> Children = new Dictionary<string, List<DataRow>>();
             readonly Dictionary<string, string[]> _Paths = new Dictionary<string, string[]>();
             readonly WebSrv _Srv;
+            public readonly string User;
 
-            public Index(WebSrv srv, string org)
+            public Index(WebSrv srv, string org, string user)
             {
                 _Srv = srv;
+                User = user;
                 foreach (DataRow r in Store.Rows(srv.Items))
                 {
                     if (Store.S(r, "item_org") != org) continue;
@@ -166,7 +168,8 @@ namespace GARDAREX.Srv
             Store.Put(n, "item_count", kids.Count(k => Store.S(k, "item_read") == "0"));
             Store.Put(n, "item_count1", kids.Count);
             Store.Put(n, "item_count2", kids.Count(k => IsTreeCode(TypeCode(k))));
-            Store.Put(n, "item_count3", Store.Rows(_S["aop_itemwarn"]).Count(w => Store.S(w, "warn_item") == Store.S(item, "item_id") && Store.S(w, "warn_sta") == "1" && w["warn_date"] != DBNull.Value && (DateTime)w["warn_date"] <= DateTime.Now));
+            // the caller's active reminders, due or not
+            Store.Put(n, "item_count3", Store.Rows(_S["aop_itemwarn"]).Count(w => Store.S(w, "warn_item") == Store.S(item, "item_id") && Store.S(w, "warn_god") == idx.User && Store.S(w, "warn_sta") == "1"));
             t.Rows.Add(n);
             return n;
         }
@@ -218,7 +221,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 string id = c.Str("item_id");
                 var rows = new List<DataRow>();
                 if (id == "")
@@ -272,7 +275,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 DataRow r = FindPath(c, idx, c.Str("item_path"));
                 var t = new DataTable("aop_item");
                 foreach (string col in new[] { "item_id", "item_type", "item_name", "item_parent", "type1_type", "type1_id", "item_path1", "item_path2" })
@@ -299,7 +302,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 DataTable t = ListTable();
                 foreach (string id in Ids(c.Str("item_list")))
                 {
@@ -344,7 +347,9 @@ namespace GARDAREX.Srv
 
         /// <summary>
         /// The rows under search_path (children, or the whole subtree for search_rang 1) filtered by type and
-        /// search_text, sorted by search_sort, one page of 100 rows (search_pages 0 = all).
+        /// search_text, sorted by search_sort, one page of 100 rows (search_pages 0 = all). Without search_view
+        /// and search_sort the view stored for search_path (aop_itemview, FormListGroup) gives the columns, the
+        /// order and the grouping.
         /// </summary>
         DataTable Search(Ctx c, Index idx, bool display)
         {
@@ -367,7 +372,21 @@ namespace GARDAREX.Srv
                 foreach (DataRow r in t.Rows.Cast<DataRow>().Where(r => !Matches(r, col, val)).ToList()) t.Rows.Remove(r);
             }
 
-            string sort = c.Str("search_sort");
+            string sort = c.Str("search_sort"), view = c.Str("search_view"), groupBy = "item_logdate", groupSort = "ASC";
+            if (sort == "" && view == "")
+            {
+                var stored = Store.Rows(_S["aop_itemview"]).Where(v => Store.S(v, "itemview_org") == c.Org && Store.S(v, "itemview_item") == id).ToList();
+                var cols = stored.Where(v => Store.S(v, "itemview_type") == "1" && Store.S(v, "itemview_display") == "1").OrderBy(v => v["itemview_no"] == DBNull.Value ? 0 : (int)v["itemview_no"]).ToList();
+                view = string.Join("|", cols.Select(v => Store.S(v, "itemview_column") + "=" + Store.S(v, "itemview_name") + "=" + Store.S(v, "itemview_width")));
+                sort = string.Join(",", cols.Where(v => Store.S(v, "itemview_sort") == "1" || Store.S(v, "itemview_sort") == "2")
+                    .Select(v => Store.S(v, "itemview_column") + (Store.S(v, "itemview_sort") == "2" ? " DESC" : " ASC")));
+                DataRow group = stored.FirstOrDefault(v => Store.S(v, "itemview_type") == "2" && Store.S(v, "itemview_column") != "");
+                if (group != null)
+                {
+                    groupBy = Store.S(group, "itemview_column");
+                    groupSort = Store.S(group, "itemview_sort") == "2" ? "DESC" : "ASC";
+                }
+            }
             bool sortOk = sort != "" && sort.Split(',').All(s => t.Columns.Contains(s.Trim().Split(' ')[0]));
             DataRow[] sorted = t.Select("", sortOk ? sort : "item_no ASC, item_logdate DESC");
 
@@ -381,9 +400,9 @@ namespace GARDAREX.Srv
             outT.ExtendedProperties["_addpagecount"] = (page <= 0 ? 1 : pages).ToString();
             outT.ExtendedProperties["_addpagenum"] = Math.Max(page, 1).ToString();
             outT.ExtendedProperties["_addpagerow"] = (page <= 0 ? Math.Max(total, 1) : pageRows).ToString();
-            outT.ExtendedProperties["_groupby"] = "item_logdate";
-            outT.ExtendedProperties["_groupsort"] = "ASC";
-            if (display) SetDisplay(outT, c.Str("search_view"));
+            outT.ExtendedProperties["_groupby"] = groupBy;
+            outT.ExtendedProperties["_groupsort"] = groupSort;
+            if (display) SetDisplay(outT, view);
             return outT;
         }
 
@@ -396,7 +415,7 @@ namespace GARDAREX.Srv
                 string[] v = part.Split('=');
                 if (v[0].Trim() == "" || cols.Any(x => x[0] == v[0].Trim())) continue;
                 string def = DefaultView.Where(d => d[0] == v[0].Trim()).Select(d => d[2]).FirstOrDefault() ?? "100";
-                cols.Add(new[] { v[0].Trim(), v.Length > 1 && v[1] != "" ? v[1] : v[0].Trim(), v.Length > 2 && v[2] != "" ? v[2] : def });
+                cols.Add(new[] { v[0].Trim(), v.Length > 1 && v[1] != "" ? v[1] : v[0].Trim(), v.Length > 2 && v[2] != "" && v[2] != "0" ? v[2] : def });
             }
             foreach (string[] d in DefaultView)
             {
@@ -421,7 +440,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                c.Msg.DataSet = Store.Set(Search(c, new Index(this, c.Org), true));
+                c.Msg.DataSet = Store.Set(Search(c, new Index(this, c.Org, c.User), true));
                 return 1;
             });
         }
@@ -452,7 +471,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 DataTable t;
                 if (c.Ds != null && c.Ds.Tables.Count > 0 && c.Ds.Tables[0].Columns.Contains("item_id"))
                 {
@@ -476,11 +495,28 @@ namespace GARDAREX.Srv
 
         static readonly string[] RightCols = { "", "itemown_open", "itemown_new", "itemown_edit", "itemown_move", "itemown_share", "itemown_delete", "itemown_admin", "itemown_audit" };
 
+        /// <summary>A user's employee item (Ba2/Ba5 with item_god) in an organisation, null if none.</summary>
+        DataRow EmpOf(string god, string org)
+        {
+            return Store.Rows(Items).FirstOrDefault(r => Store.S(r, "item_god") == god && Store.S(r, "item_org") == org && Store.S(r, "item_del") != "1"
+                && (TypeCode(r) == "Ba2" || TypeCode(r) == "Ba5"));
+        }
+
+        /// <summary>The departments (Ba3 items) above an item, nearest first.</summary>
+        List<string> DeptsAbove(DataRow r)
+        {
+            var result = new List<string>();
+            for (DataRow p = r == null ? null : Item(Store.S(r, "item_parent")); p != null; p = Item(Store.S(p, "item_parent")))
+                if (TypeCode(p) == "Ba3") result.Add(Store.S(p, "item_id"));
+            return result;
+        }
+
         /// <summary>
         /// A right (1 open … 8 confidential) of a user on an item: administrators and the item's owner have
-        /// all rights; otherwise the nearest ACL (aop_itemown) on the item or an ancestor decides (1 allow,
-        /// 9 deny, open 1 self / 2 self+subordinates / 3 all); with no ACL anyone may open and add, and
-        /// only the owner may do more.
+        /// all rights; otherwise the nearest ACL (aop_itemown) on the item or an ancestor decides: the user's
+        /// own row, else the row of the nearest department the user is a member of (one above the user's
+        /// employee item), else the organisation's row (1 allow, 9 deny, open 1 self / 2 self+subordinates /
+        /// 3 all); with no ACL anyone may open and add, and only the owner may do more.
         /// </summary>
         bool HasRight(Ctx c, Index idx, DataRow item, int right)
         {
@@ -490,12 +526,15 @@ namespace GARDAREX.Srv
             DataRow root = Item(idx.Path(item)[2]);
             if (root != null && TypeCode(root) == "Ba0") return true;   // own personal tree
             if (right < 1 || right > 8) return false;
+            List<string> depts = DeptsAbove(EmpOf(c.User, c.Org));
             for (DataRow r = item; r != null; r = Item(Store.S(r, "item_parent")))
             {
                 string id = Store.S(r, "item_id");
                 var acl = Store.Rows(_S["aop_itemown"]).Where(a => Store.S(a, "itemown_item") == id).ToList();
                 if (acl.Count == 0) continue;
-                DataRow mine = acl.FirstOrDefault(a => Store.S(a, "itemown_own") == c.User) ?? acl.FirstOrDefault(a => Store.S(a, "itemown_own") == c.Org);
+                DataRow mine = acl.FirstOrDefault(a => Store.S(a, "itemown_own") == c.User)
+                    ?? depts.Select(d => acl.FirstOrDefault(a => Store.S(a, "itemown_own") == d)).FirstOrDefault(a => a != null)
+                    ?? acl.FirstOrDefault(a => Store.S(a, "itemown_own") == c.Org);
                 if (mine == null) return false;
                 string v = Store.S(mine, RightCols[right]);
                 return right == 1 ? v != "" && v != "0" && v != "9" : v == "1";
@@ -512,7 +551,7 @@ namespace GARDAREX.Srv
                 if (list == "*") return 1;
                 int right;
                 int.TryParse(c.Str("item_right"), out right);
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 string[] ids = Ids(list);
                 if (ids.Length == 0) return 0;
                 return ids.All(id => HasRight(c, idx, Item(id), right)) ? 1 : 0;
@@ -532,7 +571,7 @@ namespace GARDAREX.Srv
                 DataRow typeRow = TypeRow(type);
                 string dup = typeRow == null ? "0" : Store.S(typeRow, "type1_dup");
                 if (dup == "" || dup == "0") return 1;
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 bool inFolder = dup == "1" || dup == "2";
                 DataRow same = Store.Rows(Items).FirstOrDefault(r => Store.S(r, "item_org") == c.Org && Store.S(r, "item_id") != self && Store.S(r, "item_type") == type
                     && Store.S(r, "item_name").Trim() == name && Store.S(r, "item_del") != "1" && (!inFolder || Store.S(r, "item_parent") == parent));
@@ -595,7 +634,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 foreach (string id in Ids(c.Str("item_list")))
                 {
                     DataRow r = Item(id);
@@ -622,7 +661,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 DataRow bin = BoxOf(c.User, "B06");
                 string list = c.Str("item_list");
                 bool destroy = c.Bool("item_destroy");
@@ -660,7 +699,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 foreach (DataRow r in Ids(c.Str("item_list")).Select(Item).Where(r => r != null && Visible(c, idx, r)))
                 {
                     string back = Store.S(r, "item_delparent");
@@ -714,7 +753,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 DataRow to = Item(c.Str("item_to"));
                 if (to == null || !Visible(c, idx, to)) throw new Exception("目标目录不存在：" + c.Str("item_to"));
                 if (!HasRight(c, idx, to, 2)) throw new Exception("无权在目标目录下新增：" + idx.Path(to)[1]);
@@ -772,7 +811,7 @@ namespace GARDAREX.Srv
             return Run(msg, c =>
             {
                 if (c.Ds == null || c.Ds.Tables.Count == 0) throw new Exception("没有要导入的数据");
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 DataRow parent = Item(c.Str("item_parent"));
                 if (parent == null || !Visible(c, idx, parent)) throw new Exception("导入目录不存在：" + c.Str("item_parent"));
                 if (!HasRight(c, idx, parent, 2)) throw new Exception("无权在此目录下新增");

@@ -156,17 +156,24 @@ namespace GARDAREX.Srv
             });
         }
 
-        /// <summary>Is an address black-listed (aop_emsl type 0) by a user, by address or @domain?</summary>
-        bool Blocked(string god, string addr)
+        /// <summary>
+        /// Does a sender's mail go to the junk box (B03)? By the user's level god_safe: "0" never, "2" unless the
+        /// sender is on a safe list, "1" (default) when a blocked list names it and no safe list does. The lists
+        /// (aop_emsl) are the user's own and the organisation's (emsl_god ""), by address or @domain.
+        /// </summary>
+        bool Junk(Ctx c, string addr)
         {
+            string level = Store.S(c.God, "god_safe");
+            if (level == "0") return false;
             addr = MailAddr(addr).ToLower();
             string domain = addr.Contains("@") ? addr.Substring(addr.IndexOf('@')) : "";
-            var list = Store.Rows(_S["aop_emsl"]).Where(s => Store.S(s, "emsl_god") == god).ToList();
-            bool white = list.Any(s => Store.S(s, "emsl_type") == "1" && (Store.S(s, "emsl_addr").ToLower() == addr || Store.S(s, "emsl_addr").ToLower() == domain));
-            return !white && list.Any(s => Store.S(s, "emsl_type") == "0" && (Store.S(s, "emsl_addr").ToLower() == addr || Store.S(s, "emsl_addr").ToLower() == domain));
+            var hits = Store.Rows(_S["aop_emsl"]).Where(s => Store.S(s, "emsl_org") == c.Org && (Store.S(s, "emsl_god") == c.User || Store.S(s, "emsl_god") == "")
+                && (Store.S(s, "emsl_addr").ToLower() == addr || Store.S(s, "emsl_addr").ToLower() == domain)).ToList();
+            bool safe = hits.Any(s => Store.S(s, "emsl_type") == "1");
+            return level == "2" ? !safe : !safe && hits.Any(s => Store.S(s, "emsl_type") == "0");
         }
 
-        /// <summary>Takes the given waiting mails into the caller's inbox (B04; black-listed senders into B03); answers how many.</summary>
+        /// <summary>Takes the given waiting mails into the caller's inbox (B04; by the junk mail options into B03); answers how many.</summary>
         [WebMethod]
         public int MailFullRec(ref Msg msg)
         {
@@ -190,7 +197,7 @@ namespace GARDAREX.Srv
                     r["item_org"] = c.Org;
                     r["item_type"] = type;
                     r["item_name"] = q["mailq_subject"];
-                    r["item_parent"] = (Blocked(c.User, Store.S(q, "mailq_fm")) ? junk : inbox)["item_id"];
+                    r["item_parent"] = (Junk(c, Store.S(q, "mailq_fm")) ? junk : inbox)["item_id"];
                     r["item_read"] = "0";
                     r["item_sta"] = "1";
                     r["item_del"] = "0";
@@ -236,7 +243,7 @@ namespace GARDAREX.Srv
 
         IEnumerable<DataRow> MailRows(Ctx c, string list, params char[] sep)
         {
-            var idx = new Index(this, c.Org);
+            var idx = new Index(this, c.Org, c.User);
             return Ids(list, sep).Select(Item).Where(r => r != null && Visible(c, idx, r)).ToList();
         }
 
@@ -304,7 +311,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 DataRow dest = Item(c.Str("dest_item"));
                 if (dest == null || !Visible(c, idx, dest)) throw new Exception("目标目录不存在：" + c.Str("dest_item"));
                 var ids = MailRows(c, c.Str("mail_list"), '|', ',').Select(r => Store.S(CopyItem(c, r, Store.S(dest, "item_id")), "item_id")).ToList();
@@ -323,7 +330,7 @@ namespace GARDAREX.Srv
                 {
                     string addr = a.StartsWith("@") ? a.ToLower() : MailAddr(a).ToLower();
                     if (addr == "") continue;
-                    DataRow r = _S["aop_emsl"].Rows.Find(new object[] { c.User, addr });
+                    DataRow r = _S["aop_emsl"].Rows.Find(new object[] { c.Org, c.User, addr });
                     if (r == null)
                     {
                         r = _S["aop_emsl"].NewRow();
@@ -341,8 +348,10 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                c.Values("god_safe", Store.S(c.God, "god_safe"));
-                c.Msg.DataSet = Store.Set(Store.Copy(_S["aop_emsl"], Store.Rows(_S["aop_emsl"]).Where(s => Store.S(s, "emsl_god") == c.User)));
+                c.Values("god_safe", Store.S(c.God, "god_safe") == "" ? "1" : Store.S(c.God, "god_safe"));
+                DataTable t = Store.Copy(_S["aop_emsl"], Store.Rows(_S["aop_emsl"]).Where(s => Store.S(s, "emsl_org") == c.Org && (Store.S(s, "emsl_god") == c.User || Store.S(s, "emsl_god") == "")));
+                t.PrimaryKey = new[] { t.Columns["emsl_god"], t.Columns["emsl_addr"] };
+                c.Msg.DataSet = Store.Set(t);
                 return 1;
             });
         }
@@ -355,7 +364,7 @@ namespace GARDAREX.Srv
                 c.God["god_safe"] = c.Str("god_safe");
                 if (c.Ds != null)
                     foreach (DataTable t in c.Ds.Tables)
-                        _S.Apply(t, c.Org, (r, isNew) => { if (Store.S(r, "emsl_god") == "") r["emsl_god"] = c.User; }, null, "aop_emsl");
+                        _S.Apply(t, c.Org, null, null, "aop_emsl");
                 return 1;
             });
         }
@@ -410,7 +419,7 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                var idx = new Index(this, c.Org);
+                var idx = new Index(this, c.Org, c.User);
                 string names = string.Join("<br/>", Ids(c.Str("note_list"), '|', ',').Select(Item).Where(r => r != null && Visible(c, idx, r)).Select(r => idx.Path(r)[1]));
                 DataRow note = Items.NewRow();
                 note["item_id"] = NewId(c.Org);
