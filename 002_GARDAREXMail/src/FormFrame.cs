@@ -489,6 +489,7 @@ namespace GARDAREX.Mail {
             DialogResult diaRes = this.MessageBoxShow("由于您重复登录,当前连接被中断!", "可能是该用户重复或者登录网络连接原因", MessageBoxIcon.Warning, MessageBoxButtons.OKCancel, "|重新登录|退出");
             if (diaRes == DialogResult.Cancel) {
                 this.tsmExit_Click(this.tsmExit, new EventArgs());
+                return;
             }
 
             FormLogIn frmLogin = new FormLogIn();

@@ -398,6 +398,8 @@ namespace GARDAREX.Common
 
         public static void AnimateWindow(IntPtr handle)
         {
+            // user32's AnimateWindow exists only on Windows; elsewhere the window just appears.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             AnimateWindow(handle, 500, AW_VER_NEGATIVE);
         }
 
