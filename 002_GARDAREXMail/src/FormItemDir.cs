@@ -15,6 +15,11 @@ namespace GARDAREX.Mail {
         private string _ItemType = "";
         private string _ParentItem = "";
         private string _ParentNamePath = "";
+        /// <summary>
+        /// 基本类型及其名称(FormItemDept改为部门Ba3)
+        /// </summary>
+        protected string _BaseType = "B10";
+        protected string _BaseName = "目录";
 
         /// <summary>
         /// 目录属性(修改)
@@ -49,7 +54,7 @@ namespace GARDAREX.Mail {
         }
 
         private void LoadItem() {
-            AppDataSet = AppSrv.ItemDataGet("aop_item", _ItemID, "B10");
+            AppDataSet = AppSrv.ItemDataGet("aop_item", _ItemID, _BaseType);
             if (_ItemID == "") {
                 //新建
                 DataRow dr = AppDataSet.Tables[0].NewRow();
@@ -77,7 +82,7 @@ namespace GARDAREX.Mail {
                 AppDataSet.Tables[0].Rows.Add(dr);
 
                 lItemPath.Text = _ParentNamePath;
-                Text = _ParentNamePath + "\\新建目录......";
+                Text = _ParentNamePath + "\\新建" + _BaseName + "......";
             } else if (AppDataSet.Tables[0].Rows.Count > 0) {
                 //修改
                 if (!AppSrv.ItemRightGet(_ItemID, "3")) {
@@ -196,12 +201,12 @@ namespace GARDAREX.Mail {
             Validate();
             string itemName = DbItemName.Text.Trim();
             if (itemName == "") {
-                MessageBoxShow("【目录名称】不能为空", false);
+                MessageBoxShow("【" + _BaseName + "名称】不能为空", false);
                 DbItemName.Focus();
                 return;
             }
             if (!CommonSrv.IsValidName(itemName)) {
-                MessageBoxShow("【目录名称】不能包含非法字符: [ ] 【 】 \\ 等等", false);
+                MessageBoxShow("【" + _BaseName + "名称】不能包含非法字符: [ ] 【 】 \\ 等等", false);
                 DbItemName.Focus();
                 return;
             }
@@ -228,13 +233,13 @@ namespace GARDAREX.Mail {
                     dr["item_lastdate"] = DateTime.Now;
                 }
                 // The two flags ask the server to give every sub-item these rights and this owner.
-                AppSrv.ItemDataSet("B10", AppDataSet, cbItemRightReset.Checked ? "1" : "0", cbItemOwnReset.Checked ? "1" : "0");
+                AppSrv.ItemDataSet(_BaseType, AppDataSet, cbItemRightReset.Checked ? "1" : "0", cbItemOwnReset.Checked ? "1" : "0");
                 AppIsEditing = false;
                 // Saved: closing must not ask to discard changes.
                 AppCanClose = true;
                 Cursor = Cursors.Default;
 
-                AppSrv.AppFrame.RefreshItem(_ItemID, "B10", _ParentItem);
+                AppSrv.AppFrame.RefreshItem(_ItemID, _BaseType, _ParentItem);
                 DialogResult = DialogResult.OK;
                 Close();
             } catch (Exception ex) {
