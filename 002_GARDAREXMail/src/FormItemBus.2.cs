@@ -22,7 +22,7 @@ namespace GARDAREX.Mail
             if (!String.IsNullOrEmpty(DbItemAddr.Text))
             {
                 string url = AppSrv.GetMapUrl(DbItemAddr.Text);
-                webMap.Document.Window.Navigate(url);
+                if (webMap.Document != null) webMap.Document.Window.Navigate(url);
             }
         }
         private void DbItemMap_ItemChanged(object sender, CancelEventArgs e)
@@ -30,7 +30,7 @@ namespace GARDAREX.Mail
             if (!String.IsNullOrEmpty(DbItemMap.Text))
             {
                 // The map field is opened as a URL as it stands, without going through GetMapUrl.
-                webMap.Document.Window.Navigate(DbItemMap.Text);
+                if (webMap.Document != null) webMap.Document.Window.Navigate(DbItemMap.Text);
             }
         }
 

@@ -70,7 +70,7 @@ namespace GARDAREX.Mail
                 {
                     god_map = AppSrv.GetMapUrl(DbGodAddr.Text);
                 }
-                webMap.Document.Window.Navigate(god_map);
+                if (webMap.Document != null) webMap.Document.Window.Navigate(god_map);
             }
             else if (sender == tabPage4 && !tabMain.TabPageIsLoad(tabPage4))
             {
@@ -147,7 +147,7 @@ namespace GARDAREX.Mail
             if (string.IsNullOrEmpty(DbGodMap.Text))
             {
                 string god_map = AppSrv.GetMapUrl(DbGodAddr.Text);
-                webMap.Document.Window.Navigate(god_map);
+                if (webMap.Document != null) webMap.Document.Window.Navigate(god_map);
             }
         }
 

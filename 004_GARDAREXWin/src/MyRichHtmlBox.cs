@@ -8,6 +8,8 @@ using System.Drawing.Imaging;
 using System.Security.Permissions;
 using System.Security.Policy;
 using System.IO;
+using System.Net;
+using System.Text.RegularExpressions;
 using GARDAREX.Common;
 
 namespace GARDAREX.Win
@@ -63,6 +65,10 @@ namespace GARDAREX.Win
         private System.Windows.Forms.ToolStripSplitButton tsbFontColor;
         private MyComboBox cbHtml;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        // Without a browser engine (Mono) the box keeps its markup in _Html and shows it as plain text in
+        // tbText, where the user edits it; text typed there is sent back as encoded HTML.
+        private TextBox tbText;
+        private string _Html = "";
 
         [Category("框架"), Description("是否显示工具栏"), DisplayName("1.ToolBarVisible")]
         public bool ToolBarVisible
@@ -180,15 +186,45 @@ namespace GARDAREX.Win
             //打开文档流
             webBrowser.DocumentText = "<html><body style=\"MARGIN: 3px;\"></body></html>";
             // Without a browser engine (Mono) there is no document, as DocumentText's own checks allow.
-            if (webBrowser.Document == null) return;
+            if (webBrowser.Document == null)
+            {
+                tbText = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, Name = "tbText" };
+                tbText.PreviewKeyDown += webBrowser_PreviewKeyDown;
+                this.Controls.Add(tbText);
+                tbText.BringToFront();
+                webBrowser.Visible = false;
+                return;
+            }
             webBrowser.Document.OpenNew(true);
             webBrowser.Document.Write(RichDefaultHtml);
+        }
+
+        /// <summary>The markup as last set while the text is unchanged, else the typed text as HTML.</summary>
+        private string PlainHtml
+        {
+            get { return tbText.Text == HtmlToText(_Html) ? _Html : TextToHtml(tbText.Text); }
+            set { _Html = value ?? ""; tbText.Text = HtmlToText(_Html); }
+        }
+
+        private static string TextToHtml(string text)
+        {
+            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\r\n", "<br/>").Replace("\n", "<br/>");
+        }
+
+        private static string HtmlToText(string html)
+        {
+            // Line breaks in the source are no breaks in HTML; <br>, <hr> and closed blocks are.
+            string text = Regex.Replace(html, @"<(head|style|script)\b.*?</\1>|[\r\n]", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            text = Regex.Replace(text, @"<(br|hr)\b[^>]*>|</(div|p|tr|li|h\d)>", "\r\n", RegexOptions.IgnoreCase);
+            text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", ""));
+            return text.Trim().Length == 0 ? "" : text;
         }
 
         public string DocumentText
         {
             get
             {
+                if (tbText != null) return PlainHtml;
                 // Editing is switched off while the markup is read and restored afterwards. The
                 // body splice only happens while IsEditable is true; otherwise DocumentText is
                 // returned as it stands.
@@ -224,10 +260,11 @@ namespace GARDAREX.Win
             }
             set
             {
-                if (webBrowser.Document == null)
-                    return;
                 // An empty value reopens the default rich document rather than a blank page.
                 if (String.IsNullOrEmpty(value)) value = RichDefaultHtml;
+                if (tbText != null) PlainHtml = value;
+                if (webBrowser.Document == null)
+                    return;
                 webBrowser.Document.OpenNew(true);
                 webBrowser.Document.Write(value);
                 // A new document replaces the old body, so the current editable state has to be
@@ -239,6 +276,7 @@ namespace GARDAREX.Win
         {
             get
             {
+                if (tbText != null) return tbText.Text;
                 if (webBrowser.Document == null || webBrowser.Document.Body == null)
                     return "";
                 else
@@ -255,7 +293,10 @@ namespace GARDAREX.Win
             set
             {
                 if (webBrowser.Document == null || webBrowser.Document.Body == null)
+                {
+                    if (tbText != null) PlainHtml = String.IsNullOrEmpty(value) ? RichDefaultHtml : TextToHtml(value);
                     return;
+                }
                 // Empty text resets the whole document to RichDefaultHtml, not just the body.
                 if (String.IsNullOrEmpty(value))
                 {
@@ -271,6 +312,7 @@ namespace GARDAREX.Win
         {
             get
             {
+                if (tbText != null) return PlainHtml;
                 if (webBrowser.Document == null || webBrowser.Document.Body == null)
                     return "";
                 else
@@ -286,7 +328,10 @@ namespace GARDAREX.Win
             set
             {
                 if (webBrowser.Document == null || webBrowser.Document.Body == null)
+                {
+                    if (tbText != null) PlainHtml = String.IsNullOrEmpty(value) ? RichDefaultHtml : value;
                     return;
+                }
                 // As in BodyText, empty markup resets the whole document to RichDefaultHtml.
                 if (String.IsNullOrEmpty(value))
                 {
@@ -301,6 +346,13 @@ namespace GARDAREX.Win
 
         public HtmlElement InsertHtml(string html, bool isInsertAfter)
         {
+            if (tbText != null)
+            {
+                PlainHtml = isInsertAfter ? PlainHtml + html : html + PlainHtml;
+                tbText.Select(isInsertAfter ? tbText.TextLength : 0, 0);
+                tbText.ScrollToCaret();
+                return null;
+            }
             HtmlElement divElement = webBrowser.Document.CreateElement("DIV");
             divElement.InnerHtml = html;
             // The DIV is placed as a sibling of the body element, after or before it, not inside
@@ -312,6 +364,7 @@ namespace GARDAREX.Win
 
         public void SetEditable(bool isEditable)
         {
+            if (tbText != null) tbText.ReadOnly = !isEditable;
             if (webBrowser.Document != null && webBrowser.Document.Body != null)
             {
                 // bool.ToString yields "True" or "False". Without a body this does nothing, and
@@ -520,6 +573,7 @@ namespace GARDAREX.Win
 
         public void BodyFocus()
         {
+            if (tbText != null) tbText.Focus();
             if (webBrowser.Document != null && webBrowser.Document.Body != null)
             {
                 webBrowser.Document.Body.Focus();
