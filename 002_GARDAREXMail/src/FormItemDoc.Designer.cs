@@ -824,6 +824,7 @@ namespace GARDAREX.Mail {
 			this.bCancel.Text = "取消";
 			this.bCancel.TransparentColor = System.Drawing.Color.Transparent;
 			this.bCancel.UseVisualStyleBackColor = true;
+			this.bCancel.Click += new System.EventHandler(this.bCancel_Click);
 			// 
 			// bOk
 			// 

@@ -181,6 +181,9 @@ namespace GARDAREX.Mail {
 				MessageBoxShow(err.Message, false);
 			}
 		}
+		private void bCancel_Click(object sender, EventArgs e) {
+			Close();
+		}
 		private void bOk_Click(object sender, EventArgs e) {
 			if (DbItemName.Text.Trim() == "") {
 				MessageBoxShow("【表单名称】不能为空", false);
@@ -194,7 +197,9 @@ namespace GARDAREX.Mail {
 				string imag = AppDataSet.Tables[0].Rows[0]["item_imag"].ToString();
 				// The caller receives id, name, type, "000" and imag in this order.
 				Message = new List<string>() { _ItemID, DbItemName.Text, type, "000", imag };
+				AppSrv.AppFrame.RefreshItem(_ItemID, "E08", _ParentItem);
 				DialogResult = DialogResult.OK;
+				Close();
 			}
 			catch (Exception err) {
 				MessageBoxShow(err.Message, err.ToString(), false);

@@ -102,13 +102,13 @@ namespace GARDAREX.Mail {
             this.bCancel.Text = "取消";
             this.bCancel.TransparentColor = System.Drawing.Color.Transparent;
             this.bCancel.UseVisualStyleBackColor = true;
+            this.bCancel.Click += new System.EventHandler(this.bCancel_Click);
             // 
             // bOk
             // 
             this.bOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.bOk.BackgroundImage = global::GARDAREX.Mail.Properties.Resources._990111;
             this.bOk.CanReadOnly = true;
-            this.bOk.Enabled = false;
             this.bOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.bOk.Location = new System.Drawing.Point(314, 532);
             this.bOk.MouseDownImage = global::GARDAREX.Mail.Properties.Resources._990113;

@@ -187,6 +187,10 @@ namespace GARDAREX.Mail {
             }
         }
 
+        private void bCancel_Click(object sender, EventArgs e) {
+            Close();
+        }
+
         private void bOk_Click(object sender, EventArgs e) {
 
             if (DbItemName.Text.Trim() == "") {
@@ -205,7 +209,9 @@ namespace GARDAREX.Mail {
                 // Message hands the caller the saved ID, name, type and image of the item for
                 // updating its tree or list.
                 Message = new List<string>() { _ItemID, DbItemName.Text, dbType, "000", dbImag };
+                AppSrv.AppFrame.RefreshItem(_ItemID, "B09", _ParentItem);
                 DialogResult = DialogResult.OK;
+                Close();
             }
             catch (Exception ex) {
                 MessageBoxShow(ex.Message, ex.ToString(), false);
