@@ -265,6 +265,8 @@ namespace GARDAREX.Win
                     // already attached.
                     bs.PositionChanged -= this.bindingSource_PositionChanged;
                     bs.PositionChanged += this.bindingSource_PositionChanged;
+                    dt.ColumnChanging -= bindTable_ColumnChanging;
+                    dt.ColumnChanging += bindTable_ColumnChanging;
                     dt.ColumnChanged -= new DataColumnChangeEventHandler(bindTable_ColumnChanged);
                     dt.ColumnChanged += new DataColumnChangeEventHandler(bindTable_ColumnChanged);
                 }
@@ -317,6 +319,7 @@ namespace GARDAREX.Win
                 {
                     BindingSource bs = AppBindingSources[dt];
                     bs.PositionChanged -= this.bindingSource_PositionChanged;
+                    dt.ColumnChanging -= bindTable_ColumnChanging;
                     dt.ColumnChanged -= new DataColumnChangeEventHandler(bindTable_ColumnChanged);
                     AppBindingSources.Remove(dt);
                 }
@@ -343,13 +346,24 @@ namespace GARDAREX.Win
         }
 
         private bool _EndEditing = false;
+        private bool _SameValue = false;
+        /// <summary>
+        /// A bound control that writes back the value it shows (Mono writes every bound control on
+        /// validation, and an empty text for DBNull) leaves the row as it was.
+        /// </summary>
+        private void bindTable_ColumnChanging(object sender, DataColumnChangeEventArgs e)
+        {
+            object value = e.Row[e.Column];
+            if (value == DBNull.Value && "".Equals(e.ProposedValue)) e.ProposedValue = value;
+            _SameValue = Equals(value, e.ProposedValue);
+        }
         /// <summary>
         /// Any column change marks the form as edited and commits it. The flag stops the commit
         /// from re-entering this handler when it raises further column changes.
         /// </summary>
         private void bindTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
-            if (!_EndEditing)
+            if (!_EndEditing && !_SameValue)
             {
                 AppIsEditing = true;
                 _EndEditing = true;

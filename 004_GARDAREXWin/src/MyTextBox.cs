@@ -347,9 +347,10 @@ namespace GARDAREX.Win
         public event ItemChangedEventHandler ItemChanged;
 
         /// <summary>
-        /// 保存当前值
+        /// 保存当前值 (null until the box is entered: Mono validates every box of a closing form, and
+        /// a box never entered changed nothing)
         /// </summary>
-        private string _OriginalText = "";
+        private string _OriginalText = null;
         /// <summary>
         /// 保存可否恢复value为OriginalText的标识
         /// </summary>
@@ -373,12 +374,13 @@ namespace GARDAREX.Win
         /// <param name="e"></param>
         private void MyTextBox_Validating(object sender, CancelEventArgs e)
         {
-            if (_OriginalText != this.Text)
+            if (_OriginalText != null && _OriginalText != this.Text)
             {
                 OnItemChanged(e);
 
                 if (e.Cancel) _SkipOriginalText = true;
             }
+            if (!e.Cancel) _OriginalText = this.Text;
 
         }
 
