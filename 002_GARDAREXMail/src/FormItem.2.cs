@@ -48,7 +48,7 @@ namespace GARDAREX.Mail
                 {
                     string name = dataRowView["item_name"].ToString();
                     var item = CommonSrv.GetFileSmallIcon(name);
-                    return item;
+                    return item.ToBitmap();
                 }
                 string flow = dataRowView["item_flow"].ToString();
                 string root = dataRowView["item_root"].ToString();

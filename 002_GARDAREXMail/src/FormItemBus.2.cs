@@ -259,7 +259,7 @@ namespace GARDAREX.Mail
                 {
                     string itemName = dataRowView["item_name"].ToString();
                     Icon fileIcon = CommonSrv.GetFileSmallIcon(itemName);
-                    return fileIcon;
+                    return fileIcon.ToBitmap();
                 }
             }
             else if (dataColumnName == "item_count1")
