@@ -184,6 +184,7 @@ namespace GARDAREX.Mail
                             if (selectHash != null && selectHash.Value == itemParent)   // 粘贴到主表格
                             {
                                 DataSet itemDetail = AppSrv.ItemDetailGet(itemList);
+                                int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
                                 if (!string.IsNullOrEmpty(delItemList))
                                 {
                                     // Old items replaced by overwrite are taken off the grid
@@ -195,6 +196,7 @@ namespace GARDAREX.Mail
                                 // AcceptChanges clears the row states the delete and merge left
                                 // behind, so the grid table does not count them as pending edits.
                                 dgvItem.BindTable.AcceptChanges();
+                                RefreshPageNote(itemCount);
                             }
                         }
                         catch (Exception ex)
@@ -311,13 +313,16 @@ namespace GARDAREX.Mail
                                 if (dgvItem.BindTable != null)
                                 {
                                     // After a cut the source ids are taken off the grid and off
-                                    // the children of the single root tree node.
+                                    // the tree, under whichever root node they are.
+                                    int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
                                     new DataTableSrv(dgvItem.BindTable).Delete("item_id IN ('" + itemList.Replace("|", "','") + "')");
                                     dgvItem.BindTable.AcceptChanges();
+                                    RefreshPageNote(itemCount);
                                 }
-                                if (TvItem.BindSource != null && TvItem.Nodes.Count == 1 && TvItem.Nodes[0] is MyTreeNode)
+                                if (TvItem.BindSource != null)
                                 {
-                                    List<MyTreeNode> childNodes = (TvItem.Nodes[0] as MyTreeNode).GetChildNodes();
+                                    List<MyTreeNode> childNodes = new List<MyTreeNode>();
+                                    foreach (TreeNode rootNode in TvItem.Nodes) if (rootNode is MyTreeNode) childNodes.AddRange((rootNode as MyTreeNode).GetChildNodes());
                                     foreach (MyTreeNode node in childNodes)
                                     {
                                         // This is a substring test on the "|" list, so a node id
@@ -336,12 +341,14 @@ namespace GARDAREX.Mail
                             if (selectHash != null && selectHash.Value == itemParent)   // 粘贴到主表格
                             {
                                 DataSet itemDetail = AppSrv.ItemDetailGet(newItemList);
+                                int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
                                 if (!string.IsNullOrEmpty(delItemList))
                                 {
                                     new DataTableSrv(dgvItem.BindTable).Delete("item_id IN ('" + delItemList.Replace("|", "','") + "')");
                                 }
                                 dgvItem.BindTable.Merge(itemDetail.Tables[0]);
                                 dgvItem.BindTable.AcceptChanges();
+                                RefreshPageNote(itemCount);
                             }
                             else if (TvItem.SelectedNode != null && TvItem.SelectedNode is MyTreeNode
                                 && itemParent == (TvItem.SelectedNode as MyTreeNode).NodeID)
@@ -667,15 +674,24 @@ namespace GARDAREX.Mail
                         AppSrv.AppFrame.ClipboardText = "";
                         if (this.dgvItem.BindTable != null)
                         {
+                            int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
                             if (itemList == "*" || itemList == "%")
                                 new DataTableSrv(dgvItem.BindTable).Delete("");
                             else
                                 new DataTableSrv(dgvItem.BindTable).Delete("item_id IN ('" + itemList.Replace("|", "','") + "')");
                             this.dgvItem.BindTable.AcceptChanges();
+                            RefreshPageNote(itemCount);
                         }
-                        if (TvItem.BindSource != null && TvItem.Nodes.Count == 1 && TvItem.Nodes[0] is MyTreeNode)
+                        // The preview does not keep showing a deleted item.
+                        if (pBodyItem.Controls.Count == 1 && (itemList == "*" || itemList == "%" || ("|" + itemList + "|").Contains("|" + pBodyItem.Controls[0].Tag + "|")))
                         {
-                            List<MyTreeNode> childNodes = (TvItem.Nodes[0] as MyTreeNode).GetChildNodes();
+                            pBodyItem.Controls.Clear();
+                            pBodyItem.Tag = null;
+                        }
+                        if (TvItem.BindSource != null)
+                        {
+                            List<MyTreeNode> childNodes = new List<MyTreeNode>();
+                            foreach (TreeNode rootNode in TvItem.Nodes) if (rootNode is MyTreeNode) childNodes.AddRange((rootNode as MyTreeNode).GetChildNodes());
                             foreach (MyTreeNode childNode in childNodes)
                             {
                                 // Substring test on the id list, as in the cut handling above.
@@ -738,8 +754,10 @@ namespace GARDAREX.Mail
                         if (this.dgvItem.BindTable != null)
                         {
                             // Restored items leave the current grid; the tree is not updated here.
+                            int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
                             new DataTableSrv(dgvItem.BindTable).Delete("item_id IN ('" + itemList.Replace("|", "','") + "')");
                             this.dgvItem.BindTable.AcceptChanges();
+                            RefreshPageNote(itemCount);
                         }
                     }
                     catch (Exception ex)

@@ -272,10 +272,12 @@ namespace GARDAREX.Mail
             if (hashItem != null && hashItem.Value == parentItem)
             {
                 detDataSet = AppSrv.ItemDetailGet(itemID);
+                int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
                 dgvItem.BindTable.Merge(detDataSet.Tables[0]);
                 // AcceptChanges leaves the merged rows unchanged, so they are not treated as
                 // pending edits.
                 dgvItem.BindTable.AcceptChanges();
+                RefreshPageNote(itemCount);
             }
 
             // 考虑左侧自有项目树刷新[仅文件夹]
@@ -306,6 +308,18 @@ namespace GARDAREX.Mail
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Counts the list's items in the page note again after rows came into it or left it
+        /// (itemCount: the items before), as OpenItemDetail counts a page.
+        /// </summary>
+        private void RefreshPageNote(int itemCount)
+        {
+            int itemNow = dgvItem.BindTable.Select("item_type<>''").Length;
+            DataTableSrv itemTable = new DataTableSrv(dgvItem.BindTable);
+            itemTable.AddPageRows += itemNow - itemCount;
+            lPageNote.Tag = lPageNote.Text = "当前：" + itemNow + " 项 ， 共计：" + itemTable.AddPageRows + " 项";
         }
 
         private void TvItem_BeforeExpand(object sender, TreeViewCancelEventArgs e)
