@@ -2440,6 +2440,7 @@ namespace GARDAREX.Win
                 if (dr["file_sta"].ToString() == "3")//完成状态3，因为系统有移到，拷贝，重命名，删除多种情况，必须安全防止脏数据
                 {
                     dr.Delete();
+                    dr.AcceptChanges();
                 }
                 else
                 {
