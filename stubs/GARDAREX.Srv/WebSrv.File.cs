@@ -181,6 +181,8 @@ namespace GARDAREX.Srv
                 var rows = Store.Rows(_S["aop_res"]).Where(f => Store.S(f, "res_id") == id && Store.S(f, "res_org") == c.Org).ToList();
                 if (rows.Count == 0) throw new Exception("文件不存在：" + id);
                 foreach (DataRow f in rows) f.Delete();
+                // the items that held it count their remaining attachments
+                foreach (DataRow item in rows.Select(f => Item(Store.S(f, "res_item"))).Where(i => i != null)) item["item_atta"] = ResOf(Store.S(item, "item_id")).Count();
                 if (SafeId(id) && Directory.Exists(FileDir(id))) Directory.Delete(FileDir(id), true);
                 return 1;
             });

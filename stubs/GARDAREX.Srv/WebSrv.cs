@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
@@ -430,8 +431,9 @@ namespace GARDAREX.Srv
             return Run(msg, c =>
             {
                 int data = Store.Rows(_S["aop_item"]).Count(r => Store.S(r, "item_org") == c.Org);
-                var files = Store.Rows(_S["aop_res"]).Where(r => Store.S(r, "res_org") == c.Org).GroupBy(r => Store.S(r, "res_id")).Select(g => g.First()).ToList();
-                int size = files.Sum(r => r["res_size"] == DBNull.Value ? 0 : (int)r["res_size"]);
+                // the files whose bytes are stored (an attachment waiting for its upload is not)
+                var files = Store.Rows(_S["aop_res"]).Where(r => Store.S(r, "res_org") == c.Org).Select(r => FileLocate(Store.S(r, "res_id"), null)).Where(p => p != null).Distinct().ToList();
+                int size = (int)files.Sum(p => new FileInfo(p).Length);
                 c.Values("DataCount", data, "FileCount", files.Count, "FileSize", size);
                 return 1;
             });
@@ -446,7 +448,8 @@ namespace GARDAREX.Srv
                 string emp = c.Str("emp_god");
                 DataRow god = _S["god"].Rows.Find(emp);
                 if (god == null || Store.S(god, "god_org") != c.Org) throw new Exception("员工不存在：" + emp);
-                var mails = Store.Rows(_S["aop_item"]).Where(r => Store.S(r, "item_own") == emp && TypeCode(r).StartsWith("E0")).ToList();
+                var boxes = Seeds.Boxes.Select(b => Store.S(BoxOf(emp, b[0]), "item_id")).Where(b => b != "").ToList();
+                var mails = Store.Rows(_S["aop_item"]).Where(r => boxes.Contains(Store.S(r, "item_parent"))).ToList();
                 foreach (DataRow r in mails) DeleteItemRow(r);
                 return 1;
             });
@@ -517,13 +520,13 @@ namespace GARDAREX.Srv
         }
 
         [WebMethod]
-        public int WebDbCheck(ref Msg msg) { return Run(msg, c => DbNotHere(c)); }
+        public int WebDbCheck(ref Msg msg) { return Run(msg, c => DbReach(c) ? 1 : -1); }
 
         [WebMethod]
-        public int WebDbMove(ref Msg msg) { return Run(msg, c => DbNotHere(c)); }
+        public int WebDbMove(ref Msg msg) { return Run(msg, c => DbReach(c) ? DbNotHere(c) : -1); }
 
         [WebMethod]
-        public int WebMapChange(ref Msg msg) { return Run(msg, c => DbNotHere(c)); }
+        public int WebMapChange(ref Msg msg) { return Run(msg, c => DbReach(c) ? DbNotHere(c) : -1); }
 
         [WebMethod]
         public int UpgradeCacheData(ref Msg msg)
@@ -531,7 +534,24 @@ namespace GARDAREX.Srv
             return Run(msg, c => 1);
         }
 
-        /// <summary>The stand-in keeps its data in its own folder; there is no database server to check or move to.</summary>
+        /// <summary>Opens the SQL Server database named by db_server, db_database, db_uid and db_pwd; false with the reason in ErrText when it cannot.</summary>
+        bool DbReach(Ctx c)
+        {
+            var cs = new SqlConnectionStringBuilder { DataSource = c.Str("db_server"), InitialCatalog = c.Str("db_database"), UserID = c.Str("db_uid"), Password = c.Str("db_pwd"), ConnectTimeout = 5 };
+            try
+            {
+                using (var conn = new SqlConnection(cs.ConnectionString)) conn.Open();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                c.Msg.ErrText = "无法连接数据库服务器 " + c.Str("db_server") + "：" + ex.Message;
+                c.Msg.ErrNote = ex.ToString();
+                return false;
+            }
+        }
+
+        /// <summary>The stand-in keeps its data in its own folder: it moves none of it to a database server it reached.</summary>
         int DbNotHere(Ctx c)
         {
             c.Msg.ErrText = "服务替身不使用数据库服务器：" + c.Str("db_server");
