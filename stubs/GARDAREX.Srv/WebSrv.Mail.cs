@@ -518,7 +518,9 @@ namespace GARDAREX.Srv
                 if (god == null || Store.S(god, "god_org") != c.Org && Store.S(god, "god_id") != c.User) continue;
                 if (_S["aop_chat"].Rows.Find(new object[] { code, god["god_id"] }) != null) continue;
                 DataRow r = _S["aop_chat"].NewRow();
-                r["chat_org"] = c.Org; r["chat_code"] = code; r["chat_god"] = god["god_id"]; r["chat_no"] = no; r["chat_rows"] = 0; r["chat_sta"] = "1";
+                r["chat_org"] = c.Org; r["chat_code"] = code; r["chat_god"] = god["god_id"]; r["chat_no"] = no; r["chat_sta"] = "1";
+                // one who comes back has read his own messages
+                r["chat_rows"] = Store.Rows(_S["aop_chat1"]).Where(x => Store.S(x, "chat1_code") == code && Store.S(x, "chat1_god") == Store.S(god, "god_id")).Select(x => (int)x["chat1_no"]).DefaultIfEmpty(0).Max();
                 _S["aop_chat"].Rows.Add(r);
                 n++;
             }
@@ -652,7 +654,7 @@ namespace GARDAREX.Srv
             {
                 DataRow sms = Item(c.Str("item_id"));
                 if (sms == null || Store.S(sms, "item_org") != c.Org) throw new Exception("短信不存在：" + c.Str("item_id"));
-                string text = Store.S(sms, "item_name") + (Store.S(sms, "item_ema") == "" ? "" : "【" + Store.S(sms, "item_ema") + "】");
+                string text = Store.S(sms, "item_name") + Store.S(sms, "item_ema");
                 int units = SmsCharge(c, Store.S(sms, "item_to"), text);
                 sms["item_desc"] = "已发送 " + units + " 条";
                 sms["item_rs"] = "S";

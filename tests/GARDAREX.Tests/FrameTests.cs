@@ -105,7 +105,6 @@ namespace GARDAREX.Tests
         [Fact]
         public void TrayLogOut_EndsTheFrameWithOkAndClosesTheSession()
         {
-            // admin: zhang has an unread chat, whose notice Mono cannot slide in (DllSrv.AnimateWindow is user32)
             AppSrv.GodLogIn("admin", "admin123", "");
             List<string> shown = new List<string>();
             FormFrame frame = RunFrame((f, sheet) => Field<ToolStripMenuItem>(f, "tsmLogOut").PerformClick(), shown);
