@@ -189,7 +189,8 @@ namespace GARDAREX.Win
             if (webBrowser.Document == null)
             {
                 tbText = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, Name = "tbText" };
-                tbText.PreviewKeyDown += webBrowser_PreviewKeyDown;
+                // the text box pastes text itself (asking the clipboard for files first turns Mono's Ctrl+V into a "v")
+                tbText.PreviewKeyDown += (s, e) => { if (!(e.Control && e.KeyCode == Keys.V && this.IsEditable)) webBrowser_PreviewKeyDown(s, e); };
                 this.Controls.Add(tbText);
                 tbText.BringToFront();
                 webBrowser.Visible = false;
