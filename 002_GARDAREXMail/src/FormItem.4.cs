@@ -314,6 +314,7 @@ namespace GARDAREX.Mail
                                     // the children of the single root tree node.
                                     new DataTableSrv(dgvItem.BindTable).Delete("item_id IN ('" + itemList.Replace("|", "','") + "')");
                                     dgvItem.BindTable.AcceptChanges();
+                                    RefreshBoxPage();
                                 }
                                 if (TvItem.BindSource != null && TvItem.Nodes.Count == 1 && TvItem.Nodes[0] is MyTreeNode)
                                 {

@@ -299,7 +299,7 @@ namespace GARDAREX.Mail
             }
             if (dgvItem.BindTable != null)
             {
-                int itemRowsCount2 = dgvItem.BindTable.Rows.Count;
+                int itemRowsCount2 = dgvItem.BindTable.Select("item_type<>''").Length;
                 string itemCountDesc2 = itemRowsCount2.ToString();
 
                 // Counts the unread rows ("item_read='0'") in the bound table. The node is shown
@@ -319,7 +319,7 @@ namespace GARDAREX.Mail
 
                 int itemRowsCount = new DataTableSrv(dgvItem.BindTable).AddPageRows;
                 string itemCountDesc = itemRowsCount.ToString();
-                lPageNote.Text = "当前：" + itemCountDesc2.ToString() + " 项 ， 共计：" + itemCountDesc + " 项";
+                lPageNote.Tag = lPageNote.Text = "当前：" + itemCountDesc2.ToString() + " 项 ， 共计：" + itemCountDesc + " 项";
             }
         }
 
@@ -581,7 +581,7 @@ namespace GARDAREX.Mail
 
                 // Pinning lowers item_no by one, so 10 becomes 9. Unpinning resets it to 10.
                 itemRow["item_no"] = topVal == "0" ? 10 : (int)itemRow["item_no"] - 1;
-                itemRow["__allone__kind"] = "";
+                itemRow["__selmebex__kind"] = "";
                 itemRow.AcceptChanges();
             }
 
@@ -646,12 +646,12 @@ namespace GARDAREX.Mail
             }
 
             MyTreeNode itemNode = TvItem.SelectedNode as MyTreeNode;
-            // Only nodes with a one-character NodeType keep the item_count2 unread counter.
-            if (itemNode != null && itemNode.NodeRow != null && itemNode.NodeType.Length == 1)
+            // The selected node keeps the unread counter item_count of its list.
+            if (itemNode != null && itemNode.NodeRow != null)
             {
-                int itemBoxCount = (int)itemNode.NodeRow["item_count2"];
+                int itemBoxCount = (int)itemNode.NodeRow["item_count"];
                 itemBoxCount += boxCount;
-                itemNode.NodeRow["item_count2"] = itemBoxCount;
+                itemNode.NodeRow["item_count"] = itemBoxCount;
                 if (itemBoxCount > 0)
                 {
                     itemNode.Text = itemNode.NodeRow["item_name"].ToString() + "(" + itemBoxCount + ")";

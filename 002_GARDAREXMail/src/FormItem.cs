@@ -774,10 +774,15 @@ namespace GARDAREX.Mail
                     , read = drv["item_read"].ToString()
                     , flag = drv["item_flag"].ToString();
 
+                DataGridViewCellStyle style = dgvItem.Rows[e.RowIndex].DefaultCellStyle;
+                Font font = style.Font;
+                Color color = style.ForeColor;
                 // A status of "0" shows struck through before any read check; otherwise unread
                 // rows are bold.
                 dgvItem.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("宋体", 9f, (sta == "0" ? FontStyle.Strikeout : read == "0" ? FontStyle.Bold : FontStyle.Regular));
                 dgvItem.Rows[e.RowIndex].DefaultCellStyle.ForeColor = CommonSrv.ConvertFlagToColor(flag);
+                // Mono does not repaint a row whose style changed: the row is drawn again in its new style.
+                if (!style.Font.Equals(font) || style.ForeColor != color) dgvItem.InvalidateRow(e.RowIndex);
             }
         }
     }
