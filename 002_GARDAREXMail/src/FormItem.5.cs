@@ -646,12 +646,12 @@ namespace GARDAREX.Mail
             }
 
             MyTreeNode itemNode = TvItem.SelectedNode as MyTreeNode;
-            // Only nodes with a one-character NodeType keep the item_count2 unread counter.
-            if (itemNode != null && itemNode.NodeRow != null && itemNode.NodeType.Length == 1)
+            // The node's unread counter is item_count, as the tree shows it (TvItem_PreAddTreeNode).
+            if (itemNode != null && itemNode.NodeRow != null)
             {
-                int itemBoxCount = (int)itemNode.NodeRow["item_count2"];
+                int itemBoxCount = (int)itemNode.NodeRow["item_count"];
                 itemBoxCount += boxCount;
-                itemNode.NodeRow["item_count2"] = itemBoxCount;
+                itemNode.NodeRow["item_count"] = itemBoxCount;
                 if (itemBoxCount > 0)
                 {
                     itemNode.Text = itemNode.NodeRow["item_name"].ToString() + "(" + itemBoxCount + ")";

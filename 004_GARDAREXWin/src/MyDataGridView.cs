@@ -277,7 +277,8 @@ namespace GARDAREX.Win
                     if (r["__selmebex__kind"].ToString() == "1")
                     {
                         string expand = r["__selmebex__expand"].ToString();
-                        Rectangle rect = new Rectangle((RowHeadersVisible ? RowHeadersWidth : 0), e.RowBounds.Top, this.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) - this.HorizontalScrollingOffset + 1, e.RowBounds.Height);
+                        // The visible columns' width summed here: Columns.GetColumnsWidth(Visible) answers 0 under Mono.
+                        Rectangle rect = new Rectangle((RowHeadersVisible ? RowHeadersWidth : 0), e.RowBounds.Top, this.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) - this.HorizontalScrollingOffset + 1, e.RowBounds.Height);
 
                         if ((e.State & DataGridViewElementStates.Selected) == DataGridViewElementStates.Selected)
                         {
@@ -313,7 +314,8 @@ namespace GARDAREX.Win
 
                             if ((e.State & DataGridViewElementStates.Selected) == DataGridViewElementStates.Selected)
                             {
-                                forebrush = new SolidBrush(e.InheritedRowStyle.SelectionForeColor);
+                                // the grid's own style, as the fill above: Mono leaves the row's inherited SelectionForeColor empty
+                                forebrush = new SolidBrush(this.DefaultCellStyle.SelectionForeColor);
                             }
                             else
                             {

@@ -30,6 +30,9 @@ namespace GARDAREX.Win
         private bool _CanReadOnly = true;
         private bool _ReadOnly = false;
         private TreeNode _FixSelectedNode = null;
+        // Mono's tree ignores TVM_SETITEM and draws +/- only on a node holding nodes: there a blank node of this
+        // name stands in for the children until they are loaded.
+        private const string StandInName = "~";
         /// <summary>
         /// 当准备插入一个节点时触发
         /// 用户可以重新修改当前节点值
@@ -337,6 +340,11 @@ namespace GARDAREX.Win
             }
 
             base.OnBeforeExpand(e);
+            // a node whose children nothing loaded (the handler left out, as during ExpandAll) stays closed
+            if (e.Node.Nodes.ContainsKey(StandInName))
+            {
+                e.Cancel = true;
+            }
         }
         /// <summary>
         /// The double-click event is raised only when the pointer is inside the selected node's hit
@@ -534,6 +542,7 @@ namespace GARDAREX.Win
                 else
                 {
                     //增加树节点
+                    parentNode.Nodes.RemoveByKey(StandInName);
                     parentNode.Nodes.Add(newNode);
                     // IsLoad is set on the parent, marking that it now has children loaded.
                     parentNode.IsLoad = true;
@@ -542,6 +551,8 @@ namespace GARDAREX.Win
                 //插入' - '符号
                 if (newNode.HasChildren)
                     DllSrv.MakeTreeNodeHasChildren(this.Handle, newNode.Handle, true);
+                if (newNode.HasChildren && Type.GetType("Mono.Runtime") != null)
+                    newNode.Nodes.Add(new MyTreeNode() { Name = StandInName });
 
                 return newNode;
             }
