@@ -92,7 +92,7 @@ namespace GARDAREX.Mail
             this.DbItemName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.DbItemName.Location = new System.Drawing.Point(32, 10);
             this.DbItemName.Name = "DbItemName";
-            this.DbItemName.Size = new System.Drawing.Size(260, 16);
+            this.DbItemName.Size = new System.Drawing.Size(260, 20);
             this.DbItemName.TabIndex = 1;
             this.DbItemName.TabStop = true;
             this.DbItemName.Text = "*";
@@ -151,7 +151,7 @@ namespace GARDAREX.Mail
             this.DbItemType.CanReadOnly = true;
             this.DbItemType.Location = new System.Drawing.Point(76, 4);
             this.DbItemType.Name = "DbItemType";
-            this.DbItemType.Size = new System.Drawing.Size(216, 12);
+            this.DbItemType.Size = new System.Drawing.Size(216, 16);
             this.DbItemType.TabIndex = 1;
             // 
             // lDbItemPath
@@ -173,7 +173,7 @@ namespace GARDAREX.Mail
             this.DbItemPath.CanReadOnly = true;
             this.DbItemPath.Location = new System.Drawing.Point(76, 24);
             this.DbItemPath.Name = "DbItemPath";
-            this.DbItemPath.Size = new System.Drawing.Size(216, 12);
+            this.DbItemPath.Size = new System.Drawing.Size(216, 16);
             this.DbItemPath.TabIndex = 3;
             // 
             // lDbItemCode
@@ -195,7 +195,7 @@ namespace GARDAREX.Mail
             this.DbItemCode.CanReadOnly = true;
             this.DbItemCode.Location = new System.Drawing.Point(76, 44);
             this.DbItemCode.Name = "DbItemCode";
-            this.DbItemCode.Size = new System.Drawing.Size(216, 12);
+            this.DbItemCode.Size = new System.Drawing.Size(216, 16);
             this.DbItemCode.TabIndex = 5;
             // 
             // lDbItemOwnName
@@ -217,7 +217,7 @@ namespace GARDAREX.Mail
             this.DbItemOwnName.CanReadOnly = true;
             this.DbItemOwnName.Location = new System.Drawing.Point(76, 64);
             this.DbItemOwnName.Name = "DbItemOwnName";
-            this.DbItemOwnName.Size = new System.Drawing.Size(216, 12);
+            this.DbItemOwnName.Size = new System.Drawing.Size(216, 16);
             this.DbItemOwnName.TabIndex = 7;
             // 
             // lDbItemFirstUser
@@ -239,7 +239,7 @@ namespace GARDAREX.Mail
             this.DbItemFirstUser.CanReadOnly = true;
             this.DbItemFirstUser.Location = new System.Drawing.Point(76, 84);
             this.DbItemFirstUser.Name = "DbItemFirstUser";
-            this.DbItemFirstUser.Size = new System.Drawing.Size(216, 12);
+            this.DbItemFirstUser.Size = new System.Drawing.Size(216, 16);
             this.DbItemFirstUser.TabIndex = 9;
             // 
             // lDbItemFirstDate
@@ -261,7 +261,7 @@ namespace GARDAREX.Mail
             this.DbItemFirstDate.CanReadOnly = true;
             this.DbItemFirstDate.Location = new System.Drawing.Point(76, 104);
             this.DbItemFirstDate.Name = "DbItemFirstDate";
-            this.DbItemFirstDate.Size = new System.Drawing.Size(216, 12);
+            this.DbItemFirstDate.Size = new System.Drawing.Size(216, 16);
             this.DbItemFirstDate.TabIndex = 11;
             // 
             // lDbItemDesc
@@ -283,7 +283,7 @@ namespace GARDAREX.Mail
             this.DbItemDesc.CanReadOnly = true;
             this.DbItemDesc.Location = new System.Drawing.Point(76, 124);
             this.DbItemDesc.Name = "DbItemDesc";
-            this.DbItemDesc.Size = new System.Drawing.Size(216, 12);
+            this.DbItemDesc.Size = new System.Drawing.Size(216, 16);
             this.DbItemDesc.TabIndex = 13;
             // 
             // lDbItemCount
@@ -305,7 +305,7 @@ namespace GARDAREX.Mail
             this.DbItemCount.CanReadOnly = true;
             this.DbItemCount.Location = new System.Drawing.Point(76, 144);
             this.DbItemCount.Name = "DbItemCount";
-            this.DbItemCount.Size = new System.Drawing.Size(216, 12);
+            this.DbItemCount.Size = new System.Drawing.Size(216, 16);
             this.DbItemCount.TabIndex = 15;
             // 
             // lLine

@@ -86,7 +86,7 @@ namespace GARDAREX.Mail
             this.DbItemName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.DbItemName.Location = new System.Drawing.Point(32, 10);
             this.DbItemName.Name = "DbItemName";
-            this.DbItemName.Size = new System.Drawing.Size(260, 16);
+            this.DbItemName.Size = new System.Drawing.Size(260, 20);
             this.DbItemName.TabIndex = 1;
             this.DbItemName.TabStop = true;
             this.DbItemName.Text = "*";
@@ -143,7 +143,7 @@ namespace GARDAREX.Mail
             this.DbItemType.CanReadOnly = true;
             this.DbItemType.Location = new System.Drawing.Point(76, 4);
             this.DbItemType.Name = "DbItemType";
-            this.DbItemType.Size = new System.Drawing.Size(216, 12);
+            this.DbItemType.Size = new System.Drawing.Size(216, 16);
             this.DbItemType.TabIndex = 1;
             // 
             // lDbItemCode
@@ -165,7 +165,7 @@ namespace GARDAREX.Mail
             this.DbItemCode.CanReadOnly = true;
             this.DbItemCode.Location = new System.Drawing.Point(76, 24);
             this.DbItemCode.Name = "DbItemCode";
-            this.DbItemCode.Size = new System.Drawing.Size(216, 12);
+            this.DbItemCode.Size = new System.Drawing.Size(216, 16);
             this.DbItemCode.TabIndex = 3;
             // 
             // lDbItemSex
@@ -187,7 +187,7 @@ namespace GARDAREX.Mail
             this.DbItemSex.CanReadOnly = true;
             this.DbItemSex.Location = new System.Drawing.Point(76, 44);
             this.DbItemSex.Name = "DbItemSex";
-            this.DbItemSex.Size = new System.Drawing.Size(216, 12);
+            this.DbItemSex.Size = new System.Drawing.Size(216, 16);
             this.DbItemSex.TabIndex = 5;
             // 
             // lDbItemDay
@@ -209,7 +209,7 @@ namespace GARDAREX.Mail
             this.DbItemDay.CanReadOnly = true;
             this.DbItemDay.Location = new System.Drawing.Point(76, 64);
             this.DbItemDay.Name = "DbItemDay";
-            this.DbItemDay.Size = new System.Drawing.Size(216, 12);
+            this.DbItemDay.Size = new System.Drawing.Size(216, 16);
             this.DbItemDay.TabIndex = 7;
             // 
             // lDbItemPath
@@ -231,7 +231,7 @@ namespace GARDAREX.Mail
             this.DbItemPath.CanReadOnly = true;
             this.DbItemPath.Location = new System.Drawing.Point(76, 84);
             this.DbItemPath.Name = "DbItemPath";
-            this.DbItemPath.Size = new System.Drawing.Size(216, 12);
+            this.DbItemPath.Size = new System.Drawing.Size(216, 16);
             this.DbItemPath.TabIndex = 9;
             // 
             // lDbItemOwnName
@@ -253,7 +253,7 @@ namespace GARDAREX.Mail
             this.DbItemOwnName.CanReadOnly = true;
             this.DbItemOwnName.Location = new System.Drawing.Point(76, 104);
             this.DbItemOwnName.Name = "DbItemOwnName";
-            this.DbItemOwnName.Size = new System.Drawing.Size(216, 12);
+            this.DbItemOwnName.Size = new System.Drawing.Size(216, 16);
             this.DbItemOwnName.TabIndex = 11;
             // 
             // lDbItemDesc
@@ -275,7 +275,7 @@ namespace GARDAREX.Mail
             this.DbItemDesc.CanReadOnly = true;
             this.DbItemDesc.Location = new System.Drawing.Point(76, 124);
             this.DbItemDesc.Name = "DbItemDesc";
-            this.DbItemDesc.Size = new System.Drawing.Size(216, 12);
+            this.DbItemDesc.Size = new System.Drawing.Size(216, 16);
             this.DbItemDesc.TabIndex = 13;
             // 
             // lLine

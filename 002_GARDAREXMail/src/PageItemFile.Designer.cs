@@ -95,7 +95,7 @@ namespace GARDAREX.Mail
             this.DbItemName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.DbItemName.Location = new System.Drawing.Point(32, 10);
             this.DbItemName.Name = "DbItemName";
-            this.DbItemName.Size = new System.Drawing.Size(260, 16);
+            this.DbItemName.Size = new System.Drawing.Size(260, 20);
             this.DbItemName.TabIndex = 1;
             this.DbItemName.TabStop = true;
             this.DbItemName.Text = "*";
@@ -152,7 +152,7 @@ namespace GARDAREX.Mail
             this.DbItemSize.CanReadOnly = true;
             this.DbItemSize.Location = new System.Drawing.Point(76, 4);
             this.DbItemSize.Name = "DbItemSize";
-            this.DbItemSize.Size = new System.Drawing.Size(216, 12);
+            this.DbItemSize.Size = new System.Drawing.Size(216, 16);
             this.DbItemSize.TabIndex = 1;
             // 
             // lDbItemPath
@@ -174,7 +174,7 @@ namespace GARDAREX.Mail
             this.DbItemPath.CanReadOnly = true;
             this.DbItemPath.Location = new System.Drawing.Point(76, 24);
             this.DbItemPath.Name = "DbItemPath";
-            this.DbItemPath.Size = new System.Drawing.Size(216, 12);
+            this.DbItemPath.Size = new System.Drawing.Size(216, 16);
             this.DbItemPath.TabIndex = 3;
             // 
             // lDbItemFirstUser
@@ -196,7 +196,7 @@ namespace GARDAREX.Mail
             this.DbItemFirstUser.CanReadOnly = true;
             this.DbItemFirstUser.Location = new System.Drawing.Point(76, 44);
             this.DbItemFirstUser.Name = "DbItemFirstUser";
-            this.DbItemFirstUser.Size = new System.Drawing.Size(216, 12);
+            this.DbItemFirstUser.Size = new System.Drawing.Size(216, 16);
             this.DbItemFirstUser.TabIndex = 5;
             // 
             // lDbItemFirstDate
@@ -218,7 +218,7 @@ namespace GARDAREX.Mail
             this.DbItemFirstDate.CanReadOnly = true;
             this.DbItemFirstDate.Location = new System.Drawing.Point(76, 64);
             this.DbItemFirstDate.Name = "DbItemFirstDate";
-            this.DbItemFirstDate.Size = new System.Drawing.Size(216, 12);
+            this.DbItemFirstDate.Size = new System.Drawing.Size(216, 16);
             this.DbItemFirstDate.TabIndex = 7;
             // 
             // lDbItemLastUser
@@ -240,7 +240,7 @@ namespace GARDAREX.Mail
             this.DbItemLastUser.CanReadOnly = true;
             this.DbItemLastUser.Location = new System.Drawing.Point(76, 84);
             this.DbItemLastUser.Name = "DbItemLastUser";
-            this.DbItemLastUser.Size = new System.Drawing.Size(216, 12);
+            this.DbItemLastUser.Size = new System.Drawing.Size(216, 16);
             this.DbItemLastUser.TabIndex = 9;
             // 
             // lDbItemLastDate
@@ -262,7 +262,7 @@ namespace GARDAREX.Mail
             this.DbItemLastDate.CanReadOnly = true;
             this.DbItemLastDate.Location = new System.Drawing.Point(76, 104);
             this.DbItemLastDate.Name = "DbItemLastDate";
-            this.DbItemLastDate.Size = new System.Drawing.Size(216, 12);
+            this.DbItemLastDate.Size = new System.Drawing.Size(216, 16);
             this.DbItemLastDate.TabIndex = 11;
             // 
             // lDbItemDesc
@@ -284,7 +284,7 @@ namespace GARDAREX.Mail
             this.DbItemDesc.CanReadOnly = true;
             this.DbItemDesc.Location = new System.Drawing.Point(76, 124);
             this.DbItemDesc.Name = "DbItemDesc";
-            this.DbItemDesc.Size = new System.Drawing.Size(216, 12);
+            this.DbItemDesc.Size = new System.Drawing.Size(216, 16);
             this.DbItemDesc.TabIndex = 13;
             // 
             // lLine

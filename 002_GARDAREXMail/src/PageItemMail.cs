@@ -395,7 +395,7 @@ namespace GARDAREX.Mail
             this.DbItemFm.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.DbItemFm.Location = new System.Drawing.Point(3, 2);
             this.DbItemFm.Name = "DbItemFm";
-            this.DbItemFm.Size = new System.Drawing.Size(279, 16);
+            this.DbItemFm.Size = new System.Drawing.Size(279, 20);
             this.DbItemFm.TabIndex = 23;
             this.DbItemFm.Text = "Bill";
             // 
@@ -420,7 +420,7 @@ namespace GARDAREX.Mail
             this.DbItemName.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.DbItemName.Location = new System.Drawing.Point(32, 10);
             this.DbItemName.Name = "DbItemName";
-            this.DbItemName.Size = new System.Drawing.Size(251, 16);
+            this.DbItemName.Size = new System.Drawing.Size(251, 20);
             this.DbItemName.TabIndex = 13;
             this.DbItemName.Text = "Bill";
             // 

@@ -84,7 +84,7 @@ namespace GARDAREX.Mail
             this.DbItemName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.DbItemName.Location = new System.Drawing.Point(32, 10);
             this.DbItemName.Name = "DbItemName";
-            this.DbItemName.Size = new System.Drawing.Size(260, 16);
+            this.DbItemName.Size = new System.Drawing.Size(260, 20);
             this.DbItemName.TabIndex = 1;
             this.DbItemName.TabStop = true;
             this.DbItemName.Text = "*";
@@ -139,7 +139,7 @@ namespace GARDAREX.Mail
             this.DbItemCode.CanReadOnly = true;
             this.DbItemCode.Location = new System.Drawing.Point(76, 4);
             this.DbItemCode.Name = "DbItemCode";
-            this.DbItemCode.Size = new System.Drawing.Size(216, 12);
+            this.DbItemCode.Size = new System.Drawing.Size(216, 16);
             this.DbItemCode.TabIndex = 1;
             // 
             // lDbItemSex
@@ -161,7 +161,7 @@ namespace GARDAREX.Mail
             this.DbItemSex.CanReadOnly = true;
             this.DbItemSex.Location = new System.Drawing.Point(76, 24);
             this.DbItemSex.Name = "DbItemSex";
-            this.DbItemSex.Size = new System.Drawing.Size(216, 12);
+            this.DbItemSex.Size = new System.Drawing.Size(216, 16);
             this.DbItemSex.TabIndex = 3;
             // 
             // lDbItemDay
@@ -183,7 +183,7 @@ namespace GARDAREX.Mail
             this.DbItemDay.CanReadOnly = true;
             this.DbItemDay.Location = new System.Drawing.Point(76, 44);
             this.DbItemDay.Name = "DbItemDay";
-            this.DbItemDay.Size = new System.Drawing.Size(216, 12);
+            this.DbItemDay.Size = new System.Drawing.Size(216, 16);
             this.DbItemDay.TabIndex = 5;
             // 
             // lDbItemPath
@@ -205,7 +205,7 @@ namespace GARDAREX.Mail
             this.DbItemPath.CanReadOnly = true;
             this.DbItemPath.Location = new System.Drawing.Point(76, 64);
             this.DbItemPath.Name = "DbItemPath";
-            this.DbItemPath.Size = new System.Drawing.Size(216, 12);
+            this.DbItemPath.Size = new System.Drawing.Size(216, 16);
             this.DbItemPath.TabIndex = 7;
             // 
             // lDbItemOwnName
@@ -227,7 +227,7 @@ namespace GARDAREX.Mail
             this.DbItemOwnName.CanReadOnly = true;
             this.DbItemOwnName.Location = new System.Drawing.Point(76, 84);
             this.DbItemOwnName.Name = "DbItemOwnName";
-            this.DbItemOwnName.Size = new System.Drawing.Size(216, 12);
+            this.DbItemOwnName.Size = new System.Drawing.Size(216, 16);
             this.DbItemOwnName.TabIndex = 9;
             // 
             // lDbItemDesc
@@ -249,7 +249,7 @@ namespace GARDAREX.Mail
             this.DbItemDesc.CanReadOnly = true;
             this.DbItemDesc.Location = new System.Drawing.Point(76, 104);
             this.DbItemDesc.Name = "DbItemDesc";
-            this.DbItemDesc.Size = new System.Drawing.Size(216, 12);
+            this.DbItemDesc.Size = new System.Drawing.Size(216, 16);
             this.DbItemDesc.TabIndex = 11;
             // 
             // lLine

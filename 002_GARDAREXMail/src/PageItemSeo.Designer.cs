@@ -88,7 +88,7 @@ namespace GARDAREX.Mail
             this.DbItemName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.DbItemName.Location = new System.Drawing.Point(32, 10);
             this.DbItemName.Name = "DbItemName";
-            this.DbItemName.Size = new System.Drawing.Size(260, 16);
+            this.DbItemName.Size = new System.Drawing.Size(260, 20);
             this.DbItemName.TabIndex = 1;
             this.DbItemName.TabStop = true;
             this.DbItemName.Text = "*";
@@ -145,7 +145,7 @@ namespace GARDAREX.Mail
             this.DbItemCode.CanReadOnly = true;
             this.DbItemCode.Location = new System.Drawing.Point(76, 4);
             this.DbItemCode.Name = "DbItemCode";
-            this.DbItemCode.Size = new System.Drawing.Size(216, 12);
+            this.DbItemCode.Size = new System.Drawing.Size(216, 16);
             this.DbItemCode.TabIndex = 1;
             // 
             // lDbItemConn
@@ -167,7 +167,7 @@ namespace GARDAREX.Mail
             this.DbItemConn.CanReadOnly = true;
             this.DbItemConn.Location = new System.Drawing.Point(76, 24);
             this.DbItemConn.Name = "DbItemConn";
-            this.DbItemConn.Size = new System.Drawing.Size(216, 12);
+            this.DbItemConn.Size = new System.Drawing.Size(216, 16);
             this.DbItemConn.TabIndex = 3;
             // 
             // lDbItemPath
@@ -189,7 +189,7 @@ namespace GARDAREX.Mail
             this.DbItemPath.CanReadOnly = true;
             this.DbItemPath.Location = new System.Drawing.Point(76, 44);
             this.DbItemPath.Name = "DbItemPath";
-            this.DbItemPath.Size = new System.Drawing.Size(216, 12);
+            this.DbItemPath.Size = new System.Drawing.Size(216, 16);
             this.DbItemPath.TabIndex = 5;
             // 
             // lDbItemOwnName
@@ -211,7 +211,7 @@ namespace GARDAREX.Mail
             this.DbItemOwnName.CanReadOnly = true;
             this.DbItemOwnName.Location = new System.Drawing.Point(76, 64);
             this.DbItemOwnName.Name = "DbItemOwnName";
-            this.DbItemOwnName.Size = new System.Drawing.Size(216, 12);
+            this.DbItemOwnName.Size = new System.Drawing.Size(216, 16);
             this.DbItemOwnName.TabIndex = 7;
             // 
             // lDbItemLastUser
@@ -233,7 +233,7 @@ namespace GARDAREX.Mail
             this.DbItemLastUser.CanReadOnly = true;
             this.DbItemLastUser.Location = new System.Drawing.Point(76, 84);
             this.DbItemLastUser.Name = "DbItemLastUser";
-            this.DbItemLastUser.Size = new System.Drawing.Size(216, 12);
+            this.DbItemLastUser.Size = new System.Drawing.Size(216, 16);
             this.DbItemLastUser.TabIndex = 9;
             // 
             // lDbItemLastDate
@@ -255,7 +255,7 @@ namespace GARDAREX.Mail
             this.DbItemLastDate.CanReadOnly = true;
             this.DbItemLastDate.Location = new System.Drawing.Point(76, 104);
             this.DbItemLastDate.Name = "DbItemLastDate";
-            this.DbItemLastDate.Size = new System.Drawing.Size(216, 12);
+            this.DbItemLastDate.Size = new System.Drawing.Size(216, 16);
             this.DbItemLastDate.TabIndex = 11;
             // 
             // lDbItemDesc
@@ -277,7 +277,7 @@ namespace GARDAREX.Mail
             this.DbItemDesc.CanReadOnly = true;
             this.DbItemDesc.Location = new System.Drawing.Point(76, 124);
             this.DbItemDesc.Name = "DbItemDesc";
-            this.DbItemDesc.Size = new System.Drawing.Size(216, 12);
+            this.DbItemDesc.Size = new System.Drawing.Size(216, 16);
             this.DbItemDesc.TabIndex = 13;
             // 
             // lLine

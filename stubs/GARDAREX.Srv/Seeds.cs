@@ -19,7 +19,8 @@ namespace GARDAREX.Srv
             DataRow r = t.NewRow();
             r["item_id"] = id; r["item_org"] = org; r["item_type"] = type; r["item_name"] = name; r["item_parent"] = parent;
             r["item_read"] = "1"; r["item_sta"] = "1"; r["item_del"] = "0"; r["item_link"] = "0"; r["item_flag"] = "3"; r["item_no"] = 10;
-            r["item_own"] = own; r["item_firstuser"] = own; r["item_firstdate"] = DateTime.Now; r["item_logdate"] = DateTime.Now;
+            DataRow god = s["god"].Rows.Find(own);
+            r["item_own"] = own; r["item_firstuser"] = god == null ? own : Store.S(god, "god_alias") == "" ? Store.S(god, "god_name") : Store.S(god, "god_alias"); r["item_firstdate"] = DateTime.Now; r["item_logdate"] = DateTime.Now;
             r["item_size"] = 0; r["item_atta"] = 0;
             t.Rows.Add(r);
             return r;

@@ -522,7 +522,7 @@ namespace GARDAREX.Srv
         {
             if (item == null || !Visible(c, idx, item)) return false;
             if (c.IsAdmin || c.Type == "1") return true;
-            if (Store.S(item, "item_own") == c.User || Store.S(item, "item_firstuser") == c.User) return true;
+            if (Store.S(item, "item_own") == c.User || Store.S(item, "item_firstuser") == c.Name || Store.S(item, "item_firstuser") == c.Alias) return true;
             DataRow root = Item(idx.Path(item)[2]);
             if (root != null && TypeCode(root) == "Ba0") return true;   // own personal tree
             if (right < 1 || right > 8) return false;
@@ -721,7 +721,7 @@ namespace GARDAREX.Srv
             string id = NewId(c.Org);
             n["item_id"] = id;
             n["item_parent"] = parent;
-            n["item_firstuser"] = c.User;
+            n["item_firstuser"] = c.Alias;
             n["item_firstdate"] = DateTime.Now;
             n["item_lastuser"] = c.User;
             n["item_lastdate"] = DateTime.Now;
@@ -783,7 +783,7 @@ namespace GARDAREX.Srv
                         n["item_root"] = id;
                         n["item_no"] = 10;
                         n["item_own"] = c.User;
-                        n["item_firstuser"] = c.User;
+                        n["item_firstuser"] = c.Alias;
                         n["item_firstdate"] = DateTime.Now;
                         n["item_logdate"] = DateTime.Now;
                         Items.Rows.Add(n);
