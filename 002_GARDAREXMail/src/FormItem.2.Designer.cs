@@ -1739,6 +1739,8 @@ namespace GARDAREX.Mail
             this.DbSearchBody.Margin = new System.Windows.Forms.Padding(1, 0, 1, 4);
             this.DbSearchBody.Name = "DbSearchBody";
             this.DbSearchBody.Size = new System.Drawing.Size(210, 23);
+            // Mono lays a tool strip text box out at its box's preferred width, which is 0 there.
+            this.DbSearchBody.TextBox.MinimumSize = new System.Drawing.Size(210, 0);
             this.DbSearchBody.Enter += new System.EventHandler(this.DbSearchBody_Enter);
             this.DbSearchBody.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DbSearchBody_KeyDown);
             // 
