@@ -121,6 +121,9 @@ namespace GARDAREX.Srv
                 ds.Tables.Add(t);
             }
             ds.Tables["aop_item"].Columns["item_no"].DefaultValue = 10;
+            // the fields a search condition can name (FormListSearch's field lists); SE001 is the body text
+            for (int i = 1; i <= 5; i++)
+                ds.Tables["aop_itemseo"].Columns["itemseo_column" + i].ExtendedProperties["_boxlistitem"] = "名称=item_name|所有者=item_ownname|正文=SE001|发件人=item_fm|收件人=item_to|代码=item_code|备注=item_desc|创建人=item_firstuser|创建时间=item_firstdate|更新时间=item_logdate|已读=item_read|联系人=itemman_name|电话=itemman_tel|手机=itemman_mobi|邮件地址=itemman_mail";
             return ds;
         }
 

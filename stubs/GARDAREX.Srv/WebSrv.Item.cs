@@ -332,6 +332,7 @@ namespace GARDAREX.Srv
                 string id = Store.S(row, "item_id");
                 return Store.Rows(_S["aop_itemman"]).Any(m => Store.S(m, "itemman_item") == id && Store.S(m, col).IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0);
             }
+            if (col == "SE001") return Store.S(Item(Store.S(row, "item_id")), "item_body").IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
             if (!row.Table.Columns.Contains(col)) return true;
             object v = row[col];
             if (v == DBNull.Value) return false;
