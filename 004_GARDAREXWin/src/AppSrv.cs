@@ -75,8 +75,8 @@ namespace GARDAREX.Win
         /// <returns></returns>
         public static string CachePathGet(string addDirectory)
         {
-            string basePath = AppSrv.BaseDirectory + @"Data\" + SessionUserGod + @"\Cache\";
-            string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + @"\");
+            string basePath = AppSrv.BaseDirectory + Path.Combine("Data", SessionUserGod, "Cache") + Path.DirectorySeparatorChar;
+            string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + Path.DirectorySeparatorChar);
 
             if (!Directory.Exists(filePath))
             {
@@ -94,7 +94,7 @@ namespace GARDAREX.Win
         {
             get
             {
-                string filePath = AppSrv.BaseDirectory + @"Data\" + SessionUserGod + @"\Cache\";
+                string filePath = AppSrv.BaseDirectory + Path.Combine("Data", SessionUserGod, "Cache") + Path.DirectorySeparatorChar;
 
                 if (!Directory.Exists(filePath)) //假如当前文件不存在则创建此文件
                     Directory.CreateDirectory(filePath);
@@ -109,8 +109,8 @@ namespace GARDAREX.Win
         /// <returns></returns>
         public static string TempPathGet(string addDirectory)
         {
-            string basePath = AppSrv.BaseDirectory + @"Data\" + SessionUserGod + @"\Temp\";
-            string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + @"\");
+            string basePath = AppSrv.BaseDirectory + Path.Combine("Data", SessionUserGod, "Temp") + Path.DirectorySeparatorChar;
+            string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + Path.DirectorySeparatorChar);
 
             if (!Directory.Exists(filePath))
             {
@@ -140,7 +140,7 @@ namespace GARDAREX.Win
         {
             get
             {
-                string filePath = AppSrv.BaseDirectory + @"Data\" + SessionUserGod + @"\Temp\";
+                string filePath = AppSrv.BaseDirectory + Path.Combine("Data", SessionUserGod, "Temp") + Path.DirectorySeparatorChar;
 
                 if (!Directory.Exists(filePath)) //假如当前文件不存在则创建此文件
                     Directory.CreateDirectory(filePath);
@@ -1948,7 +1948,7 @@ namespace GARDAREX.Win
                                         string resName = drRes["res_name"].ToString();
 
                                         //文件当前相对路径
-                                        string attaFilePath = PathInside(AppSrv.AppCachePath, @resID + "\\" + resName);
+                                        string attaFilePath = PathInside(AppSrv.AppCachePath, Path.Combine(resID, resName));
 
                                         //拷贝到文件目录
                                         string attaTempPath = PathInside(AppSrv.TempPathGet(resID), resName);
