@@ -1,0 +1,225 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GARDAREX.Common;
+using GARDAREX.Mail;
+using GARDAREX.Win;
+using GARDAREX.Win.Web;
+using Xunit;
+
+namespace GARDAREX.Tests
+{
+    /// <summary>Browse, preview, open and search (jobs 10–15, 32) against the stand-in, and the list and tree rules they rest on.</summary>
+    [Collection("Server")]
+    public class BrowseTests
+    {
+        public BrowseTests(ServerFixture srv)
+        {
+        }
+
+        /// <summary>A control of a form or page by its name.</summary>
+        private static T Find<T>(Control owner, string name) where T : Control
+        {
+            return (T)owner.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Signs in as admin and answers the id of the tree node of the given type.</summary>
+        private static string SignInAndFind(string type)
+        {
+            AppSrv.GodLogIn("admin", "admin123", "");
+            return AppSrv.ItemListGet("").Tables[0].Select("type1_type ='" + type + "'").Single()["item_id"].ToString();
+        }
+
+        // ---- job 10: a folder lists its items, a page at a time ----
+
+        [Fact]
+        public void SentBox_ListsItsMailsOnTwoPages()
+        {
+            string sent = SignInAndFind("B05");
+
+            DataTable first = AppSrv.ItemSubDetailGet(sent, "0", "", "", "", "", 1, 0).Tables[0];
+            DataTableSrv paging = new DataTableSrv(first);
+            Assert.Equal(121, paging.AddPageRows);
+            Assert.Equal(2, paging.AddPageCount);
+            Assert.Equal(100, first.Rows.Count);
+
+            DataTable second = AppSrv.ItemSubDetailGet(sent, "0", "", "", "", "", 2, 0).Tables[0];
+            Assert.Equal(2, new DataTableSrv(second).AddPageNum);
+            Assert.Equal(21, second.Rows.Count);
+            Assert.Empty(second.Rows.Cast<DataRow>().Select(r => r["item_id"]).Intersect(first.Rows.Cast<DataRow>().Select(r => r["item_id"])));
+        }
+
+        // ---- job 11: a preview page shows its item ----
+
+        [Fact]
+        public void FolderPage_ShowsTheFolderWithItsCreatorsName()
+        {
+            string company = SignInAndFind("Ba1");
+
+            using (PageItemDir page = new PageItemDir(company))
+            {
+                page.RebuildPage(company);
+                Assert.Equal("公司资料", Find<Control>(page, "DbItemName").Text);
+                Assert.Equal("王经理", Find<Control>(page, "DbItemFirstUser").Text);   // a name, not the user id
+                Assert.Equal("王经理", Find<Control>(page, "DbItemOwnName").Text);
+                Assert.StartsWith("3 项", Find<Control>(page, "DbItemCount").Text);
+            }
+        }
+
+        // ---- job 14: quick search by name ----
+
+        [Fact]
+        public void NameSearch_FindsTheOneMailNamedSo()
+        {
+            string inbox = SignInAndFind("B04");
+
+            // FormItem.4 OpenItemDetail(path, true): the box and below, any type, "item_name=" + the typed text
+            DataTable found = AppSrv.ItemSubDetailGet(inbox, "1", "", "item_name=GARDAREX", "", "", 1, 0).Tables[0];
+            Assert.Equal(new[] { "欢迎使用 GARDAREX" }, found.Rows.Cast<DataRow>().Select(r => r["item_name"].ToString()).ToArray());
+            Assert.True(AppSrv.ItemSubDetailGet(inbox, "1", "", "", "", "", 1, 0).Tables[0].Rows.Count > 1);
+        }
+
+        // ---- job 15: a search scheme is saved, listed and reopened ----
+
+        [Fact]
+        public void SearchScheme_SavedListedAndReopenedWithItsFields()
+        {
+            string inbox = SignInAndFind("B04");
+
+            // bItemSeoSave_Click: the new scheme's row (as DbItemSeos_SelectedIndexChanged builds it), then ItemDataSet
+            DataSet ds = AppSrv.ItemDataGet("aop_itemseo", "", inbox);
+            string id = AppSrv.NewGuid;
+            DataRow seo = ds.Tables["aop_itemseo"].NewRow();
+            seo["itemseo_org"] = AppSrv.SessionOrgGod; seo["itemseo_id"] = id; seo["itemseo_name"] = "按发件人";
+            seo["itemseo_type"] = "E01"; seo["itemseo_rang"] = "1"; seo["itemseo_path"] = ""; seo["itemseo_no"] = 20; seo["itemseo_sta"] = "1";
+            seo["itemseo_column1"] = "item_fm"; seo["itemseo_value1"] = "lina";
+            ds.Tables["aop_itemseo"].Rows.Add(seo);
+            AppSrv.ItemDataSet("aop_itemseo", ds);
+            Assert.Contains("按发件人=" + id, AppSrv.ItemDataScalar("ItemSeosGet").Split('|'));
+
+            // the 高级搜索… menu entry opens FormListSearch with the scheme's id
+            FormListSearch form = new FormListSearch(id, "全部=%", "%", inbox, "");
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                ComboBox field = Find<ComboBox>(form, "DbItemSeoColumn1");
+                Assert.Equal("item_fm", field.SelectedValue);
+                Assert.Equal("发件人", field.Text);
+                Assert.Contains("名称", field.Items.Cast<object>().Select(i => field.GetItemText(i)));
+                Assert.Equal("lina", Find<Control>(form, "DbItemSeoValue1").Text);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        // ---- job 13: a stored file opened lands in the cache folder ----
+
+        [Fact]
+        public void StoredFile_DownloadsIntoItsOwnCacheFolderByteForByte()
+        {
+            AppSrv.GodLogIn("admin", "admin123", "");
+            byte[] bytes = Enumerable.Range(0, 25000).Select(i => (byte)(i * 7 + 3)).ToArray();   // three 10 KB blocks
+            string id = AppSrv.NewGuid, name = "报价单.bin";
+            Assert.Equal(1, Upload("file_id", id, "file_name", name, "file_sta", "1", "file_souce", "", "file_size", (long)bytes.Length, "file_createtime", "", "file_lasttime", ""));
+            Assert.Equal(0, Upload("file_id", id, "file_name", name, "file_sta", "0", "file_pos", 0L, "file_data", bytes));
+
+            // FormItem.4 ItemOpen (E09): FileDownloadLog("21") queues it, the frame's pump starts the download
+            string path = AppSrv.FileDownloadLog("21", id, name, "", "");
+            Assert.Equal(Path.GetFullPath(Path.Combine("Data", AppSrv.SessionUserGod, "Cache", id, name)), Path.GetFullPath(path));
+            AppSrv.AppFileTable.Rows.Find(id)["file_sta"] = "1";
+            AppSrv.DownloadFileAsync(id);
+            Stopwatch sw = Stopwatch.StartNew();
+            while (AppSrv.AppFileTable.Rows.Find(id)["file_sta"].ToString() != "3" && sw.ElapsedMilliseconds < 20000) System.Threading.Thread.Sleep(50);
+
+            Assert.True(Directory.Exists(Path.Combine("Data", AppSrv.SessionUserGod, "Cache", id)));
+            Assert.Equal(bytes, File.ReadAllBytes(path));
+        }
+
+        /// <summary>One WebSrv.UploadFile call through AppSrv's proxy (as UploadFileAsync sends it).</summary>
+        private static int Upload(params object[] values)
+        {
+            Msg msg = AppSrv.WebMsg;
+            msg.Values = values;
+            object proxy = typeof(AppSrv).GetProperty("WebSrv").GetValue(null);
+            return (int)proxy.GetType().GetMethod("UploadFile").Invoke(proxy, new object[] { msg });
+        }
+
+        // ---- the rules the list and the tree rest on ----
+
+        [Fact]
+        public void GroupRows_DrawTheirNameAcrossTheVisibleColumns()
+        {
+            DataTable t = new DataTable("aop_item");
+            t.Columns.Add("item_id"); t.Columns.Add("item_name"); t.Columns.Add("grp");
+            t.Rows.Add("1", "a", "X"); t.Rows.Add("2", "b", "Y"); t.Rows.Add("3", "c", "X");
+            using (Form f = new Form { Width = 400, Height = 300 })
+            {
+                MyDataGridView grid = new MyDataGridView { Dock = DockStyle.Fill, RowHeadersVisible = false, AutoGenerateColumns = false };
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "item_name", Name = "item_name", Width = 200 });
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "grp", Name = "grp", Visible = false });
+                f.Controls.Add(grid);
+                grid.BindData(t, "grp", "grp", SortOrder.Ascending);
+                f.Show();
+                Application.DoEvents();
+
+                // one group row a group, counting its rows, before them
+                Assert.Equal(new[] { "1", "0", "0", "1", "0" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["__selmebex__kind"].Value.ToString()).ToArray());
+                DataRowView head = (DataRowView)grid.Rows[0].DataBoundItem;
+                Assert.Equal("X", head["__selmebex__text"]);
+                Assert.Equal(2, head["__selmebex__count"]);
+
+                // its name is drawn in navy over the row
+                grid.ClearSelection();
+                using (Bitmap bmp = new Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(bmp, new Rectangle(0, 0, grid.Width, grid.Height));
+                    Rectangle row = grid.GetRowDisplayRectangle(0, false);
+                    int navy = 0;
+                    for (int x = row.Left; x < row.Right; x++)
+                        for (int y = row.Top; y < row.Bottom; y++)
+                        {
+                            Color c = bmp.GetPixel(x, y);
+                            if (c.B > 100 && c.R < 60 && c.G < 60) navy++;
+                        }
+                    Assert.True(navy > 0, "the group row shows no name");
+                }
+            }
+        }
+
+        [Fact]
+        public void TreeNodeWithUnloadedChildren_StaysClosedUntilItsChildrenLoad()
+        {
+            DataTable t = new DataTable("aop_item");
+            t.Columns.Add("item_id"); t.Columns.Add("item_parent"); t.Columns.Add("item_name"); t.Columns.Add("item_count2", typeof(int));
+            t.Rows.Add("D", "", "总经办", 1);
+            MyTreeView tree = new MyTreeView { BindSource = t, BindParent = "item_parent", BindChild = "item_id", BindText = "item_name" };
+            // as FormItem's TvItem_PreAddTreeNode: a folder with child folders can be expanded
+            tree.PreAddTreeNode += (s, e) => { e.Node.HasChildren = (int)e.DataRow["item_count2"] > 0; return 1; };
+            using (Form f = new Form())
+            {
+                f.Controls.Add(tree);
+                f.Show();
+                tree.addMyTreeNode("item_parent=''");
+                MyTreeNode dept = (MyTreeNode)tree.Nodes[0];
+
+                // RefreshItem(null) expands the whole tree with no loader attached: the node stays closed
+                tree.ExpandAll();
+                Assert.False(dept.IsExpanded);
+
+                // TvItem_BeforeExpand loads the children, which take the place of anything standing in for them
+                t.Rows.Add("E", "D", "王明", 0);
+                tree.BeforeExpand += (s, e) => { e.Node.Nodes.Clear(); tree.addMyTreeNode((MyTreeNode)e.Node, "item_parent='D'"); };
+                dept.Expand();
+                Assert.True(dept.IsExpanded);
+                Assert.Equal(new[] { "王明" }, dept.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            }
+        }
+    }
+}
