@@ -154,6 +154,32 @@ namespace GARDAREX.Tests
         // ---- the rules the list and the tree rest on ----
 
         [Fact]
+        public void GroupDialogView_SetsTheListsColumnsAndGrouping()
+        {
+            string drafts = SignInAndFind("B01");
+
+            // FormListGroup: the folder's field rows, one column hidden, grouped by type descending; bOk saves them all
+            DataSet ds = AppSrv.ItemDataGet("aop_itemview", drafts);
+            DataTable view = ds.Tables["aop_itemview"];
+            view.Select("itemview_type='1' AND itemview_column='item_desc'").Single()["itemview_display"] = "0";
+            DataRow group = view.Select("itemview_type='2'").Single();
+            group["itemview_column"] = "item_type";
+            group["itemview_sort"] = "2";
+            foreach (DataRow row in view.Rows)
+            {
+                if (row.RowState == DataRowState.Unchanged) row.SetModified();
+            }
+            AppSrv.ItemDataSet("", ds);
+
+            DataTable list = AppSrv.ItemSubDetailGet(drafts, "0", "", "", "", "", 1, 0).Tables[0];
+            Assert.Equal("item_type", new DataTableSrv(list).GroupBy);
+            Assert.Equal("DESC", new DataTableSrv(list).GroupSort);
+            string[] shown = list.Columns.Cast<DataColumn>().Select(c => new DataColumnSrv(c)).Where(c => c.IsDisplay && c.DisplayIndex > 0).Select(c => c.ColumnName).ToArray();
+            Assert.Contains("item_name", shown);
+            Assert.DoesNotContain("item_desc", shown);
+        }
+
+        [Fact]
         public void GroupRows_DrawTheirNameAcrossTheVisibleColumns()
         {
             DataTable t = new DataTable("aop_item");
