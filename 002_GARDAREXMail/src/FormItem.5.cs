@@ -646,7 +646,7 @@ namespace GARDAREX.Mail
             }
 
             MyTreeNode itemNode = TvItem.SelectedNode as MyTreeNode;
-            // The node's unread counter is item_count, as the tree shows it (TvItem_PreAddTreeNode).
+            // The selected node keeps the unread counter item_count of its list.
             if (itemNode != null && itemNode.NodeRow != null)
             {
                 int itemBoxCount = (int)itemNode.NodeRow["item_count"];
