@@ -1100,8 +1100,9 @@ namespace GARDAREX.Mail
 				//当发表的时候必须给定收件人地址
 				if (hasSend)
 				{
-					// An empty address list is refused only when there is no flow data set.
-					if (_DataSetFlow == null && mailTo + mailBodyTo + mailCc == "")
+					// An empty address list is refused only when the type has no flow steps (a
+					// rejected step clears the addresses).
+					if ((_DataSetFlow == null || _DataSetFlow.Tables[0].Rows.Count == 0) && mailTo + mailBodyTo + mailCc == "")
 					{
 						base.MessageBoxShow("邮件地址中不能为空", false);
 						this.Cursor = Cursors.Default;

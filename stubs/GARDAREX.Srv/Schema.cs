@@ -41,7 +41,7 @@ namespace GARDAREX.Srv
             "aop_chat|chat_code,chat_god|chat_code|chat_org|chat_org,chat_code,chat_god,chat_no:i,chat_name,chat_rows:i,chat_sta",
             "aop_chat1|chat1_code,chat1_no|chat1_code||chat1_code,chat1_no:i,chat1_god,chat1_godali,chat1_body,chat1_date:d",
             // mail waiting for a local recipient (MailHeadRec/MailFullRec)
-            "mailq|mailq_id|||mailq_id,mailq_god,mailq_ema,mailq_src,mailq_root,mailq_fm,mailq_to,mailq_cc,mailq_subject,mailq_body,mailq_html,mailq_imp,mailq_date:d,mailq_size:i,mailq_atta:i,mailq_sta",
+            "mailq|mailq_id|||mailq_id,mailq_god,mailq_ema,mailq_src,mailq_root,mailq_fm,mailq_to,mailq_cc,mailq_subject,mailq_body,mailq_html,mailq_imp,mailq_date:d,mailq_size:i,mailq_atta:i,mailq_sta,mailq_type,mailq_flow",
             // lists the client only reads and saves (generic path)
             "aop_trade|trade_id|trade_type|trade_org|trade_org,trade_id,trade_type,trade_name,trade_sta,trade_no:i,trade_parent",
             "aop_area|area_id|area_type|area_org|area_org,area_id,area_type,area_name,area_sta,area_no:i,area_parent",

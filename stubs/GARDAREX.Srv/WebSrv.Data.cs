@@ -495,27 +495,26 @@ namespace GARDAREX.Srv
         }
 
         /// <summary>
-        /// The workflow of a root item: its stored steps, or, for a type with workflow steps (aop_typeflow) and
-        /// no instance yet, a new instance: the submit step (code 2, waiting) followed by the type's steps.
+        /// The workflow of a root item: its stored steps, or, for a type with its workflow on (type1_flow "1",
+        /// steps in aop_typeflow) and no instance yet, a new instance: the submit step (code 2, waiting, named
+        /// after the type) followed by the type's steps, not yet reached (state 3, shown by name). A step's
+        /// flow_to and flow_asso tell where the mail goes once the step is passed: the next step's approvers,
+        /// after the last step back to the sender. The new rows come as added, so that the client's
+        /// ItemDataSet("aoa_flow") stores every step.
         /// </summary>
         DataTable FlowOf(Ctx c, string root, string typeId)
         {
             DataTable t = Store.Copy(_S["aoa_flow"], Store.Rows(_S["aoa_flow"]).Where(f => Store.S(f, "flow_root") == root && root != "").OrderBy(f => (int)f["flow_code"]));
-            if (t.Rows.Count == 0 && root != "")
+            if (t.Rows.Count == 0 && root != "" && Store.S(TypeRow(typeId), "type1_flow") == "1")
             {
                 var steps = Store.Rows(_S["aop_typeflow"]).Where(f => Store.S(f, "typeflow_type") == typeId && (Store.S(f, "typeflow_org") == c.Org || Store.S(f, "typeflow_org") == ""))
                     .OrderBy(f => f["typeflow_code"] == DBNull.Value ? 0 : (int)f["typeflow_code"]).ToList();
-                if (steps.Count > 0)
+                for (int i = -1; i < steps.Count && steps.Count > 0; i++)
                 {
-                    t.Rows.Add(c.Org, root, typeId, 2, "提交", "2", steps.Count == 0 ? "1" : "0", c.Alias, "", DateTime.Now, "", "", "0", "1");
-                    int code = 3;
-                    for (int i = 0; i < steps.Count; i++)
-                    {
-                        DataRow s = steps[i];
-                        t.Rows.Add(c.Org, root, typeId, code++, Store.S(s, "typeflow_name"), "", i == steps.Count - 1 ? "1" : "0", "", "", DateTime.Now,
-                            Store.S(s, "typeflow_to"), Store.S(s, "typeflow_cc"), Store.S(s, "typeflow_asso"), Store.S(s, "typeflow_edit"));
-                    }
-                    t.AcceptChanges();
+                    DataRow s = i < 0 ? null : steps[i], next = i + 1 < steps.Count ? steps[i + 1] : null;
+                    t.Rows.Add(c.Org, root, typeId, i + 3, s == null ? Store.S(TypeRow(typeId), "type1_name") : Store.S(s, "typeflow_name"), s == null ? "2" : "3", i == steps.Count - 1 ? "1" : "0",
+                        s == null ? c.Alias : "", "", DateTime.Now, next == null ? UserMail(c.User) : Store.S(next, "typeflow_to"), Store.S(s, "typeflow_cc"),
+                        next == null ? "0" : Store.S(next, "typeflow_asso"), s == null ? "1" : Store.S(s, "typeflow_edit"));
                 }
             }
             return t;

@@ -46,6 +46,10 @@ namespace GARDAREX.Srv
                 q["mailq_size"] = mail["item_size"] == DBNull.Value ? 0 : mail["item_size"];
                 q["mailq_atta"] = ResOf(Store.S(mail, "item_id")).Count();
                 q["mailq_sta"] = "0";
+                q["mailq_type"] = mail["item_type"];
+                // a workflow mail's item_flow "n=m": the recipient acts on step m; at the end (m 1 finished, 0 rejected) it shows step n
+                string[] flow = Store.S(mail, "item_flow").Split('=');
+                q["mailq_flow"] = flow.Length < 2 ? "" : flow[1] == "0" || flow[1] == "1" ? flow[0] : flow[1];
                 _S["mailq"].Rows.Add(q);
                 Console.WriteLine("{0:HH:mm:ss} 投递 {1} → {2}", DateTime.Now, Store.S(mail, "item_name"), addr);
             }
@@ -195,7 +199,7 @@ namespace GARDAREX.Srv
                     string id = NewId(c.Org);
                     r["item_id"] = id;
                     r["item_org"] = c.Org;
-                    r["item_type"] = type;
+                    r["item_type"] = TypeRow(Store.S(q, "mailq_type")) != null ? q["mailq_type"] : type;
                     r["item_name"] = q["mailq_subject"];
                     r["item_parent"] = (Junk(c, Store.S(q, "mailq_fm")) ? junk : inbox)["item_id"];
                     r["item_read"] = "0";
@@ -213,6 +217,7 @@ namespace GARDAREX.Srv
                     r["item_html"] = q["mailq_html"];
                     r["item_rs"] = "R";
                     r["item_root"] = q["mailq_root"];
+                    r["item_flow"] = q["mailq_flow"];
                     r["item_fm"] = q["mailq_fm"];
                     r["item_to"] = q["mailq_to"];
                     r["item_cc"] = q["mailq_cc"];
