@@ -109,8 +109,9 @@ namespace GARDAREX.Win
         /// <returns></returns>
         public static string TempPathGet(string addDirectory)
         {
-            string basePath = AppSrv.BaseDirectory + @"Data\" + SessionUserGod + @"\Temp\";
-            string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + @"\");
+            // with the system's separator: a mail attachment sent by SMTP is named by the last part of its path here
+            string basePath = Path.Combine(AppSrv.BaseDirectory, "Data", SessionUserGod, "Temp") + Path.DirectorySeparatorChar;
+            string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + Path.DirectorySeparatorChar);
 
             if (!Directory.Exists(filePath))
             {
@@ -1887,7 +1888,8 @@ namespace GARDAREX.Win
                     if (File.Exists(AppSrv.AppCachePath + mailID + ".xml"))
                     {
                         DataSet dataSetMail = new DataSet();
-                        dataSetMail.ReadXml(AppSrv.AppCachePath + mailID + ".xml");
+                        // from a stream: ReadXml(string) takes the name as a URI, and Mono turns its backslashes into folders
+                        using (FileStream fileMail = File.OpenRead(AppSrv.AppCachePath + mailID + ".xml")) dataSetMail.ReadXml(fileMail);
                         File.Delete(AppSrv.AppCachePath + mailID + ".xml");
                         if (dataSetMail.Tables[0].Rows.Count == 1)
                         {
