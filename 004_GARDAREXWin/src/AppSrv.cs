@@ -70,13 +70,22 @@ namespace GARDAREX.Win
         #region 缓存路径目录路径
 
         /// <summary>
+        /// A folder of the user's data (Data\&lt;user&gt;\folder\), with the system's separator: where backslashes
+        /// are no separator (Mono), the files the callers place under it by "/" stay inside it.
+        /// </summary>
+        private static string UserPath(string folder)
+        {
+            return Path.Combine(AppSrv.BaseDirectory, "Data", SessionUserGod, folder) + Path.DirectorySeparatorChar;
+        }
+
+        /// <summary>
         /// 获取缓存路径，addDirectory附加子目录
         /// </summary>
         /// <returns></returns>
         public static string CachePathGet(string addDirectory)
         {
-            string basePath = AppSrv.BaseDirectory + @"Data\" + SessionUserGod + @"\Cache\";
-            string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + @"\");
+            string basePath = UserPath("Cache");
+            string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + Path.DirectorySeparatorChar);
 
             if (!Directory.Exists(filePath))
             {
@@ -94,7 +103,7 @@ namespace GARDAREX.Win
         {
             get
             {
-                string filePath = AppSrv.BaseDirectory + @"Data\" + SessionUserGod + @"\Cache\";
+                string filePath = UserPath("Cache");
 
                 if (!Directory.Exists(filePath)) //假如当前文件不存在则创建此文件
                     Directory.CreateDirectory(filePath);
@@ -109,8 +118,7 @@ namespace GARDAREX.Win
         /// <returns></returns>
         public static string TempPathGet(string addDirectory)
         {
-            // with the system's separator: a mail attachment sent by SMTP is named by the last part of its path here
-            string basePath = Path.Combine(AppSrv.BaseDirectory, "Data", SessionUserGod, "Temp") + Path.DirectorySeparatorChar;
+            string basePath = UserPath("Temp");
             string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + Path.DirectorySeparatorChar);
 
             if (!Directory.Exists(filePath))
@@ -157,7 +165,7 @@ namespace GARDAREX.Win
         {
             get
             {
-                string filePath = AppSrv.BaseDirectory + @"Data\" + SessionUserGod + @"\Config\";
+                string filePath = UserPath("Config");
 
                 if (!Directory.Exists(filePath)) //假如当前文件不存在则创建此文件
                     Directory.CreateDirectory(filePath);
@@ -1888,8 +1896,7 @@ namespace GARDAREX.Win
                     if (File.Exists(AppSrv.AppCachePath + mailID + ".xml"))
                     {
                         DataSet dataSetMail = new DataSet();
-                        // from a stream: ReadXml(string) takes the name as a URI, and Mono turns its backslashes into folders
-                        using (FileStream fileMail = File.OpenRead(AppSrv.AppCachePath + mailID + ".xml")) dataSetMail.ReadXml(fileMail);
+                        dataSetMail.ReadXml(AppSrv.AppCachePath + mailID + ".xml");
                         File.Delete(AppSrv.AppCachePath + mailID + ".xml");
                         if (dataSetMail.Tables[0].Rows.Count == 1)
                         {
@@ -1950,7 +1957,7 @@ namespace GARDAREX.Win
                                         string resName = drRes["res_name"].ToString();
 
                                         //文件当前相对路径
-                                        string attaFilePath = PathInside(AppSrv.AppCachePath, @resID + "\\" + resName);
+                                        string attaFilePath = PathInside(AppSrv.AppCachePath, resID + "/" + resName);
 
                                         //拷贝到文件目录
                                         string attaTempPath = PathInside(AppSrv.TempPathGet(resID), resName);
