@@ -102,11 +102,15 @@ namespace GARDAREX.Tests
             return path;
         }
 
-        /// <summary>The mails of one of the caller's boxes with this subject.</summary>
+        /// <summary>The mails of one of the caller's boxes that the filter selects.</summary>
+        private static DataRow[] Listed(string box, string filter)
+        {
+            return AppSrv.ItemSubDetailGet(AppSrv.ItemDataScalar("ItemBoxGet", box), "0", "", "", "", "", 1, 0).Tables[0].Select(filter);
+        }
+
         private static DataRow[] InBox(string box, string subject)
         {
-            return AppSrv.ItemSubDetailGet(AppSrv.ItemDataScalar("ItemBoxGet", box), "0", "", "", "", "", 1, 0).Tables[0]
-                .Select("item_name='" + subject.Replace("'", "''") + "'");
+            return Listed(box, "item_name='" + subject.Replace("'", "''") + "'");
         }
 
         /// <summary>Zhang writes a mail with a file to the administrator in his running frame and sends it; then (sent) runs, and the mail reaches his sent box.</summary>
@@ -404,8 +408,7 @@ namespace GARDAREX.Tests
         {
             frame.MailAutoRec(false, false);
             DataRow mail = null;
-            Assert.True(Until(() => (mail = AppSrv.ItemSubDetailGet(AppSrv.ItemDataScalar("ItemBoxGet", "B04"), "0", "", "", "", "", 1, 0).Tables[0]
-                .Select("item_root='" + root + "' AND item_flow='" + step + "'").SingleOrDefault()) != null), "no mail at step " + step);
+            Assert.True(Until(() => (mail = Listed("B04", "item_root='" + root + "' AND item_flow='" + step + "'").SingleOrDefault()) != null), "no mail at step " + step);
             return mail;
         }
 
@@ -473,7 +476,7 @@ namespace GARDAREX.Tests
             // the last step sends the mail back to its sender, where the flow shows as handled
             AppSrv.GodLogIn("zhang", "zhang123", "");
             AppSrv.MailFullRec(AppSrv.MailHeadRec(), "");
-            Assert.Single(AppSrv.ItemSubDetailGet(AppSrv.ItemDataScalar("ItemBoxGet", "B04"), "0", "", "", "", "", 1, 0).Tables[0].Select("item_root='" + root + "' AND item_flow='4'"));
+            Assert.Single(Listed("B04", "item_root='" + root + "' AND item_flow='4'"));
         }
     }
 }
