@@ -70,12 +70,21 @@ namespace GARDAREX.Win
         #region 缓存路径目录路径
 
         /// <summary>
+        /// A folder of the user's data (Data\&lt;user&gt;\folder\), with the system's separator: where backslashes
+        /// are no separator (Mono), the files the callers place under it by "/" stay inside it.
+        /// </summary>
+        private static string UserPath(string folder)
+        {
+            return Path.Combine(AppSrv.BaseDirectory, "Data", SessionUserGod, folder) + Path.DirectorySeparatorChar;
+        }
+
+        /// <summary>
         /// 获取缓存路径，addDirectory附加子目录
         /// </summary>
         /// <returns></returns>
         public static string CachePathGet(string addDirectory)
         {
-            string basePath = AppSrv.BaseDirectory + Path.Combine("Data", SessionUserGod, "Cache") + Path.DirectorySeparatorChar;
+            string basePath = UserPath("Cache");
             string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + Path.DirectorySeparatorChar);
 
             if (!Directory.Exists(filePath))
@@ -94,7 +103,7 @@ namespace GARDAREX.Win
         {
             get
             {
-                string filePath = AppSrv.BaseDirectory + Path.Combine("Data", SessionUserGod, "Cache") + Path.DirectorySeparatorChar;
+                string filePath = UserPath("Cache");
 
                 if (!Directory.Exists(filePath)) //假如当前文件不存在则创建此文件
                     Directory.CreateDirectory(filePath);
@@ -109,7 +118,7 @@ namespace GARDAREX.Win
         /// <returns></returns>
         public static string TempPathGet(string addDirectory)
         {
-            string basePath = AppSrv.BaseDirectory + Path.Combine("Data", SessionUserGod, "Temp") + Path.DirectorySeparatorChar;
+            string basePath = UserPath("Temp");
             string filePath = string.IsNullOrEmpty(addDirectory) ? basePath : PathInside(basePath, addDirectory + Path.DirectorySeparatorChar);
 
             if (!Directory.Exists(filePath))
@@ -156,7 +165,7 @@ namespace GARDAREX.Win
         {
             get
             {
-                string filePath = AppSrv.BaseDirectory + @"Data\" + SessionUserGod + @"\Config\";
+                string filePath = UserPath("Config");
 
                 if (!Directory.Exists(filePath)) //假如当前文件不存在则创建此文件
                     Directory.CreateDirectory(filePath);
