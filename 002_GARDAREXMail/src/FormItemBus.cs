@@ -323,6 +323,8 @@ namespace GARDAREX.Mail
                 tvDr["item_rootpath2"] = this._ParentNamePath + "\\......";
                 this.AppDataSet.Tables[0].Rows.Add(tvDr);
                 this.tabMain.TabPages.Remove(tabPage5);
+                // Mono leaves the page that moves up into the selection hidden.
+                this.tabPage1.Show();
                 // Type information and a fixed parent are applied only if all five extended
                 // properties are present. A non-empty path1 moves the new record under that parent
                 // and replaces the window title path.

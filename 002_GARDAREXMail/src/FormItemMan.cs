@@ -448,9 +448,9 @@ namespace GARDAREX.Mail {
                 string[] ss = god.Split('|');
                 if (ss != null && ss.Length == 2) {
                     this.AppDataSet.Tables[0].Rows[0]["item_god"] = ss[0];
-                    DbItemName.Text = ss[1];
-                    DbItemCode.Text = ss[1];
-                    DbItemManMail.Text = mail;
+                    this.AppDataSet.Tables[0].Rows[0]["item_name"] = DbItemName.Text = ss[1];
+                    this.AppDataSet.Tables[0].Rows[0]["item_code"] = DbItemCode.Text = ss[1];
+                    this.AppDataSet.Tables["aop_itemman"].Rows[0]["itemman_mail"] = DbItemManMail.Text = mail;
                 }
 
             } catch(Exception e1){
