@@ -382,7 +382,12 @@ namespace GARDAREX.Mail
                 pageItem.AppShareForm = this;
                 pageItem.Dock = DockStyle.Fill;
                 pageItem.Tag = itemID;
+                // Mono loads a page inside the message that shows its window, where a failing
+                // load never reaches the caller: its window is made hidden, then shown.
+                pageItem.Visible = false;
                 itemPanel.Controls.Add(pageItem);
+                IntPtr pageHandle = pageItem.Handle;
+                pageItem.Visible = true;
                 itemPanel.Tag = itemType;
                 this._HashPageItems.Add(itemType, pageItem);
             }

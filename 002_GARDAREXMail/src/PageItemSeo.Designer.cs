@@ -43,6 +43,10 @@ namespace GARDAREX.Mail
             this.DbItemDesc = new GARDAREX.Win.MyLabel();
             this.gbBody = new GARDAREX.Win.MyGroupBox();
             this.DbItemBody = new GARDAREX.Win.MyTextBox();
+            this.lvMatch = new GARDAREX.Win.MyListView();
+            this.chItemName = new System.Windows.Forms.ColumnHeader();
+            this.chItemType = new System.Windows.Forms.ColumnHeader();
+            this.chItemPath = new System.Windows.Forms.ColumnHeader();
             this.pFrame.SuspendLayout();
             this.panelS.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pImage)).BeginInit();
@@ -55,6 +59,7 @@ namespace GARDAREX.Mail
             this.pFrame.BackColor = System.Drawing.Color.White;
             this.pFrame.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(157)))), ((int)(((byte)(185)))));
             this.pFrame.CanReadOnly = true;
+            this.pFrame.Controls.Add(this.lvMatch);
             this.pFrame.Controls.Add(this.gbBody);
             this.pFrame.Controls.Add(this.lLine);
             this.pFrame.Controls.Add(this.pInfo);
@@ -293,10 +298,10 @@ namespace GARDAREX.Mail
             // 
             this.gbBody.CanReadOnly = true;
             this.gbBody.Controls.Add(this.DbItemBody);
-            this.gbBody.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gbBody.Dock = System.Windows.Forms.DockStyle.Top;
             this.gbBody.Name = "gbBody";
             this.gbBody.Padding = new System.Windows.Forms.Padding(6);
-            this.gbBody.Size = new System.Drawing.Size(300, 300);
+            this.gbBody.Size = new System.Drawing.Size(300, 90);
             this.gbBody.TabIndex = 4;
             this.gbBody.TabStop = false;
             this.gbBody.Text = "搜索表达";
@@ -311,8 +316,40 @@ namespace GARDAREX.Mail
             this.DbItemBody.Name = "DbItemBody";
             this.DbItemBody.ReadOnly = true;
             this.DbItemBody.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.DbItemBody.Size = new System.Drawing.Size(288, 280);
+            this.DbItemBody.Size = new System.Drawing.Size(288, 70);
             this.DbItemBody.TabIndex = 0;
+            // 
+            // lvMatch
+            // 
+            this.lvMatch.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.lvMatch.CanReadOnly = true;
+            this.lvMatch.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.chItemName,
+            this.chItemType,
+            this.chItemPath});
+            this.lvMatch.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvMatch.FullRowSelect = true;
+            this.lvMatch.MultiSelect = false;
+            this.lvMatch.Name = "lvMatch";
+            this.lvMatch.Size = new System.Drawing.Size(300, 210);
+            this.lvMatch.TabIndex = 5;
+            this.lvMatch.UseCompatibleStateImageBehavior = false;
+            this.lvMatch.View = System.Windows.Forms.View.Details;
+            // 
+            // chItemName
+            // 
+            this.chItemName.Text = "名称";
+            this.chItemName.Width = 120;
+            // 
+            // chItemType
+            // 
+            this.chItemType.Text = "类型";
+            this.chItemType.Width = 50;
+            // 
+            // chItemPath
+            // 
+            this.chItemPath.Text = "位置";
+            this.chItemPath.Width = 120;
             // 
             // PageItemSeo
             // 
@@ -356,5 +393,9 @@ namespace GARDAREX.Mail
         private GARDAREX.Win.MyLabel DbItemDesc;
         private GARDAREX.Win.MyGroupBox gbBody;
         private GARDAREX.Win.MyTextBox DbItemBody;
+        private GARDAREX.Win.MyListView lvMatch;
+        private System.Windows.Forms.ColumnHeader chItemName;
+        private System.Windows.Forms.ColumnHeader chItemType;
+        private System.Windows.Forms.ColumnHeader chItemPath;
     }
 }

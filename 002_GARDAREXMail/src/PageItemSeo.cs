@@ -20,6 +20,7 @@ namespace GARDAREX.Mail
 
         private void PageItemSeo_Load(object sender, EventArgs e)
         {
+            lvMatch.SmallImageList = ResSrv.AppImageList;
             RebuildPage(_ItemID);
         }
 
@@ -43,6 +44,21 @@ namespace GARDAREX.Mail
                 DbItemDesc.Text = rItem["item_desc"].ToString();
                 // The search expression is kept in item_body (FormItemSeo edits it there).
                 DbItemBody.Text = rItem["item_body"].ToString();
+
+                // What the expression (column=value|column=value, as the sheet's search takes it)
+                // matches in the folder holding the search and below it, the search itself left out.
+                DataTable tMatch = AppSrv.ItemSubDetailGet(rItem["item_parent"].ToString(), "1", "", DbItemBody.Text, "", "", 0, 0).Tables[0];
+                lvMatch.BeginUpdate();
+                lvMatch.Items.Clear();
+                foreach (DataRow rMatch in tMatch.Rows)
+                {
+                    if (rMatch["item_id"].ToString() == _ItemID) continue;
+                    ListViewItem lvi = new ListViewItem(rMatch["item_name"].ToString(), rMatch["type1_imag"].ToString());
+                    lvi.SubItems.Add(ResSrv.GetItemTypeName(rMatch["type1_type"].ToString()));
+                    lvi.SubItems.Add(rMatch["item_path2"].ToString());
+                    lvMatch.Items.Add(lvi);
+                }
+                lvMatch.EndUpdate();
             }
         }
 

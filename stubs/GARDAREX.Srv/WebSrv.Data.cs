@@ -100,11 +100,13 @@ namespace GARDAREX.Srv
             return Store.Copy(t, rows, outName);
         }
 
-        /// <summary>The item table of a record form: store columns plus type name/image and paths.</summary>
+        /// <summary>The item table of a record form: store columns plus type name/image and paths; item_conn lists the organisation's report connections (name=id).</summary>
         DataTable RecordTable(Ctx c, Index idx, IEnumerable<DataRow> rows)
         {
             DataTable t = Items.Clone();
             foreach (string col in Computed) t.Columns.Add(col, typeof(string));
+            t.Columns["item_conn"].ExtendedProperties["_boxlistitem"] = string.Join("|", OrgRows(c, "aop_conn", null).Rows.Cast<DataRow>()
+                .Select(x => Store.S(x, "conn_name") + "=" + Store.S(x, "conn_id")));
             foreach (DataRow r in rows)
             {
                 DataRow n = AddRow(t, r, idx);
@@ -229,7 +231,25 @@ namespace GARDAREX.Srv
                     (addrs.Contains(Store.S(m, "itemman_mail").ToLower()) || Store.S(m, "itemman_item") == parent)));
             }
             DataTable list = ChildList(c, id);
-            return Store.Set(RecordTable(c, idx, new[] { r }), ManTable(mans.Distinct()), list, ResTable(ResOf(id)));
+            DataTable item = RecordTable(c, idx, new[] { r });
+            TypeTabs(c, item, Store.S(r, "item_type"));
+            return Store.Set(item, ManTable(mans.Distinct()), list, ResTable(ResOf(id)));
+        }
+
+        /// <summary>The first five tabs of the item's type as columns type_tabname1…5, type_tabmode, type_tabpage, type_tabconn and type_tabright.</summary>
+        void TypeTabs(Ctx c, DataTable t, string typeId)
+        {
+            var tabs = OrgRows(c, "aop_typetab", new[] { typeId }).Rows.Cast<DataRow>().Take(5).ToList();
+            string[][] cols = { new[] { "name", "typetab_name" }, new[] { "mode", "typetab_kind" }, new[] { "page", "typetab_doc" }, new[] { "conn", "typetab_conn" }, new[] { "right", "typetab_right" } };
+            for (int i = 1; i <= 5; i++)
+            {
+                foreach (string[] col in cols)
+                {
+                    t.Columns.Add("type_tab" + col[0] + i, typeof(string));
+                    if (i <= tabs.Count) t.Rows[0]["type_tab" + col[0] + i] = tabs[i - 1][col[1]];
+                }
+            }
+            t.AcceptChanges();
         }
 
         /// <summary>The children of an item (follow-ups of a customer, the entries of a folder), newest first.</summary>

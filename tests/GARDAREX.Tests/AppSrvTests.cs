@@ -20,7 +20,7 @@ namespace GARDAREX.Tests
         public AppSrvTests(ServerFixture srv) { }
 
         /// <summary>Registers an organisation and signs its administrator in; answers the login address.</summary>
-        private static string SignInNewOrg()
+        internal static string SignInNewOrg()
         {
             string mail = "u" + Guid.NewGuid().ToString("N").Substring(0, 12) + "@gx18.test";
             AppSrv.GodRegister(mail, "0", "机构" + mail, "pw18", "", "", "");
@@ -29,7 +29,7 @@ namespace GARDAREX.Tests
         }
 
         /// <summary>A new row of the record set ItemDataGet("aop_item", "", type) hands a form, as FormItemMail fills it.</summary>
-        private static string AddItem(DataSet ds, string type, string parent, string name)
+        internal static string AddItem(DataSet ds, string type, string parent, string name)
         {
             DataRow r = ds.Tables["aop_item"].NewRow();
             r["item_id"] = AppSrv.NewGuid;
