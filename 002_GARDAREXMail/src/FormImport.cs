@@ -122,6 +122,9 @@ namespace GARDAREX.Mail {
 							using (XmlReader reader = XmlReader.Create(fn, settings)) {
 								ds1.ReadXml(reader);
 							}
+						} else if (Type.GetType("Mono.Runtime") != null) {
+							// Mono has no OLE DB: its OleDbConnection throws when made and again from its finalizer.
+							ds1 = AppSrv.UploadTempFile(fn, true);
 						} else {
 							try {
 								// HDR=Yes takes the first row as column names. IMEX=1 reads
@@ -291,7 +294,7 @@ namespace GARDAREX.Mail {
 				}
 				dt.Rows.Add(dr1);
 			}
-			this.dgvBus.Columns["column1"].Visible = true;
+			this.dgvBus.Columns["Column1"].Visible = true;
 			string traceID = AppSrv.NewGuid;
 			// Read the checkbox on the UI thread, before the worker starts.
 			bool itemSkip = this.cbReset.Checked;
