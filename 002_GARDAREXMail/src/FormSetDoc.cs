@@ -88,12 +88,44 @@ namespace GARDAREX.Mail
                 AppSrv.SessionOrgName,//flow_lastuser
                 DateTime.Now//flow_lastdate
                 );
-            FormSetFlow fm = new FormSetFlow();
-            fm.AppDataSet = dataSet;
-            if (fm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (FlowEdit(dataSet))
             {
                 base.AppDataSet.Merge(dataSet);
             }
+        }
+
+        /// <summary>
+        /// Shows the step (the aop_flow row of dataSet) in FormSetFlow, which edits a step as an aop_typeflow
+        /// row: step, name, kind and description go there and, on OK, back (its other fields have no place
+        /// in a template's step). Its step list starts at 2 (第一步=2), this form's at 1.
+        /// </summary>
+        private static bool FlowEdit(DataSet dataSet)
+        {
+            DataRow flow = dataSet.Tables["aop_flow"].Rows[0];
+            DataRow step = dataSet.Tables["aop_typeflow"].NewRow();
+            step["typeflow_id"] = flow["flow_id"];
+            step["typeflow_code"] = (int)flow["flow_code"] + 1;
+            step["typeflow_name"] = flow["flow_name"];
+            step["typeflow_kind"] = flow["flow_type"];
+            step["typeflow_desc"] = flow["flow_desc"];
+            // its boxes and numbers cannot show an empty value
+            step["typeflow_asso"] = "0";
+            step["typeflow_edit"] = "0";
+            step["typeflow_span"] = 0;
+            step["typeflow_warn"] = 0;
+            dataSet.Tables["aop_typeflow"].Rows.Add(step);
+            FormSetFlow fm = new FormSetFlow();
+            fm.AppDataSet = dataSet;
+            bool ok = fm.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+            if (ok)
+            {
+                flow["flow_code"] = (int)step["typeflow_code"] - 1;
+                flow["flow_name"] = step["typeflow_name"];
+                flow["flow_type"] = step["typeflow_kind"];
+                flow["flow_desc"] = step["typeflow_desc"];
+            }
+            dataSet.Tables["aop_typeflow"].Clear();
+            return ok;
         }
 
         private void bFlowDel_Click(object sender, EventArgs e)
@@ -111,9 +143,7 @@ namespace GARDAREX.Mail
             // The selected step is copied into the separate data set. Edits reach this form only
             // through the Merge after OK.
             dataSet.Tables["aop_flow"].ImportRow(this.dgvFlow.SelectedDataRows[0]);
-            FormSetFlow fm = new FormSetFlow();
-            fm.AppDataSet = dataSet;
-            if (fm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (FlowEdit(dataSet))
             {
                 base.AppDataSet.Merge(dataSet);
             }

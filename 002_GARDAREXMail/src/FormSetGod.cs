@@ -72,7 +72,7 @@ namespace GARDAREX.Mail
                 }
                 webMap.Document.Window.Navigate(god_map);
             }
-            else if (sender == tabPage4 && !tabMain.TabPageIsLoad(tabPage4))
+            else if (tabMain.SelectedTab == tabPage4 && !tabMain.TabPageIsLoad(tabPage4))
             {
                 string god_sign = this.AppDataSet.Tables[0].Rows[0]["god_sign"] as string;
                 if (!string.IsNullOrEmpty(god_sign))
@@ -117,7 +117,7 @@ namespace GARDAREX.Mail
         private void DbGodLogo_DoubleClick(object sender, EventArgs e)
         {
             OpenFileDialog open = new OpenFileDialog();
-            open.Filter = "Image Files(*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG";
+            open.Filter = "Image Files(*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG;*.bmp;*.jpg;*.gif;*.png";
             if (open.ShowDialog() == DialogResult.OK)
             {
                 string fileName = open.FileName;
@@ -173,7 +173,7 @@ namespace GARDAREX.Mail
         private void DbGodSign_DoubleClick(object sender, EventArgs e)
         {
             OpenFileDialog open = new OpenFileDialog();
-            open.Filter = "Image Files(*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG";
+            open.Filter = "Image Files(*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG;*.bmp;*.jpg;*.gif;*.png";
             if (open.ShowDialog() == DialogResult.OK)
             {
                 string fileName = open.FileName;

@@ -9,7 +9,7 @@ namespace GARDAREX.Mail
 {
     /// <summary>
     /// 单位设置 of an organisation account (user types other than "0" and "2"): account and login
-    /// information, password, company profile, logo and seal of the aoa_god row, document templates
+    /// information and password (aoa_god), company profile, logo and seal of the organisation (aoa_org), document templates
     /// and their groups (FormSetDoc, FormSetDocGr), mail accounts and client options.
     /// </summary>
     public partial class FormSetOrg : MyForm
@@ -37,6 +37,8 @@ namespace GARDAREX.Mail
             }
 
             this.AppDataSet = AppSrv.ItemDataGet("aoa_god");
+            // 公司资料 and 标志公章 are the organisation's row (aoa_org), saved with the account's
+            this.AppDataSet.Merge(AppSrv.ItemDataGet("aoa_org"));
             this.BindData();
 
             if (this.AppDataSet == null || !this.AppDataSet.Tables.Contains("aoa_god") || this.AppDataSet.Tables["aoa_god"].Rows.Count != 1)
@@ -67,7 +69,7 @@ namespace GARDAREX.Mail
         /// </summary>
         private Image ImageGet(string columnName)
         {
-            string base64 = this.AppDataSet.Tables[0].Rows[0][columnName] as string;
+            string base64 = this.AppDataSet.Tables["aoa_org"].Rows[0][columnName] as string;
             if (string.IsNullOrEmpty(base64))
             {
                 return null;
@@ -85,7 +87,7 @@ namespace GARDAREX.Mail
         private void ImageOpen(MyPictureBox pictureBox, string columnName)
         {
             OpenFileDialog open = new OpenFileDialog();
-            open.Filter = "Image Files(*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG";
+            open.Filter = "Image Files(*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG;*.bmp;*.jpg;*.gif;*.png";
             if (open.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -93,11 +95,11 @@ namespace GARDAREX.Mail
             try
             {
                 pictureBox.Image = Image.FromFile(open.FileName);
-                this.AppDataSet.Tables[0].Rows[0][columnName] = AppSrv.ZipBase64(AppSrv.ConvertImageToBase64(pictureBox.Image));
+                this.AppDataSet.Tables["aoa_org"].Rows[0][columnName] = AppSrv.ZipBase64(AppSrv.ConvertImageToBase64(pictureBox.Image));
             }
             catch
             {
-                this.AppDataSet.Tables[0].Rows[0][columnName] = "";
+                this.AppDataSet.Tables["aoa_org"].Rows[0][columnName] = "";
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using GARDAREX.Common;
@@ -61,6 +62,30 @@ namespace GARDAREX.Win
         public void Clear()
         {
             _HashBindingSources.Clear();
+        }
+        /// <summary>
+        /// Ends the edit of the table's current row. .NET's EndEdit first writes what the bound controls
+        /// show and the row does not hold (text a form set in code, a number changed with the arrows);
+        /// Mono's does not, so that is done here.
+        /// </summary>
+        public void EndEdit(DataTable table)
+        {
+            BindingSource bindingSource = this[table];
+            DataRowView drv = bindingSource.Current as DataRowView;
+            if (Type.GetType("Mono.Runtime") != null && drv != null)
+            {
+                foreach (Binding bind in bindingSource.CurrencyManager.Bindings)
+                {
+                    string format = "{0:" + bind.FormatString + "}";
+                    if (bind.DataSourceUpdateMode != DataSourceUpdateMode.Never && (bind.PropertyName == "Text" || bind.PropertyName == "Value")
+                        && string.Format(format, TypeDescriptor.GetProperties(bind.Control)[bind.PropertyName].GetValue(bind.Control))
+                            != string.Format(format, drv[bind.BindingMemberInfo.BindingField]))
+                    {
+                        bind.WriteValue();
+                    }
+                }
+            }
+            bindingSource.EndEdit();
         }
         public BindingSource this[DataTable table]
         {

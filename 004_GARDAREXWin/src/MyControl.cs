@@ -375,7 +375,7 @@ namespace GARDAREX.Win
                 {
                     if (AppBindingSources.Contains(dataTable))
                     {
-                        AppBindingSources[dataTable].EndEdit();
+                        AppBindingSources.EndEdit(dataTable);
                     }
                 }
             }

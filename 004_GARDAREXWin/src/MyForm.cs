@@ -417,7 +417,7 @@ namespace GARDAREX.Win
                 {
                     if (AppBindingSources.Contains(dt)) 
                     {
-                        AppBindingSources[dt].EndEdit();
+                        AppBindingSources.EndEdit(dt);
                     }
                 }
             }

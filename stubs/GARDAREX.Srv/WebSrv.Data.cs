@@ -52,6 +52,7 @@ namespace GARDAREX.Srv
                         break;
                     case "aop_emasign": ds = Store.Set(EmaSign(c)); break;
                     case "aoa_god": ds = GodSet(c); break;
+                    case "aoa_org": ds = Store.Set(GodTable(_S["god"].Rows.Find(c.Org), "aoa_org")); break;
                     case "aop_doc":
                         ds = Store.Set(OrgRows(c, "aop_doc", new[] { c.A(0) }), OrgRows(c, "aop_flow", new[] { c.A(0) }), Store.Copy(_S["aop_typeflow"], null));
                         break;
@@ -395,7 +396,13 @@ namespace GARDAREX.Srv
         /// <summary>The caller's own account (aoa_god, one row) and mail accounts (aop_ema).</summary>
         DataSet GodSet(Ctx c)
         {
-            DataTable g = Store.Copy(_S["god"], new[] { c.God }, "aoa_god");
+            return Store.Set(GodTable(c.God, "aoa_god"), Store.Copy(_S["aop_ema"], EmasOf(c.User)));
+        }
+
+        /// <summary>One god row as the settings forms show it (aoa_god the caller's, aoa_org its organisation's).</summary>
+        DataTable GodTable(DataRow god, string name)
+        {
+            DataTable g = Store.Copy(_S["god"], new[] { god }, name);
             g.Columns.Remove("god_pwd");
             g.Columns.Remove("god_regcode");
             // the forms bind these in numeric boxes
@@ -405,7 +412,7 @@ namespace GARDAREX.Srv
                 if (r["god_timer"] == DBNull.Value) r["god_timer"] = 5;
             }
             g.AcceptChanges();
-            return Store.Set(g, Store.Copy(_S["aop_ema"], EmasOf(c.User)));
+            return g;
         }
 
         /// <summary>A saved search scheme with its fields; a new scheme gets the default fields of the given item.</summary>
@@ -586,7 +593,7 @@ namespace GARDAREX.Srv
             {
                 if (t.TableName.StartsWith("aov_")) continue;
                 if (t.TableName == "aop_item") { result.Tables.Add(SaveItems(c, t)); continue; }
-                if (t.TableName == "aoa_god") { result.Tables.Add(SaveGod(c, t)); continue; }
+                if (t.TableName == "aoa_god" || t.TableName == "aoa_org") { result.Tables.Add(SaveGod(c, t)); continue; }
                 if (t.TableName == "aop_doc")
                 {
                     // a deleted template takes its workflow steps with it
@@ -609,7 +616,10 @@ namespace GARDAREX.Srv
             return result;
         }
 
-        /// <summary>Saves the caller's account form (aoa_god → god); the password and type are not taken from it.</summary>
+        /// <summary>
+        /// Saves the caller's account form (aoa_god → god), or an administrator's or organisation account's
+        /// organisation (aoa_org); the password and type are not taken from it.
+        /// </summary>
         DataTable SaveGod(Ctx c, DataTable t)
         {
             DataTable copy = t.Copy();
@@ -617,7 +627,7 @@ namespace GARDAREX.Srv
                 if (copy.Columns.Contains(col)) copy.Columns[col].ExtendedProperties["_isupdate"] = "False";
             DataTable saved = _S.Apply(copy, c.Org, (r, isNew) =>
             {
-                if (isNew || Store.S(r, "god_id") != c.User && !(c.IsAdmin && Store.S(r, "god_org") == c.Org)) throw new Exception("只能修改本人的资料");
+                if (isNew || Store.S(r, "god_id") != c.User && !((c.IsAdmin || c.Type == "1") && Store.S(r, "god_org") == c.Org)) throw new Exception("只能修改本人的资料");
             }, null, "god");
             saved.TableName = t.TableName;
             return saved;

@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using GARDAREX.Common;
 using GARDAREX.Mail;
 using GARDAREX.Win;
 using Xunit;
@@ -35,21 +40,89 @@ namespace GARDAREX.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Clicks the button and answers the file dialog it opens with the file, as a user picks it.</summary>
-        private static void PickFile(Button button, string file)
+        /// <summary>The control, its tab page shown first as a user opens it (bindings there start only then).</summary>
+        private static T Shown<T>(Control form, string name) where T : Control
         {
+            T control = Find<T>(form, name);
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Pump(100);
+            return control;
+        }
+
+        /// <summary>Clicks the button as a mouse does: it takes the focus first, so the box left is validated.</summary>
+        private static void Press(Control form, string button)
+        {
+            Button b = Find<Button>(form, button);
+            b.Focus();
+            b.PerformClick();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs act, which opens modal dialogs: a timer notes each message box's text and presses its 确认 (or its
+        /// last button), answers a file dialog with file, and hands any other dialog to answer once.
+        /// </summary>
+        private static List<string> Modal(Action act, string file = null, Action<Form> answer = null)
+        {
+            List<string> shown = new List<string>();
+            List<Form> seen = new List<Form>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Namespace == "System.Windows.Forms");
+                // only this thread's windows: other test classes show theirs in parallel
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !f.InvokeRequired && !seen.Contains(f));
                 if (dialog == null) return;
-                timer.Stop();
-                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                dialog.AcceptButton.PerformClick();
+                seen.Add(dialog);
+                if (dialog is FormMessageBox)
+                {
+                    shown.Add(Find<Control>(dialog, "tbMsgText").Text);
+                    Button[] buttons = dialog.Controls.Find("bCommand2", true).Concat(dialog.Controls.Find("bCommand3", true)).Cast<Button>().Where(b => b.Visible).ToArray();
+                    (buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.Last()).PerformClick();
+                }
+                else if (dialog.GetType().Namespace == "System.Windows.Forms")
+                {
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    dialog.AcceptButton.PerformClick();
+                }
+                else
+                {
+                    // out of this tick: the dialog's buttons may open dialogs of their own
+                    dialog.BeginInvoke(new Action(() => answer(dialog)));
+                }
             };
             timer.Start();
-            button.PerformClick();
+            act();
             timer.Dispose();
+            return shown;
+        }
+
+        /// <summary>Double-clicks the picture box and picks the file in the dialog it opens.</summary>
+        private static void PickImage(Form form, string pictureBox, string file)
+        {
+            Control box = Shown<Control>(form, pictureBox);
+            Modal(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty }), file);
+        }
+
+        /// <summary>A PNG of the size, in the temp folder.</summary>
+        private static string Png(int width, int height)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap bitmap = new Bitmap(width, height)) bitmap.Save(file, ImageFormat.Png);
+            return file;
+        }
+
+        /// <summary>Registers a new organisation's account of the type (no code was asked for) and signs in; its mail.</summary>
+        private static string Register(string godType)
+        {
+            string mail = "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@gardarex.local";
+            AppSrv.GodRegister(mail, godType, "公司" + mail, "pw1", "", "", "");
+            AppSrv.GodLogIn(mail, "pw1", "");
+            return mail;
         }
 
         // ---- job 43: 导入客户资料… ----
@@ -62,7 +135,7 @@ namespace GARDAREX.Tests
             {
                 form.Show();
                 Pump(300);
-                PickFile(Find<Button>(form, "bFile"), file);
+                Modal(Find<Button>(form, "bFile").PerformClick, file);
                 DataTable grid = (DataTable)Find<DataGridView>(form, "dgvBus").DataSource;
                 Assert.Equal(3, grid.Rows.Count);
 
@@ -138,6 +211,206 @@ namespace GARDAREX.Tests
                 File.Delete(file);
                 Directory.Delete(dir, true);
             }
+        }
+
+        // ---- job 44: 导出当前全部数据… ----
+
+        [Fact]
+        public void Export_WritesEveryListedRowOfTheFolder()
+        {
+            AppSrv.GodLogIn("admin", "admin123", "");
+            string folder = AppSrv.ItemPathGet(@"公司资料\客户资料").Tables[0].Rows[0]["item_id"].ToString();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            // FormItem.2: the whole list (page 0) of the folder, as its address bar holds it
+            DataSet ds = AppSrv.ItemSubDetailGet(folder, "0", "", "", "", "", 0, 0);
+            try
+            {
+                CommonSrv.DataSetToExcel(ds, file);
+                string html = File.ReadAllText(file);
+                DataRow[] rows = ds.Tables[0].Select("item_type<>''");
+                Assert.NotEmpty(rows);
+                Assert.Equal(ds.Tables[0].Rows.Count + 1, html.Split(new[] { "<tr>" }, StringSplitOptions.None).Length - 1);
+                Assert.All(rows, r => Assert.Contains("<td class='xl26'>" + r["item_name"] + " </td>", html));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // ---- job 48: FormSetGod ----
+
+        [Fact]
+        public void FormSetGod_ProfileLogoSealAndPollingIntervalComeBack()
+        {
+            Register("0");
+            string logo = Png(120, 60), seal = Png(80, 80);
+            try
+            {
+                using (FormSetGod form = new FormSetGod())
+                {
+                    form.Show();
+                    Pump(300);
+                    Shown<Control>(form, "DbGodTel").Text = "010-5550199";
+                    Shown<NumericUpDown>(form, "DbGodTimer").Value = 3;
+                    PickImage(form, "DbGodLogo", logo);
+                    PickImage(form, "DbGodSign", seal);
+                    Press(form, "bOk");
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                Assert.Equal(3, AppSrv.SessionUserTimer);
+                using (FormSetGod form = new FormSetGod())
+                {
+                    form.Show();
+                    Pump(300);
+                    Assert.Equal("010-5550199", Find<Control>(form, "DbGodTel").Text);
+                    Assert.Equal(3, Find<NumericUpDown>(form, "DbGodTimer").Value);
+                    Assert.Equal(new Size(120, 60), Find<PictureBox>(form, "DbGodLogo").Image.Size);
+                    // the seal is read when its tab (私密资料) is first shown
+                    Assert.Equal(new Size(80, 80), Shown<PictureBox>(form, "DbGodSign").Image.Size);
+                }
+            }
+            finally
+            {
+                File.Delete(logo);
+                File.Delete(seal);
+            }
+        }
+
+        // ---- job 2: a mail account added, edited and removed ----
+
+        [Fact]
+        public void FormSetEma_AddedAccountKeepsItsUserThroughAnEditAndIsRemoved()
+        {
+            string mail = Register("0");
+            using (FormSetEma form = new FormSetEma("", false))
+            {
+                form.Show();
+                Pump(500);
+                Control account = Find<Control>(form, "DbEmaAccount"), pwd = Find<Control>(form, "DbEmaPwd");
+                account.Focus();
+                account.Text = mail;
+                pwd.Focus();        // leaving the address fills in servers and user (VerifyMailInfo)
+                Pump(300);
+                Assert.Equal(new[] { "【邮件密码】必须输入！" }, Modal(() => Press(form, "bOk")));
+                pwd.Text = "pw1";
+                Assert.Empty(Modal(() => Press(form, "bOk")));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            DataRow saved = AppSrv.ItemDataGet("aop_ema", mail).Tables[0].Rows[0];
+            Assert.Equal(mail, saved["ema_user"]);
+            Assert.Equal("127.0.0.1", saved["ema_pop3srv"]);
+            Assert.Equal(2525, saved["ema_smtpport"]);
+
+            using (FormSetEma form = new FormSetEma(mail, false))
+            {
+                form.Show();
+                Pump(500);
+                Assert.Equal(mail, Find<Control>(form, "DbEmaUser").Text);
+                Find<Control>(form, "DbEmaName").Text = "王小明";
+                Assert.Empty(Modal(() => Press(form, "bOk")));
+            }
+            saved = AppSrv.ItemDataGet("aop_ema", mail).Tables[0].Rows[0];
+            Assert.Equal("王小明", saved["ema_name"]);
+            Assert.Equal(mail, saved["ema_user"]);
+
+            using (FormSetGod form = new FormSetGod())
+            {
+                form.Show();
+                Pump(300);
+                Shown<DataGridView>(form, "dgvEma").Rows[0].Selected = true;
+                Assert.Equal(new[] { "确定删除当前邮件账户" }, Modal(Find<Button>(form, "bEmaDel").PerformClick));
+            }
+            Assert.Empty(AppSrv.ItemDataGet("aop_ema", mail).Tables[0].Rows);
+        }
+
+        // ---- job 49: 修改密码 ----
+
+        [Fact]
+        public void FormSetPwd_RefusesAWrongOldPasswordAndTheNewOneSignsInAlone()
+        {
+            string mail = Register("0");
+            using (FormSetPwd form = new FormSetPwd())
+            {
+                form.Show();
+                Pump(300);
+                Find<Control>(form, "DbOldPwd").Text = "wrong";
+                Find<Control>(form, "DbNewPwd1").Text = "pw2";
+                Find<Control>(form, "DbNewPwd2").Text = "pw2";
+                Assert.Single(Modal(() => Press(form, "bOk")));
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                Find<Control>(form, "DbOldPwd").Text = "pw1";
+                Assert.Equal(new[] { "密码修改成功！" }, Modal(() => Press(form, "bOk")));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Throws<RemoteException>(() => AppSrv.GodLogIn(mail, "pw1", ""));
+            AppSrv.GodLogIn(mail, "pw2", "");
+            Assert.NotEqual("", AppSrv.SessionID);
+        }
+
+        // ---- job 47, type "1": FormSetOrg ----
+
+        [Fact]
+        public void FormSetOrg_CompanyProfileAndLogoAreTheOrganisations()
+        {
+            string mail = Register("1");
+            string logo = Png(120, 60);
+            try
+            {
+                using (FormSetOrg form = new FormSetOrg())
+                {
+                    form.Show();
+                    Pump(300);
+                    Assert.Equal("公司" + mail, Find<Control>(form, "DbGodName").Text);
+                    Shown<Control>(form, "DbGodTel").Text = "021-5550123";
+                    PickImage(form, "DbGodLogo", logo);
+                    Press(form, "bOk");
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            }
+            finally
+            {
+                File.Delete(logo);
+            }
+            DataRow org = AppSrv.ItemDataGet("aoa_org").Tables[0].Rows[0];
+            Assert.Equal(AppSrv.SessionOrgGod, org["god_id"]);
+            Assert.Equal("021-5550123", org["god_tel"]);
+            Assert.NotEqual("", org["god_logo"].ToString());
+            DataRow user = AppSrv.ItemDataGet("aoa_god").Tables["aoa_god"].Rows[0];
+            Assert.Equal("", user["god_tel"].ToString());
+            Assert.Equal("", user["god_logo"].ToString());
+        }
+
+        [Fact]
+        public void FormSetOrg_GroupAndTemplateWithTheStepNamedInFormSetFlowAreSaved()
+        {
+            Register("1");
+            using (FormSetOrg form = new FormSetOrg())
+            {
+                form.Show();
+                Pump(300);
+                Action<Form> answer = dialog =>
+                {
+                    if (dialog is FormSetDocGr) Find<Control>(dialog, "DbDocGrName").Text = "行政公文";
+                    if (dialog is FormSetDoc) Find<Control>(dialog, "DbDocName").Text = "请假申请";
+                    if (dialog is FormSetFlow) Find<Control>(dialog, "DbTypeFlowName").Text = "部门审批";
+                    // 新建 a step first; FormSetFlow is answered while it is open
+                    if (dialog is FormSetDoc) Shown<Button>(dialog, "bFlowAdd").PerformClick();
+                    Press(dialog, "bOk");
+                };
+                Shown<Control>(form, "tvDoc");
+                Modal(Field<ToolStripButton>(form, "tsbDocGrNew").PerformClick, null, answer);
+                Modal(Field<ToolStripButton>(form, "tsbDocNew").PerformClick, null, answer);
+            }
+            DataSet list = AppSrv.ItemDataGet("aop_doclist");
+            DataRow group = list.Tables["aop_docgr"].Rows.Cast<DataRow>().Single();
+            DataRow doc = list.Tables["aop_doc"].Rows.Cast<DataRow>().Single();
+            Assert.Equal("行政公文", group["docgr_name"]);
+            Assert.Equal("请假申请", doc["doc_name"]);
+            Assert.Equal(group["docgr_id"], doc["doc_docgr"]);
+            DataRow step = AppSrv.ItemDataGet("aop_doc", doc["doc_id"].ToString()).Tables["aop_flow"].Rows.Cast<DataRow>().Single();
+            Assert.Equal("部门审批", step["flow_name"]);
+            Assert.Equal(1, step["flow_code"]);
         }
 
         // ---- 设置 on the sign-in screen: the settings a start saves are read by the next start ----
