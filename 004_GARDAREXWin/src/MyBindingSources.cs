@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using GARDAREX.Common;
 
@@ -64,22 +65,21 @@ namespace GARDAREX.Win
             _HashBindingSources.Clear();
         }
         /// <summary>
-        /// Ends the edit of the table's current row. .NET's EndEdit first writes what the bound controls
-        /// show and the row does not hold (text a form set in code, a number changed with the arrows);
-        /// Mono's does not, so that is done here.
+        /// Ends the edit of the table's current row. .NET's EndEdit first writes to the row what a bound
+        /// control was changed to since the binding last set it (text a form set in code, a number changed
+        /// with the arrows); Mono's does not, so that is done here. Mono's binding keeps what it last set
+        /// in its field "data".
         /// </summary>
         public void EndEdit(DataTable table)
         {
             BindingSource bindingSource = this[table];
-            DataRowView drv = bindingSource.Current as DataRowView;
-            if (Type.GetType("Mono.Runtime") != null && drv != null)
+            if (Type.GetType("Mono.Runtime") != null && bindingSource.Current != null)
             {
+                FieldInfo shown = typeof(Binding).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic);
                 foreach (Binding bind in bindingSource.CurrencyManager.Bindings)
                 {
-                    string format = "{0:" + bind.FormatString + "}";
-                    if (bind.DataSourceUpdateMode != DataSourceUpdateMode.Never && (bind.PropertyName == "Text" || bind.PropertyName == "Value")
-                        && string.Format(format, TypeDescriptor.GetProperties(bind.Control)[bind.PropertyName].GetValue(bind.Control))
-                            != string.Format(format, drv[bind.BindingMemberInfo.BindingField]))
+                    if (bind.IsBinding && bind.DataSourceUpdateMode != DataSourceUpdateMode.Never && shown != null
+                        && Convert.ToString(TypeDescriptor.GetProperties(bind.Control)[bind.PropertyName].GetValue(bind.Control)) != Convert.ToString(shown.GetValue(bind)))
                     {
                         bind.WriteValue();
                     }
