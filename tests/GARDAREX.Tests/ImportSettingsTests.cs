@@ -363,6 +363,13 @@ namespace GARDAREX.Tests
                     Pump(300);
                     Assert.Equal("公司" + mail, Find<Control>(form, "DbGodName").Text);
                     Shown<Control>(form, "DbGodTel").Text = "021-5550123";
+                    // 所属地区: the picker puts the area in the row, which the box's older text must not overwrite
+                    Modal(Find<MyOptionBox>(form, "DbGodArea").OptionButton.PerformClick, null, picker =>
+                    {
+                        TreeView areas = Find<TreeView>(picker, "TvItem");
+                        areas.SelectedNode = areas.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "北京");
+                        Press(picker, "bOk");
+                    });
                     PickImage(form, "DbGodLogo", logo);
                     Press(form, "bOk");
                     Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -375,6 +382,7 @@ namespace GARDAREX.Tests
             DataRow org = AppSrv.ItemDataGet("aoa_org").Tables[0].Rows[0];
             Assert.Equal(AppSrv.SessionOrgGod, org["god_id"]);
             Assert.Equal("021-5550123", org["god_tel"]);
+            Assert.Equal("北京", org["god_area"]);
             Assert.NotEqual("", org["god_logo"].ToString());
             DataRow user = AppSrv.ItemDataGet("aoa_god").Tables["aoa_god"].Rows[0];
             Assert.Equal("", user["god_tel"].ToString());
