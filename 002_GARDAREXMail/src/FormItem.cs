@@ -311,15 +311,13 @@ namespace GARDAREX.Mail
         }
 
         /// <summary>
-        /// Counts the list's items in the page note again after rows came into it or left it
-        /// (itemCount: the items before), as OpenItemDetail counts a page.
+        /// After rows came into the list or left it (itemCount: its items before), the total counts
+        /// them too, and RefreshBoxPage shows the counts again.
         /// </summary>
         private void RefreshPageNote(int itemCount)
         {
-            int itemNow = dgvItem.BindTable.Select("item_type<>''").Length;
-            DataTableSrv itemTable = new DataTableSrv(dgvItem.BindTable);
-            itemTable.AddPageRows += itemNow - itemCount;
-            lPageNote.Tag = lPageNote.Text = "当前：" + itemNow + " 项 ， 共计：" + itemTable.AddPageRows + " 项";
+            new DataTableSrv(dgvItem.BindTable).AddPageRows += dgvItem.BindTable.Select("item_type<>''").Length - itemCount;
+            RefreshBoxPage();
         }
 
         private void TvItem_BeforeExpand(object sender, TreeViewCancelEventArgs e)
@@ -788,10 +786,15 @@ namespace GARDAREX.Mail
                     , read = drv["item_read"].ToString()
                     , flag = drv["item_flag"].ToString();
 
+                DataGridViewCellStyle style = dgvItem.Rows[e.RowIndex].DefaultCellStyle;
+                Font font = style.Font;
+                Color color = style.ForeColor;
                 // A status of "0" shows struck through before any read check; otherwise unread
                 // rows are bold.
                 dgvItem.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("宋体", 9f, (sta == "0" ? FontStyle.Strikeout : read == "0" ? FontStyle.Bold : FontStyle.Regular));
                 dgvItem.Rows[e.RowIndex].DefaultCellStyle.ForeColor = CommonSrv.ConvertFlagToColor(flag);
+                // Mono does not repaint a row whose style changed: the row is drawn again in its new style.
+                if (!style.Font.Equals(font) || style.ForeColor != color) dgvItem.InvalidateRow(e.RowIndex);
             }
         }
     }

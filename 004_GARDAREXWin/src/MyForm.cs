@@ -431,7 +431,7 @@ namespace GARDAREX.Win
                 {
                     if (AppBindingSources.Contains(dt)) 
                     {
-                        AppBindingSources[dt].EndEdit();
+                        AppBindingSources.EndEdit(dt);
                     }
                 }
             }

@@ -52,6 +52,7 @@ namespace GARDAREX.Srv
                         break;
                     case "aop_emasign": ds = Store.Set(EmaSign(c)); break;
                     case "aoa_god": ds = GodSet(c); break;
+                    case "aoa_org": ds = Store.Set(GodTable(_S["god"].Rows.Find(c.Org), "aoa_org")); break;
                     case "aop_doc":
                         ds = Store.Set(OrgRows(c, "aop_doc", new[] { c.A(0) }), OrgRows(c, "aop_flow", new[] { c.A(0) }), Store.Copy(_S["aop_typeflow"], null));
                         break;
@@ -100,11 +101,13 @@ namespace GARDAREX.Srv
             return Store.Copy(t, rows, outName);
         }
 
-        /// <summary>The item table of a record form: store columns plus type name/image and paths.</summary>
+        /// <summary>The item table of a record form: store columns plus type name/image and paths; item_conn lists the organisation's report connections (name=id).</summary>
         DataTable RecordTable(Ctx c, Index idx, IEnumerable<DataRow> rows)
         {
             DataTable t = Items.Clone();
             foreach (string col in Computed) t.Columns.Add(col, typeof(string));
+            t.Columns["item_conn"].ExtendedProperties["_boxlistitem"] = string.Join("|", OrgRows(c, "aop_conn", null).Rows.Cast<DataRow>()
+                .Select(x => Store.S(x, "conn_name") + "=" + Store.S(x, "conn_id")));
             foreach (DataRow r in rows)
             {
                 DataRow n = AddRow(t, r, idx);
@@ -229,7 +232,25 @@ namespace GARDAREX.Srv
                     (addrs.Contains(Store.S(m, "itemman_mail").ToLower()) || Store.S(m, "itemman_item") == parent)));
             }
             DataTable list = ChildList(c, id);
-            return Store.Set(RecordTable(c, idx, new[] { r }), ManTable(mans.Distinct()), list, ResTable(ResOf(id)));
+            DataTable item = RecordTable(c, idx, new[] { r });
+            TypeTabs(c, item, Store.S(r, "item_type"));
+            return Store.Set(item, ManTable(mans.Distinct()), list, ResTable(ResOf(id)));
+        }
+
+        /// <summary>The first five tabs of the item's type as columns type_tabname1…5, type_tabmode, type_tabpage, type_tabconn and type_tabright.</summary>
+        void TypeTabs(Ctx c, DataTable t, string typeId)
+        {
+            var tabs = OrgRows(c, "aop_typetab", new[] { typeId }).Rows.Cast<DataRow>().Take(5).ToList();
+            string[][] cols = { new[] { "name", "typetab_name" }, new[] { "mode", "typetab_kind" }, new[] { "page", "typetab_doc" }, new[] { "conn", "typetab_conn" }, new[] { "right", "typetab_right" } };
+            for (int i = 1; i <= 5; i++)
+            {
+                foreach (string[] col in cols)
+                {
+                    t.Columns.Add("type_tab" + col[0] + i, typeof(string));
+                    if (i <= tabs.Count) t.Rows[0]["type_tab" + col[0] + i] = tabs[i - 1][col[1]];
+                }
+            }
+            t.AcceptChanges();
         }
 
         /// <summary>The children of an item (follow-ups of a customer, the entries of a folder), newest first.</summary>
@@ -395,7 +416,13 @@ namespace GARDAREX.Srv
         /// <summary>The caller's own account (aoa_god, one row) and mail accounts (aop_ema).</summary>
         DataSet GodSet(Ctx c)
         {
-            DataTable g = Store.Copy(_S["god"], new[] { c.God }, "aoa_god");
+            return Store.Set(GodTable(c.God, "aoa_god"), Store.Copy(_S["aop_ema"], EmasOf(c.User)));
+        }
+
+        /// <summary>One god row as the settings forms show it (aoa_god the caller's, aoa_org its organisation's).</summary>
+        DataTable GodTable(DataRow god, string name)
+        {
+            DataTable g = Store.Copy(_S["god"], new[] { god }, name);
             g.Columns.Remove("god_pwd");
             g.Columns.Remove("god_regcode");
             // the forms bind these in numeric boxes
@@ -405,7 +432,7 @@ namespace GARDAREX.Srv
                 if (r["god_timer"] == DBNull.Value) r["god_timer"] = 5;
             }
             g.AcceptChanges();
-            return Store.Set(g, Store.Copy(_S["aop_ema"], EmasOf(c.User)));
+            return g;
         }
 
         /// <summary>A saved search scheme with its fields; a new scheme gets the default fields of the given item.</summary>
@@ -495,27 +522,26 @@ namespace GARDAREX.Srv
         }
 
         /// <summary>
-        /// The workflow of a root item: its stored steps, or, for a type with workflow steps (aop_typeflow) and
-        /// no instance yet, a new instance: the submit step (code 2, waiting) followed by the type's steps.
+        /// The workflow of a root item: its stored steps, or, for a type with its workflow on (type1_flow "1",
+        /// steps in aop_typeflow) and no instance yet, a new instance: the submit step (code 2, waiting, named
+        /// after the type) followed by the type's steps, not yet reached (state 3, shown by name). A step's
+        /// flow_to and flow_asso tell where the mail goes once the step is passed: the next step's approvers,
+        /// after the last step back to the sender. The new rows come as added, so that the client's
+        /// ItemDataSet("aoa_flow") stores every step.
         /// </summary>
         DataTable FlowOf(Ctx c, string root, string typeId)
         {
             DataTable t = Store.Copy(_S["aoa_flow"], Store.Rows(_S["aoa_flow"]).Where(f => Store.S(f, "flow_root") == root && root != "").OrderBy(f => (int)f["flow_code"]));
-            if (t.Rows.Count == 0 && root != "")
+            if (t.Rows.Count == 0 && root != "" && Store.S(TypeRow(typeId), "type1_flow") == "1")
             {
                 var steps = Store.Rows(_S["aop_typeflow"]).Where(f => Store.S(f, "typeflow_type") == typeId && (Store.S(f, "typeflow_org") == c.Org || Store.S(f, "typeflow_org") == ""))
                     .OrderBy(f => f["typeflow_code"] == DBNull.Value ? 0 : (int)f["typeflow_code"]).ToList();
-                if (steps.Count > 0)
+                for (int i = -1; i < steps.Count && steps.Count > 0; i++)
                 {
-                    t.Rows.Add(c.Org, root, typeId, 2, "提交", "2", steps.Count == 0 ? "1" : "0", c.Alias, "", DateTime.Now, "", "", "0", "1");
-                    int code = 3;
-                    for (int i = 0; i < steps.Count; i++)
-                    {
-                        DataRow s = steps[i];
-                        t.Rows.Add(c.Org, root, typeId, code++, Store.S(s, "typeflow_name"), "", i == steps.Count - 1 ? "1" : "0", "", "", DateTime.Now,
-                            Store.S(s, "typeflow_to"), Store.S(s, "typeflow_cc"), Store.S(s, "typeflow_asso"), Store.S(s, "typeflow_edit"));
-                    }
-                    t.AcceptChanges();
+                    DataRow s = i < 0 ? null : steps[i], next = i + 1 < steps.Count ? steps[i + 1] : null;
+                    t.Rows.Add(c.Org, root, typeId, i + 3, s == null ? Store.S(TypeRow(typeId), "type1_name") : Store.S(s, "typeflow_name"), s == null ? "2" : "3", i == steps.Count - 1 ? "1" : "0",
+                        s == null ? c.Alias : "", "", DateTime.Now, next == null ? UserMail(c.User) : Store.S(next, "typeflow_to"), Store.S(s, "typeflow_cc"),
+                        next == null ? "0" : Store.S(next, "typeflow_asso"), s == null ? "1" : Store.S(s, "typeflow_edit"));
                 }
             }
             return t;
@@ -586,7 +612,7 @@ namespace GARDAREX.Srv
             {
                 if (t.TableName.StartsWith("aov_")) continue;
                 if (t.TableName == "aop_item") { result.Tables.Add(SaveItems(c, t)); continue; }
-                if (t.TableName == "aoa_god") { result.Tables.Add(SaveGod(c, t)); continue; }
+                if (t.TableName == "aoa_god" || t.TableName == "aoa_org") { result.Tables.Add(SaveGod(c, t)); continue; }
                 if (t.TableName == "aop_doc")
                 {
                     // a deleted template takes its workflow steps with it
@@ -609,7 +635,10 @@ namespace GARDAREX.Srv
             return result;
         }
 
-        /// <summary>Saves the caller's account form (aoa_god → god); the password and type are not taken from it.</summary>
+        /// <summary>
+        /// Saves the caller's account form (aoa_god → god), or an administrator's or organisation account's
+        /// organisation (aoa_org); the password and type are not taken from it.
+        /// </summary>
         DataTable SaveGod(Ctx c, DataTable t)
         {
             DataTable copy = t.Copy();
@@ -617,7 +646,7 @@ namespace GARDAREX.Srv
                 if (copy.Columns.Contains(col)) copy.Columns[col].ExtendedProperties["_isupdate"] = "False";
             DataTable saved = _S.Apply(copy, c.Org, (r, isNew) =>
             {
-                if (isNew || Store.S(r, "god_id") != c.User && !(c.IsAdmin && Store.S(r, "god_org") == c.Org)) throw new Exception("只能修改本人的资料");
+                if (isNew || Store.S(r, "god_id") != c.User && !((c.IsAdmin || c.Type == "1") && Store.S(r, "god_org") == c.Org)) throw new Exception("只能修改本人的资料");
             }, null, "god");
             saved.TableName = t.TableName;
             return saved;
