@@ -91,6 +91,7 @@ namespace GARDAREX.Mail {
             if (Win.AppSrv.SessionUserType != "9") {
                 this._FormChat = new FormItemChat(this); //产生对象。
             }
+            this._MyPhoneSrv = new PhoneSrv(this);
         }
 
         private void AnimateShowInvoke(Form form) {
@@ -103,7 +104,14 @@ namespace GARDAREX.Mail {
             this.Invoke(new DelegateShow(this.AnimateShowInvoke), form);
         }
 
+        /// <summary>
+        /// Shows the phone box's state as a notice: "1" ready, "2" and "4" a box that cannot be
+        /// used; "3", a call, has its own notice (FormMsgTel).
+        /// </summary>
         public void SetPhoneSta(string phoneSta, string text) {
+            if (phoneSta != "3") {
+                Win.AppSrv.NotifyBoxShow("电话", text, "", phoneSta == "1" ? ToolTipIcon.Info : ToolTipIcon.Warning, "");
+            }
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace GARDAREX.Mail
             this.lTelNumber.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
             this.lTelNumber.Location = new System.Drawing.Point(67, 20);
             this.lTelNumber.Name = "lTelNumber";
-            this.lTelNumber.Size = new System.Drawing.Size(230, 16);
+            this.lTelNumber.Size = new System.Drawing.Size(230, 20);
             this.lTelNumber.TabIndex = 1;
             this.lTelNumber.Text = "来电：13900000000";
             // 
@@ -54,7 +54,7 @@ namespace GARDAREX.Mail
             this.lTelName.ForeColor = System.Drawing.Color.Black;
             this.lTelName.Location = new System.Drawing.Point(67, 48);
             this.lTelName.Name = "lTelName";
-            this.lTelName.Size = new System.Drawing.Size(230, 16);
+            this.lTelName.Size = new System.Drawing.Size(230, 20);
             this.lTelName.TabIndex = 2;
             this.lTelName.Text = "陌生号码";
             // 
@@ -65,7 +65,7 @@ namespace GARDAREX.Mail
             this.lTelBus.ForeColor = System.Drawing.Color.Black;
             this.lTelBus.Location = new System.Drawing.Point(67, 72);
             this.lTelBus.Name = "lTelBus";
-            this.lTelBus.Size = new System.Drawing.Size(230, 14);
+            this.lTelBus.Size = new System.Drawing.Size(230, 18);
             this.lTelBus.TabIndex = 3;
             // 
             // lTelNote

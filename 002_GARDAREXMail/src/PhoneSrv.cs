@@ -72,6 +72,9 @@ namespace GARDAREX.Mail
                 _FormFrame.SetPhoneSta("2", "电话硬件检测失败,您可能未购买电话硬件设备！");
             }
             _PhoneTimer = new System.Timers.Timer();
+            // The dialled number's call notice is a form: it is made on the frame's thread, as the
+            // box's own events are.
+            _PhoneTimer.SynchronizingObject = _FormFrame;
             _PhoneTimer.Elapsed += new System.Timers.ElapsedEventHandler(PhoneTimer_Elapsed);
             _PhoneTimer.Interval = 5000;//5秒
         }
@@ -221,6 +224,7 @@ namespace GARDAREX.Mail
         private void OnTelCallStar(string telNumber)
         {
             _TelID = AppSrv.NewGuid;
+            _TelNumber = telNumber;
 
             TelAnimateShow();
             _FormFrame.SetPhoneSta("3", (_TelType == "R" ? "呼入：" : "呼出：") + telNumber);

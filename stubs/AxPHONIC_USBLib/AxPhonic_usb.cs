@@ -1,7 +1,19 @@
 // Stand-in for the Phonic USB phone box ActiveX control (AxPHONIC_USBLib.AxPhonic_usb). Mono cannot host
-// ActiveX, so this is a plain Control with the members and events GARDAREX.Mail's PhoneSrv uses. It acts
-// as the control does with no box attached: OpenDevice fails, the other calls fail or read nothing, and
-// no event fires.
+// ActiveX, so this is a plain Control with the members and events GARDAREX.Mail's PhoneSrv uses.
+// Without the environment variable PHONIC_USB_LINE it acts as the control does with no box attached:
+// OpenDevice fails, the other calls fail or read nothing, and no event fires. PHONIC_USB_LINE names a text
+// file that stands for the box and its telephone line: from OpenDevice on, each line written to it is one
+// thing happening at the box, raised as the control's event on the window's thread:
+//   plugin EEPROM   a box whose EEPROM holds EEPROM is plugged in (PLugIn)
+//   plugout | alarm | hanging | voltage   PlugOut | DeviceAlarm | HangIng | LineVoltage
+//   ring NUMBER     an incoming call shows its caller's number (CallId)
+//   ringcancel      the caller gives up before the handset is lifted (RingCancel)
+//   hookoff         the handset is lifted (HookOff)
+//   dial DIGITS     keys are pressed, one DtmfKey a key
+//   hangup          the handset is put down (HangUp)
+// RecordFile writes a WAV file of the line's silence until StopRecord.
+using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace AxPHONIC_USBLib
@@ -62,16 +74,105 @@ namespace AxPHONIC_USBLib
         public event _DPhonic_usbEvents_DtmfKeyEventHandler DtmfKey;
         public event _DPhonic_usbEvents_LineVoltageEventHandler LineVoltage;
 
-        /// <summary>Opens the box; with none attached it fails and no PLugIn follows.</summary>
-        public int OpenDevice(int param) { return NoDevice; }
+        private Timer _LineTimer;
+        private StreamReader _Line;
+        private string _LineText = "";
+        private int _Handle;
+        private string _Eeprom = "";
+        private string _RecFile;
+        private DateTime _RecStart;
 
-        public int CloseDevice() { return NoDevice; }
+        /// <summary>Opens the box; with no line it fails and no PLugIn follows.</summary>
+        public int OpenDevice(int param)
+        {
+            string file = Environment.GetEnvironmentVariable("PHONIC_USB_LINE") ?? "";
+            if (file == "" || !File.Exists(file)) return NoDevice;
+            if (_Line == null)
+            {
+                // kept open and read from where it was left: no file opened and closed on each look
+                _Line = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete));
+                _LineTimer = new Timer { Interval = 200 };
+                _LineTimer.Tick += delegate { ReadLine(); };
+            }
+            _LineTimer.Start();
+            return 0;
+        }
 
-        /// <summary>Reads len bytes of the box's EEPROM from start; nothing to read without a box.</summary>
-        public string ReadEepromex2(int uboxHandle, int start, int len) { return ""; }
+        public int CloseDevice()
+        {
+            if (_LineTimer == null) return NoDevice;
+            _LineTimer.Stop();
+            _Handle = 0;
+            return 0;
+        }
 
-        public int RecordFile(int uboxHandle, string fileName, int format) { return NoDevice; }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _Line != null) { _LineTimer.Dispose(); _Line.Dispose(); }
+            base.Dispose(disposing);
+        }
 
-        public int StopRecord(int uboxHandle) { return NoDevice; }
+        /// <summary>Raises the event of each whole line written to the line file since the last look.</summary>
+        private void ReadLine()
+        {
+            _LineText += _Line.ReadToEnd();
+            for (int end = _LineText.IndexOf('\n'); end >= 0; end = _LineText.IndexOf('\n'))
+            {
+                string[] words = _LineText.Substring(0, end).Trim().Split(new[] { ' ' }, 2);
+                _LineText = _LineText.Substring(end + 1);
+                string arg = words.Length > 1 ? words[1].Trim() : "";
+                if (words[0] == "plugin") { _Handle = 1; _Eeprom = arg; PLugIn?.Invoke(this, new _DPhonic_usbEvents_PLugInEvent(_Handle)); }
+                if (_Handle == 0) continue;
+                switch (words[0])
+                {
+                    case "plugout": _Handle = 0; PlugOut?.Invoke(this, new _DPhonic_usbEvents_PlugOutEvent()); break;
+                    case "alarm": DeviceAlarm?.Invoke(this, new _DPhonic_usbEvents_DeviceAlarmEvent()); break;
+                    case "hanging": HangIng?.Invoke(this, new _DPhonic_usbEvents_HangIngEvent()); break;
+                    case "voltage": LineVoltage?.Invoke(this, new _DPhonic_usbEvents_LineVoltageEvent()); break;
+                    case "ring": CallId?.Invoke(this, new _DPhonic_usbEvents_CallIdEvent(arg)); break;
+                    case "ringcancel": RingCancel?.Invoke(this, new _DPhonic_usbEvents_RingCancelEvent()); break;
+                    case "hookoff": HookOff?.Invoke(this, new _DPhonic_usbEvents_HookOffEvent()); break;
+                    case "dial": foreach (char key in arg) DtmfKey?.Invoke(this, new _DPhonic_usbEvents_DtmfKeyEvent(key)); break;
+                    case "hangup": HangUp?.Invoke(this, new _DPhonic_usbEvents_HangUpEvent()); break;
+                }
+            }
+        }
+
+        /// <summary>Reads len characters of the box's EEPROM from start; nothing to read without a box.</summary>
+        public string ReadEepromex2(int uboxHandle, int start, int len)
+        {
+            if (uboxHandle != _Handle || _Handle == 0 || start >= _Eeprom.Length) return "";
+            return _Eeprom.Substring(start, Math.Min(len, _Eeprom.Length - start));
+        }
+
+        public int RecordFile(int uboxHandle, string fileName, int format)
+        {
+            if (uboxHandle != _Handle || _Handle == 0) return NoDevice;
+            _RecFile = fileName;
+            _RecStart = DateTime.Now;
+            WriteWav(0);
+            return 0;
+        }
+
+        public int StopRecord(int uboxHandle)
+        {
+            if (uboxHandle != _Handle || _RecFile == null) return NoDevice;
+            WriteWav((int)(DateTime.Now - _RecStart).TotalSeconds * 8000);
+            _RecFile = null;
+            return 0;
+        }
+
+        /// <summary>A mono 8 kHz 8-bit PCM file holding samples of silence.</summary>
+        private void WriteWav(int samples)
+        {
+            using (BinaryWriter w = new BinaryWriter(File.Create(_RecFile)))
+            {
+                w.Write(System.Text.Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + samples);
+                w.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt ")); w.Write(16); w.Write((short)1); w.Write((short)1);
+                w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+                w.Write(System.Text.Encoding.ASCII.GetBytes("data")); w.Write(samples);
+                for (int i = 0; i < samples; i++) w.Write((byte)128);
+            }
+        }
     }
 }

@@ -693,9 +693,9 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
+                // a hang-up with no call recorded (PhoneSrv closing an idle box) ends nothing
                 DataRow r = Item(c.Str("tel_id"));
-                if (r == null) throw new Exception("通话记录不存在：" + c.Str("tel_id"));
-                Store.Put(r, "item_todate", c.Arg("tel_todate"));
+                if (r != null) Store.Put(r, "item_todate", c.Arg("tel_todate"));
                 return 1;
             });
         }
