@@ -43,6 +43,10 @@ namespace GARDAREX.Mail
             this.DbItemDesc = new GARDAREX.Win.MyLabel();
             this.gbBody = new GARDAREX.Win.MyGroupBox();
             this.DbItemBody = new GARDAREX.Win.MyTextBox();
+            this.lvMatch = new GARDAREX.Win.MyListView();
+            this.chItemName = new System.Windows.Forms.ColumnHeader();
+            this.chItemType = new System.Windows.Forms.ColumnHeader();
+            this.chItemPath = new System.Windows.Forms.ColumnHeader();
             this.pFrame.SuspendLayout();
             this.panelS.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pImage)).BeginInit();
@@ -55,6 +59,7 @@ namespace GARDAREX.Mail
             this.pFrame.BackColor = System.Drawing.Color.White;
             this.pFrame.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(157)))), ((int)(((byte)(185)))));
             this.pFrame.CanReadOnly = true;
+            this.pFrame.Controls.Add(this.lvMatch);
             this.pFrame.Controls.Add(this.gbBody);
             this.pFrame.Controls.Add(this.lLine);
             this.pFrame.Controls.Add(this.pInfo);
@@ -88,7 +93,7 @@ namespace GARDAREX.Mail
             this.DbItemName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.DbItemName.Location = new System.Drawing.Point(32, 10);
             this.DbItemName.Name = "DbItemName";
-            this.DbItemName.Size = new System.Drawing.Size(260, 16);
+            this.DbItemName.Size = new System.Drawing.Size(260, 20);
             this.DbItemName.TabIndex = 1;
             this.DbItemName.TabStop = true;
             this.DbItemName.Text = "*";
@@ -145,7 +150,7 @@ namespace GARDAREX.Mail
             this.DbItemCode.CanReadOnly = true;
             this.DbItemCode.Location = new System.Drawing.Point(76, 4);
             this.DbItemCode.Name = "DbItemCode";
-            this.DbItemCode.Size = new System.Drawing.Size(216, 12);
+            this.DbItemCode.Size = new System.Drawing.Size(216, 16);
             this.DbItemCode.TabIndex = 1;
             // 
             // lDbItemConn
@@ -167,7 +172,7 @@ namespace GARDAREX.Mail
             this.DbItemConn.CanReadOnly = true;
             this.DbItemConn.Location = new System.Drawing.Point(76, 24);
             this.DbItemConn.Name = "DbItemConn";
-            this.DbItemConn.Size = new System.Drawing.Size(216, 12);
+            this.DbItemConn.Size = new System.Drawing.Size(216, 16);
             this.DbItemConn.TabIndex = 3;
             // 
             // lDbItemPath
@@ -189,7 +194,7 @@ namespace GARDAREX.Mail
             this.DbItemPath.CanReadOnly = true;
             this.DbItemPath.Location = new System.Drawing.Point(76, 44);
             this.DbItemPath.Name = "DbItemPath";
-            this.DbItemPath.Size = new System.Drawing.Size(216, 12);
+            this.DbItemPath.Size = new System.Drawing.Size(216, 16);
             this.DbItemPath.TabIndex = 5;
             // 
             // lDbItemOwnName
@@ -211,7 +216,7 @@ namespace GARDAREX.Mail
             this.DbItemOwnName.CanReadOnly = true;
             this.DbItemOwnName.Location = new System.Drawing.Point(76, 64);
             this.DbItemOwnName.Name = "DbItemOwnName";
-            this.DbItemOwnName.Size = new System.Drawing.Size(216, 12);
+            this.DbItemOwnName.Size = new System.Drawing.Size(216, 16);
             this.DbItemOwnName.TabIndex = 7;
             // 
             // lDbItemLastUser
@@ -233,7 +238,7 @@ namespace GARDAREX.Mail
             this.DbItemLastUser.CanReadOnly = true;
             this.DbItemLastUser.Location = new System.Drawing.Point(76, 84);
             this.DbItemLastUser.Name = "DbItemLastUser";
-            this.DbItemLastUser.Size = new System.Drawing.Size(216, 12);
+            this.DbItemLastUser.Size = new System.Drawing.Size(216, 16);
             this.DbItemLastUser.TabIndex = 9;
             // 
             // lDbItemLastDate
@@ -255,7 +260,7 @@ namespace GARDAREX.Mail
             this.DbItemLastDate.CanReadOnly = true;
             this.DbItemLastDate.Location = new System.Drawing.Point(76, 104);
             this.DbItemLastDate.Name = "DbItemLastDate";
-            this.DbItemLastDate.Size = new System.Drawing.Size(216, 12);
+            this.DbItemLastDate.Size = new System.Drawing.Size(216, 16);
             this.DbItemLastDate.TabIndex = 11;
             // 
             // lDbItemDesc
@@ -277,7 +282,7 @@ namespace GARDAREX.Mail
             this.DbItemDesc.CanReadOnly = true;
             this.DbItemDesc.Location = new System.Drawing.Point(76, 124);
             this.DbItemDesc.Name = "DbItemDesc";
-            this.DbItemDesc.Size = new System.Drawing.Size(216, 12);
+            this.DbItemDesc.Size = new System.Drawing.Size(216, 16);
             this.DbItemDesc.TabIndex = 13;
             // 
             // lLine
@@ -293,10 +298,10 @@ namespace GARDAREX.Mail
             // 
             this.gbBody.CanReadOnly = true;
             this.gbBody.Controls.Add(this.DbItemBody);
-            this.gbBody.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gbBody.Dock = System.Windows.Forms.DockStyle.Top;
             this.gbBody.Name = "gbBody";
             this.gbBody.Padding = new System.Windows.Forms.Padding(6);
-            this.gbBody.Size = new System.Drawing.Size(300, 300);
+            this.gbBody.Size = new System.Drawing.Size(300, 90);
             this.gbBody.TabIndex = 4;
             this.gbBody.TabStop = false;
             this.gbBody.Text = "搜索表达";
@@ -311,8 +316,40 @@ namespace GARDAREX.Mail
             this.DbItemBody.Name = "DbItemBody";
             this.DbItemBody.ReadOnly = true;
             this.DbItemBody.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.DbItemBody.Size = new System.Drawing.Size(288, 280);
+            this.DbItemBody.Size = new System.Drawing.Size(288, 70);
             this.DbItemBody.TabIndex = 0;
+            // 
+            // lvMatch
+            // 
+            this.lvMatch.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.lvMatch.CanReadOnly = true;
+            this.lvMatch.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.chItemName,
+            this.chItemType,
+            this.chItemPath});
+            this.lvMatch.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvMatch.FullRowSelect = true;
+            this.lvMatch.MultiSelect = false;
+            this.lvMatch.Name = "lvMatch";
+            this.lvMatch.Size = new System.Drawing.Size(300, 210);
+            this.lvMatch.TabIndex = 5;
+            this.lvMatch.UseCompatibleStateImageBehavior = false;
+            this.lvMatch.View = System.Windows.Forms.View.Details;
+            // 
+            // chItemName
+            // 
+            this.chItemName.Text = "名称";
+            this.chItemName.Width = 120;
+            // 
+            // chItemType
+            // 
+            this.chItemType.Text = "类型";
+            this.chItemType.Width = 50;
+            // 
+            // chItemPath
+            // 
+            this.chItemPath.Text = "位置";
+            this.chItemPath.Width = 120;
             // 
             // PageItemSeo
             // 
@@ -356,5 +393,9 @@ namespace GARDAREX.Mail
         private GARDAREX.Win.MyLabel DbItemDesc;
         private GARDAREX.Win.MyGroupBox gbBody;
         private GARDAREX.Win.MyTextBox DbItemBody;
+        private GARDAREX.Win.MyListView lvMatch;
+        private System.Windows.Forms.ColumnHeader chItemName;
+        private System.Windows.Forms.ColumnHeader chItemType;
+        private System.Windows.Forms.ColumnHeader chItemPath;
     }
 }
