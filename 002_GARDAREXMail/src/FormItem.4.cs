@@ -471,6 +471,11 @@ namespace GARDAREX.Mail
                 FormItemProperty dlg2 = new FormItemProperty(itemID);
                 dlg2.Show(this);
             }
+            else if (itemType == "B15")
+            {
+                FormItemOpen dlg2 = new FormItemOpen(itemID);
+                dlg2.Show(this);
+            }
             else if (itemType.StartsWith("B") || itemType.StartsWith("G"))
             {
                 string itemPath1 = "";
@@ -529,6 +534,11 @@ namespace GARDAREX.Mail
             else if (itemType == "B13")
             {
                 FormItemMan dlg2 = new FormItemMan(itemType1, itemParent, itemParentPath2);
+                dlg2.Show(this);
+            }
+            else if (itemType == "B15")
+            {
+                FormItemOpen dlg2 = new FormItemOpen(itemType1, itemParent, itemParentPath2);
                 dlg2.Show(this);
             }
             else if (itemType == "Ba3")

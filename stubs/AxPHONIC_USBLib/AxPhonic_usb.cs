@@ -89,8 +89,10 @@ namespace AxPHONIC_USBLib
             if (file == "" || !File.Exists(file)) return NoDevice;
             if (_Line == null)
             {
-                // kept open and read from where it was left: no file opened and closed on each look
-                _Line = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete));
+                // kept open and read on from its end: what was written before the box was opened is past
+                FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete);
+                fs.Seek(0, SeekOrigin.End);
+                _Line = new StreamReader(fs);
                 _LineTimer = new Timer { Interval = 200 };
                 _LineTimer.Tick += delegate { ReadLine(); };
             }

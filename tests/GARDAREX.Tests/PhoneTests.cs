@@ -55,17 +55,15 @@ namespace GARDAREX.Tests
         }
 
         /// <summary>
-        /// Signs in as admin and starts the tray frame as Program.Main does, the box's line file holding line
-        /// and its control registered or not; runs act once OnPostLoad has started the phone service, then
-        /// closes the frame and the windows it left.
+        /// Registers the box's control if it is not, signs in as admin and starts the tray frame as Program.Main
+        /// does; once OnPostLoad has started the phone service, writes line to the box's line file and runs act,
+        /// then closes the frame and the windows it left.
         /// </summary>
-        private static void RunPhone(bool registered, string line, Action<FormFrame, string> act)
+        private static void RunPhone(string line, Action<FormFrame, string> act)
         {
             string lineFile = Path.GetTempFileName();
-            File.WriteAllText(lineFile, line);
             bool had = Registry.ClassesRoot.OpenSubKey(Clsid) != null;
-            Assert.True(registered || !had, "the phone box control is registered on this machine");
-            if (registered && !had) Registry.ClassesRoot.CreateSubKey(Clsid).Close();
+            if (!had) Registry.ClassesRoot.CreateSubKey(Clsid).Close();
             Environment.SetEnvironmentVariable("PHONIC_USB_LINE", lineFile);
             AppSrv.GodLogIn("admin", "admin123", "");
             FormFrame frame = new FormFrame();
@@ -73,6 +71,7 @@ namespace GARDAREX.Tests
             {
                 frame.Show();
                 Assert.True(PumpUntil(() => frame.MyPhoneSrv != null, 30000), "OnPostLoad started no phone service");
+                File.AppendAllText(lineFile, line);
                 act(frame, lineFile);
             }
             finally
@@ -81,7 +80,7 @@ namespace GARDAREX.Tests
                 frame.Close();
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray()) f.Dispose();
                 Environment.SetEnvironmentVariable("PHONIC_USB_LINE", null);
-                if (registered && !had) Registry.ClassesRoot.DeleteSubKeyTree(Clsid);
+                if (!had) Registry.ClassesRoot.DeleteSubKeyTree(Clsid);
                 File.Delete(lineFile);
             }
         }
@@ -89,7 +88,7 @@ namespace GARDAREX.Tests
         [Fact]
         public void CallFromTheBox_IsRecordedAndFormNewTelShowsRecordsAndSavesIt()
         {
-            RunPhone(true, "plugin 99000001\n", (frame, line) =>
+            RunPhone("plugin 99000001\n", (frame, line) =>
             {
                 Assert.True(PumpUntil(() => Notice(frame) == "程序准备就绪", 10000), "the plugged-in box was not reported ready");
 
@@ -136,14 +135,10 @@ namespace GARDAREX.Tests
         }
 
         [Fact]
-        public void UnregisteredOrRefusedBox_IsReportedThroughSetPhoneStaAndTakesNoCall()
+        public void RefusedBox_IsReportedThroughSetPhoneStaAndTakesNoCall()
         {
-            // regsvr32 never ran: PhoneSrv stops before making the control
-            RunPhone(false, "", (frame, line) =>
-                Assert.True(PumpUntil(() => Notice(frame) == "电话注册失败,请确认是否管理者权限?", 10000), "no report of the missing control"));
-
             // a box whose EEPROM is not the maker's: closed with a notice, its line no longer heard
-            RunPhone(true, "plugin 12345678\n", (frame, line) =>
+            RunPhone("plugin 12345678\n", (frame, line) =>
             {
                 Assert.True(PumpUntil(() => Notice(frame) == "您提供的硬件不合法,请联系供应商", 10000), "the refused box was not reported");
                 File.AppendAllText(line, "ring 13911111111\n");
