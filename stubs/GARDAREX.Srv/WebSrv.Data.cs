@@ -395,9 +395,9 @@ namespace GARDAREX.Srv
         DataSet TypeSet(Ctx c, string typeId)
         {
             DataTable t1 = Store.Copy(_S["aop_type1"], Store.Rows(_S["aop_type1"]).Where(r => Store.S(r, "type1_id") == typeId && typeId != ""));
-            // 项目类型 offers the base types: the built-in row of each (name=code)
-            t1.Columns["type1_type"].ExtendedProperties["_boxlistitem"] = string.Join("|", Store.Rows(_S["aop_type1"])
-                .Where(r => Store.S(r, "type1_org") == "" && Store.S(r, "type1_default") == "1").Select(r => Store.S(r, "type1_name") + "=" + Store.S(r, "type1_type")));
+            // 项目类型 offers the base types, each named by its default row (name=code)
+            t1.Columns["type1_type"].ExtendedProperties["_boxlistitem"] = string.Join("|", OrgTypes(c).Where(r => Store.S(r, "type1_default") == "1")
+                .GroupBy(r => Store.S(r, "type1_type")).Select(g => Store.S(g.First(), "type1_name") + "=" + g.Key));
             string[] a = { typeId };
             DataTable own = OrgRows(c, "aop_typeown", a);
             foreach (DataRow o in own.Rows) o["itemuser_name"] = OwnName(Store.S(o, "typeown_own"));
