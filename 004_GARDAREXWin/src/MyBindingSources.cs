@@ -73,7 +73,7 @@ namespace GARDAREX.Win
         public void EndEdit(DataTable table)
         {
             BindingSource bindingSource = this[table];
-            if (Type.GetType("Mono.Runtime") != null && bindingSource.Current != null)
+            if (Type.GetType("Mono.Runtime") != null && bindingSource.Position >= 0 && bindingSource.Position < bindingSource.Count)
             {
                 FieldInfo shown = typeof(Binding).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic);
                 foreach (Binding bind in bindingSource.CurrencyManager.Bindings)

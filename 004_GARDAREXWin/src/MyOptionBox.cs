@@ -356,8 +356,8 @@ namespace GARDAREX.Win
         }
         private void boxButton_Click(object sender, EventArgs e)
         {
-            // The guards match a typed change, but IsActionClick is true and errors go to a
-            // message box instead of cancelling.
+            // The guards match a typed change, but IsActionClick is true, the return value is
+            // discarded, and errors go to a message box instead of cancelling.
             if (_iForm != null && _iForm.AppBindingSources != null && _iForm.AppBindingSources[BindTableName] != null)
             {
                 DataRowView drv = _iForm.AppBindingSources[BindTableName].Current as DataRowView;
@@ -366,8 +366,9 @@ namespace GARDAREX.Win
                 try
                 {
                     drv.EndEdit();
-                    object o = OnPopOptionBox(drv.Row, true);
-                    if (o != null) OptionTextBox.Text = o.ToString();
+                    OnPopOptionBox(drv.Row, true);
+                    // The box shows what the handler wrote to the row; Mono's binding does not reread it.
+                    foreach (Binding bind in OptionTextBox.DataBindings) bind.ReadValue();
                 }
                 catch (Exception ex)
                 {
