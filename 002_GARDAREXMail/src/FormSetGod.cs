@@ -62,7 +62,7 @@ namespace GARDAREX.Mail
         {
             // The map and seal are only loaded the first time their tab is shown, as reported by
             // TabPageIsLoad.
-            if (sender == tabPage3 && !tabMain.TabPageIsLoad(tabPage3))
+            if (tabMain.SelectedTab == tabPage3 && !tabMain.TabPageIsLoad(tabPage3))
             {
                 string god_map = this.AppDataSet.Tables[0].Rows[0]["god_map"] as string;
                 // With no stored map address, a map URL is built from the postal address instead.
