@@ -10,6 +10,7 @@ using GARDAREX.Common;
 using GARDAREX.Mail;
 using GARDAREX.Win;
 using Xunit;
+using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
@@ -38,11 +39,6 @@ namespace GARDAREX.Tests
         private static Control Find(Control owner, string name)
         {
             return owner.Controls.Find(name, true).Single();
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>Types into a box and leaves it, as the user does.</summary>

@@ -13,6 +13,7 @@ using GARDAREX.Common;
 using GARDAREX.Mail;
 using GARDAREX.Win;
 using Xunit;
+using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
@@ -56,11 +57,6 @@ namespace GARDAREX.Tests
             Button b = Find<Button>(form, button);
             b.Focus();
             b.PerformClick();
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>

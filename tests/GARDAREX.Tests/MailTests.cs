@@ -13,6 +13,7 @@ using GARDAREX.Common;
 using GARDAREX.Mail;
 using GARDAREX.Win;
 using Xunit;
+using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
@@ -25,11 +26,6 @@ namespace GARDAREX.Tests
     {
         public MailTests(ServerFixture srv)
         {
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         private static Control Find(Control form, string name)
