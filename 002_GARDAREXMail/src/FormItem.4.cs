@@ -322,7 +322,7 @@ namespace GARDAREX.Mail
                                 if (TvItem.BindSource != null)
                                 {
                                     List<MyTreeNode> childNodes = new List<MyTreeNode>();
-                                    foreach (TreeNode rootNode in TvItem.Nodes) if (rootNode is MyTreeNode) childNodes.AddRange((rootNode as MyTreeNode).GetChildNodes());
+                                    foreach (TreeNode rootNode in TvItem.Nodes) if (rootNode is MyTreeNode) childNodes.AddRange((rootNode as MyTreeNode).GetChildNodes().FindAll(n => n.NodeID != null));
                                     foreach (MyTreeNode node in childNodes)
                                     {
                                         // This is a substring test on the "|" list, so a node id
@@ -701,7 +701,7 @@ namespace GARDAREX.Mail
                         if (TvItem.BindSource != null)
                         {
                             List<MyTreeNode> childNodes = new List<MyTreeNode>();
-                            foreach (TreeNode rootNode in TvItem.Nodes) if (rootNode is MyTreeNode) childNodes.AddRange((rootNode as MyTreeNode).GetChildNodes());
+                            foreach (TreeNode rootNode in TvItem.Nodes) if (rootNode is MyTreeNode) childNodes.AddRange((rootNode as MyTreeNode).GetChildNodes().FindAll(n => n.NodeID != null));
                             foreach (MyTreeNode childNode in childNodes)
                             {
                                 // Substring test on the id list, as in the cut handling above.

@@ -349,7 +349,8 @@ namespace GARDAREX.Win
         private bool _SameValue = false;
         /// <summary>
         /// A bound control that writes back the value it shows (Mono writes every bound control on
-        /// validation, and an empty text for DBNull) leaves the row as it was.
+        /// validation, and an empty text for DBNull) leaves the row as it was and does not mark
+        /// the form as edited.
         /// </summary>
         private void bindTable_ColumnChanging(object sender, DataColumnChangeEventArgs e)
         {
@@ -363,9 +364,9 @@ namespace GARDAREX.Win
         /// </summary>
         private void bindTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
-            if (!_EndEditing && !_SameValue)
+            if (!_EndEditing)
             {
-                AppIsEditing = true;
+                if (!_SameValue) AppIsEditing = true;
                 _EndEditing = true;
                 try
                 {
