@@ -44,6 +44,7 @@ namespace GARDAREX.Tests
         /// <summary>Types into a box and leaves it, as the user does.</summary>
         private static void Enter(Control box, string text)
         {
+            typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
             box.Text = text;
             typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new CancelEventArgs() });
         }
