@@ -184,7 +184,7 @@ namespace GARDAREX.Mail
                             if (selectHash != null && selectHash.Value == itemParent)   // 粘贴到主表格
                             {
                                 DataSet itemDetail = AppSrv.ItemDetailGet(itemList);
-                                int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
+                                int itemCount = ListItemCount();
                                 if (!string.IsNullOrEmpty(delItemList))
                                 {
                                     // Old items replaced by overwrite are taken off the grid
@@ -314,15 +314,14 @@ namespace GARDAREX.Mail
                                 {
                                     // After a cut the source ids are taken off the grid and off
                                     // the tree, under whichever root node they are.
-                                    int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
+                                    int itemCount = ListItemCount();
                                     new DataTableSrv(dgvItem.BindTable).Delete("item_id IN ('" + itemList.Replace("|", "','") + "')");
                                     dgvItem.BindTable.AcceptChanges();
                                     RefreshPageNote(itemCount);
                                 }
                                 if (TvItem.BindSource != null)
                                 {
-                                    List<MyTreeNode> childNodes = new List<MyTreeNode>();
-                                    foreach (TreeNode rootNode in TvItem.Nodes) if (rootNode is MyTreeNode) childNodes.AddRange((rootNode as MyTreeNode).GetChildNodes().FindAll(n => n.NodeID != null));
+                                    List<MyTreeNode> childNodes = TreeItemNodes();
                                     foreach (MyTreeNode node in childNodes)
                                     {
                                         // This is a substring test on the "|" list, so a node id
@@ -341,7 +340,7 @@ namespace GARDAREX.Mail
                             if (selectHash != null && selectHash.Value == itemParent)   // 粘贴到主表格
                             {
                                 DataSet itemDetail = AppSrv.ItemDetailGet(newItemList);
-                                int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
+                                int itemCount = ListItemCount();
                                 if (!string.IsNullOrEmpty(delItemList))
                                 {
                                     new DataTableSrv(dgvItem.BindTable).Delete("item_id IN ('" + delItemList.Replace("|", "','") + "')");
@@ -684,7 +683,7 @@ namespace GARDAREX.Mail
                         AppSrv.AppFrame.ClipboardText = "";
                         if (this.dgvItem.BindTable != null)
                         {
-                            int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
+                            int itemCount = ListItemCount();
                             if (itemList == "*" || itemList == "%")
                                 new DataTableSrv(dgvItem.BindTable).Delete("");
                             else
@@ -700,8 +699,7 @@ namespace GARDAREX.Mail
                         }
                         if (TvItem.BindSource != null)
                         {
-                            List<MyTreeNode> childNodes = new List<MyTreeNode>();
-                            foreach (TreeNode rootNode in TvItem.Nodes) if (rootNode is MyTreeNode) childNodes.AddRange((rootNode as MyTreeNode).GetChildNodes().FindAll(n => n.NodeID != null));
+                            List<MyTreeNode> childNodes = TreeItemNodes();
                             foreach (MyTreeNode childNode in childNodes)
                             {
                                 // Substring test on the id list, as in the cut handling above.
@@ -764,7 +762,7 @@ namespace GARDAREX.Mail
                         if (this.dgvItem.BindTable != null)
                         {
                             // Restored items leave the current grid; the tree is not updated here.
-                            int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
+                            int itemCount = ListItemCount();
                             new DataTableSrv(dgvItem.BindTable).Delete("item_id IN ('" + itemList.Replace("|", "','") + "')");
                             this.dgvItem.BindTable.AcceptChanges();
                             RefreshPageNote(itemCount);

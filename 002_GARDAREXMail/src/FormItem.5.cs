@@ -299,7 +299,7 @@ namespace GARDAREX.Mail
             }
             if (dgvItem.BindTable != null)
             {
-                int itemRowsCount2 = dgvItem.BindTable.Select("item_type<>''").Length;
+                int itemRowsCount2 = ListItemCount();
                 string itemCountDesc2 = itemRowsCount2.ToString();
 
                 // Counts the unread rows ("item_read='0'") in the bound table. The node is shown

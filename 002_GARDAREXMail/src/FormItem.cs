@@ -272,7 +272,7 @@ namespace GARDAREX.Mail
             if (hashItem != null && hashItem.Value == parentItem)
             {
                 detDataSet = AppSrv.ItemDetailGet(itemID);
-                int itemCount = dgvItem.BindTable.Select("item_type<>''").Length;
+                int itemCount = ListItemCount();
                 dgvItem.BindTable.Merge(detDataSet.Tables[0]);
                 // AcceptChanges leaves the merged rows unchanged, so they are not treated as
                 // pending edits.
@@ -316,8 +316,22 @@ namespace GARDAREX.Mail
         /// </summary>
         private void RefreshPageNote(int itemCount)
         {
-            new DataTableSrv(dgvItem.BindTable).AddPageRows += dgvItem.BindTable.Select("item_type<>''").Length - itemCount;
+            new DataTableSrv(dgvItem.BindTable).AddPageRows += ListItemCount() - itemCount;
             RefreshBoxPage();
+        }
+
+        /// <summary>The list's items, its group rows left out.</summary>
+        private int ListItemCount()
+        {
+            return dgvItem.BindTable.Select("item_type<>''").Length;
+        }
+
+        /// <summary>The tree's item nodes under every root (the stand-ins of unloaded children left out).</summary>
+        private List<MyTreeNode> TreeItemNodes()
+        {
+            List<MyTreeNode> itemNodes = new List<MyTreeNode>();
+            foreach (TreeNode rootNode in TvItem.Nodes) if (rootNode is MyTreeNode) itemNodes.AddRange((rootNode as MyTreeNode).GetChildNodes().FindAll(n => n.NodeID != null));
+            return itemNodes;
         }
 
         private void TvItem_BeforeExpand(object sender, TreeViewCancelEventArgs e)

@@ -149,7 +149,7 @@ namespace GARDAREX.Win
         {
             get
             {
-                string filePath = AppSrv.BaseDirectory + Path.Combine("Data", SessionUserGod, "Temp") + Path.DirectorySeparatorChar;
+                string filePath = UserPath("Temp");
 
                 if (!Directory.Exists(filePath)) //假如当前文件不存在则创建此文件
                     Directory.CreateDirectory(filePath);

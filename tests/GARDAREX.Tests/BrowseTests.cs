@@ -10,6 +10,7 @@ using GARDAREX.Mail;
 using GARDAREX.Win;
 using GARDAREX.Win.Web;
 using Xunit;
+using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
@@ -22,11 +23,6 @@ namespace GARDAREX.Tests
         }
 
         /// <summary>A control of a form or page by its name.</summary>
-        private static T Find<T>(Control owner, string name) where T : Control
-        {
-            return (T)owner.Controls.Find(name, true).Single();
-        }
-
         /// <summary>Signs in as admin and answers the id of the tree node of the given type.</summary>
         private static string SignInAndFind(string type)
         {

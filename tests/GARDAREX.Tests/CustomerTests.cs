@@ -36,11 +36,6 @@ namespace GARDAREX.Tests
             public void MailAutoRec(bool showHead, bool showProgess) { }
         }
 
-        private static Control Find(Control owner, string name)
-        {
-            return owner.Controls.Find(name, true).Single();
-        }
-
         /// <summary>Types into a box and leaves it, as the user does.</summary>
         private static void Enter(Control box, string text)
         {

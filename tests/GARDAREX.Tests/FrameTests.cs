@@ -24,6 +24,16 @@ namespace GARDAREX.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        internal static Control Find(Control owner, string name)
+        {
+            return owner.Controls.Find(name, true).Single();
+        }
+
+        internal static T Find<T>(Control owner, string name) where T : Control
+        {
+            return (T)Find(owner, name);
+        }
+
         /// <summary>
         /// Shows a FormFrame and runs its events until it is closed (30 s at most), as Program.Main's
         /// Application.Run does. Once OnPostLoad has ended and its sheet (FormItem) has listed the inbox, a timer

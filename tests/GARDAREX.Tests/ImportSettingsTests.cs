@@ -36,11 +36,6 @@ namespace GARDAREX.Tests
             }
         }
 
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         /// <summary>The control, its tab page shown first as a user opens it (bindings there start only then).</summary>
         private static T Shown<T>(Control form, string name) where T : Control
         {
@@ -92,6 +87,8 @@ namespace GARDAREX.Tests
                 }
             };
             timer.Start();
+            // Mono's file dialog opens in its last folder or on the desktop and refuses Open while that folder is missing
+            if (file != null) Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             act();
             timer.Dispose();
             return shown;

@@ -27,11 +27,6 @@ namespace GARDAREX.Tests
         {
         }
 
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         /// <summary>Runs the events until done answers true (30 s at most).</summary>
         private static void Until(Func<bool> done, string what)
         {

@@ -28,23 +28,6 @@ namespace GARDAREX.Tests
         {
         }
 
-        private static Control Find(Control form, string name)
-        {
-            return form.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>Runs the events until done() holds or the time is up; answers done().</summary>
-        private static bool Until(Func<bool> done, int ms = 20000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            return done();
-        }
-
         /// <summary>Signs the user in and shows the tray frame as Program.Main does, until its sheet has listed the inbox.</summary>
         private static FormItem Start(string user, string pwd, out FormFrame frame)
         {
@@ -52,7 +35,7 @@ namespace GARDAREX.Tests
             FormFrame shown = frame = new FormFrame();
             FormItem sheet = null;
             shown.Show();
-            Assert.True(Until(() => (sheet = Field<List<ISheetItem>>(shown, "_ListSheetItems")?.OfType<FormItem>().FirstOrDefault()) != null
+            Assert.True(WinTests.PumpUntil(() => (sheet = Field<List<ISheetItem>>(shown, "_ListSheetItems")?.OfType<FormItem>().FirstOrDefault()) != null
                 && Field<ComboBox>(sheet, "DbPath").Items.Count > 0 && Field<FormItemChat>(shown, "_FormChat") != null), "the sheet did not list the inbox");
             return sheet;
         }
@@ -121,7 +104,7 @@ namespace GARDAREX.Tests
                 ((Button)Find(form, "bSend")).PerformClick();
                 Assert.True(form.IsDisposed);
                 if (sent != null) sent(sheet);
-                Assert.True(Until(() => InBox("B05", subject).Length == 1), "the mail was not sent");
+                Assert.True(WinTests.PumpUntil(() => InBox("B05", subject).Length == 1), "the mail was not sent");
             }
             finally
             {
@@ -143,7 +126,7 @@ namespace GARDAREX.Tests
             ZhangSends(subject, "请查收报价单。\r\n张伟", file, zhangs =>
             {
                 DataGridView progress = null;
-                Assert.True(Until(() => (progress = Field<Panel>(zhangs, "pBottom").Controls.OfType<PageProgess>().SingleOrDefault()?.Controls.OfType<DataGridView>().Single()) != null
+                Assert.True(WinTests.PumpUntil(() => (progress = Field<Panel>(zhangs, "pBottom").Controls.OfType<PageProgess>().SingleOrDefault()?.Controls.OfType<DataGridView>().Single()) != null
                     && progress.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "报价单.bin".Equals(c.Value)))), "the panel did not show the upload");
             });
 
@@ -154,7 +137,7 @@ namespace GARDAREX.Tests
                 // SessionUserTimer minutes after the last receipt, the frame's timer receives the mail into the inbox on screen
                 typeof(FormFrame).GetField("_MailLastDate", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frame, DateTime.Now.AddMinutes(-AppSrv.SessionUserTimer));
                 DataGridView list = Field<DataGridView>(sheet, "dgvItem");
-                Assert.True(Until(() => list.Rows.Cast<DataGridViewRow>().Any(r => subject.Equals(r.Cells["item_name"].Value)), 30000), "the timer did not receive the mail");
+                Assert.True(WinTests.PumpUntil(() => list.Rows.Cast<DataGridViewRow>().Any(r => subject.Equals(r.Cells["item_name"].Value)), 30000), "the timer did not receive the mail");
 
                 DataRow mail = InBox("B04", subject).Single();
                 Assert.Contains("zhang@gardarex.local", mail["item_fm"].ToString());
@@ -195,7 +178,7 @@ namespace GARDAREX.Tests
                 ToolStrip menu = Field<ToolStrip>(form, "tsMenu");
                 menu.Items["tsMenuSave"].PerformClick();
                 Assert.True(form.IsDisposed);
-                Assert.True(Until(() => !AppSrv.AppFileTable.Select("file_source='" + id + "'").Any(r => r["file_sta"].ToString() != "3")), "the attachment was not uploaded");
+                Assert.True(WinTests.PumpUntil(() => !AppSrv.AppFileTable.Select("file_source='" + id + "'").Any(r => r["file_sta"].ToString() != "3")), "the attachment was not uploaded");
 
                 // FormItem.ItemOpen opens a mail as FormItemMail(id, "1"); a draft (item_rs D) opens editable
                 using (FormItemMail draft = new FormItemMail(id, "1", ""))
@@ -232,7 +215,7 @@ namespace GARDAREX.Tests
             try
             {
                 frame.MailAutoRec(false, false);
-                Assert.True(Until(() => InBox("B04", subject).Length == 1), "the mail was not received");
+                Assert.True(WinTests.PumpUntil(() => InBox("B04", subject).Length == 1), "the mail was not received");
                 string id = InBox("B04", subject)[0]["item_id"].ToString();
 
                 using (FormItemMail all = new FormItemMail("", "3", id))
@@ -250,7 +233,7 @@ namespace GARDAREX.Tests
                 Assert.Equal(new[] { "合同.txt" }, ((ListView)Find(forward, "lvAttachment")).Items.Cast<ListViewItem>().Select(i => i.Name));
                 Find(forward, "DbMailTo").Text = "zhang@gardarex.local";
                 ((Button)Find(forward, "bSend")).PerformClick();
-                Assert.True(Until(() => InBox("B05", "转发: " + subject).Length == 1), "the forward was not sent");
+                Assert.True(WinTests.PumpUntil(() => InBox("B05", "转发: " + subject).Length == 1), "the forward was not sent");
             }
             finally
             {
@@ -293,7 +276,7 @@ namespace GARDAREX.Tests
                 FormItemMail form = NewMail(sheet, "E01");
                 Write(form, "partner@example.com", subject, "Sent by this computer.", file);
                 ((Button)Find(form, "bSend")).PerformClick();
-                Assert.True(Until(() => Directory.Exists(Path.Combine(box, "new")) && Directory.GetFiles(Path.Combine(box, "new")).Length > 0), "the receiver got no mail");
+                Assert.True(WinTests.PumpUntil(() => Directory.Exists(Path.Combine(box, "new")) && Directory.GetFiles(Path.Combine(box, "new")).Length > 0), "the receiver got no mail");
             }
             finally
             {
@@ -377,7 +360,7 @@ namespace GARDAREX.Tests
                 ds.Tables["aop_item"].Rows.Add(r);
                 AppSrv.ItemDataSet("E01", ds);
                 AppSrv.MailSend(r["item_id"].ToString());
-                Assert.True(Until(() => InBox("B05", subject).Length == 1), "not sent: " + subject);
+                Assert.True(WinTests.PumpUntil(() => InBox("B05", subject).Length == 1), "not sent: " + subject);
             }
 
             AppSrv.GodLogIn("admin", "admin123", "");
@@ -404,7 +387,7 @@ namespace GARDAREX.Tests
         {
             frame.MailAutoRec(false, false);
             DataRow mail = null;
-            Assert.True(Until(() => (mail = Listed("B04", "item_root='" + root + "' AND item_flow='" + step + "'").SingleOrDefault()) != null), "no mail at step " + step);
+            Assert.True(WinTests.PumpUntil(() => (mail = Listed("B04", "item_root='" + root + "' AND item_flow='" + step + "'").SingleOrDefault()) != null), "no mail at step " + step);
             return mail;
         }
 
@@ -428,7 +411,7 @@ namespace GARDAREX.Tests
                 Find(form, "tbText").Text = "出租车费 120 元";
                 ((Button)Find(form, "bSend")).PerformClick();
                 Assert.True(form.IsDisposed);
-                Assert.True(Until(() => AppSrv.ItemDataGet("aoa_flow", root, type).Tables[0].Select("flow_code=3 AND flow_sta='2'").Length == 1), "the flow did not reach its first step");
+                Assert.True(WinTests.PumpUntil(() => AppSrv.ItemDataGet("aoa_flow", root, type).Tables[0].Select("flow_code=3 AND flow_sta='2'").Length == 1), "the flow did not reach its first step");
             }
             finally
             {

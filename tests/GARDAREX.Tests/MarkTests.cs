@@ -24,13 +24,7 @@ namespace GARDAREX.Tests
         /// <summary>Runs the events until the condition holds (10 s at most).</summary>
         private static void Pump(Func<bool> until)
         {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!until() && sw.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(until(), "timed out");
+            Assert.True(WinTests.PumpUntil(until, 10000), "timed out");
         }
 
         /// <summary>The sheet as FormFrame opens it: tree, then the inbox listed by its worker.</summary>

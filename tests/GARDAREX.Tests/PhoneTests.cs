@@ -10,6 +10,7 @@ using GARDAREX.Mail;
 using GARDAREX.Win;
 using Microsoft.Win32;
 using Xunit;
+using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
@@ -44,11 +45,6 @@ namespace GARDAREX.Tests
         private static T Shown<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().FirstOrDefault(f => !f.InvokeRequired && f.Visible);
-        }
-
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         /// <summary>Types into a box of a dialog and presses its 确认 as a user does (the box is left first).</summary>

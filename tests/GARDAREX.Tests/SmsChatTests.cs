@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using GARDAREX.Mail;
 using GARDAREX.Win;
 using Xunit;
+using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
@@ -27,11 +28,6 @@ namespace GARDAREX.Tests
             Assert.NotEqual(IntPtr.Zero, frame.Handle);     // notices are shown through its Invoke
             AppSrv.AppFrame = frame;
             return frame;
-        }
-
-        private static Control Find(Control form, string name)
-        {
-            return form.Controls.Find(name, true).Single();
         }
 
         /// <summary>Clicks a button of the form; answers the text of the message box it opened (null: none), closed with 确认.</summary>

@@ -27,7 +27,7 @@ namespace GARDAREX.Tests
         }
 
         /// <summary>Runs the message loop until the condition holds (or the time is up).</summary>
-        internal static bool PumpUntil(Func<bool> done, int ms)
+        internal static bool PumpUntil(Func<bool> done, int ms = 20000)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!done() && sw.ElapsedMilliseconds < ms)
