@@ -22,7 +22,6 @@ namespace GARDAREX.Tests
         {
         }
 
-        /// <summary>A control of a form or page by its name.</summary>
         /// <summary>Signs in as admin and answers the id of the tree node of the given type.</summary>
         private static string SignInAndFind(string type)
         {

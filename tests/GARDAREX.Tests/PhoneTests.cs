@@ -30,11 +30,6 @@ namespace GARDAREX.Tests
         {
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         /// <summary>The subject of the frame's last desktop notice (SetPhoneSta's report).</summary>
         private static string Notice(FormFrame frame)
         {
