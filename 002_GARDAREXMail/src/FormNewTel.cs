@@ -430,10 +430,12 @@ namespace GARDAREX.Mail
 						{
 							if (File.Exists(ResName))
 							{
+								AppSrv.FileUploadLog("10", ResName, _TelID);
 							}
 						}
 					}
 				}
+				AppSrv.FileUpDownStart(_TelID);
 				#endregion
 
 				// This is set only when every step above succeeded, which is how the caller tells

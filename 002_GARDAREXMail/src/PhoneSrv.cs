@@ -200,7 +200,7 @@ namespace GARDAREX.Mail
             }
             else
             {
-                string fullFileName = GARDAREX.Win.AppSrv.AppCachePath + fileName;
+                string fullFileName = System.IO.Path.GetFullPath(GARDAREX.Win.AppSrv.AppCachePath + fileName);
                 axPhonic_usb.RecordFile(_PhoneHandle, fullFileName, 0);
                 return fullFileName;
             }

@@ -161,6 +161,10 @@ namespace GARDAREX.Tests
                 Field<Control>(rec, "DbMailSubject").Text += " 已回访";
                 Field<Button>(rec, "bSend").PerformClick();
                 Assert.Equal("来电：李娜(13911111111) 已回访", AppSrv.TelGet(telID).Tables["aop_mail"].Rows[0]["mail_subject"]);
+                // the recording is uploaded and stored with the call
+                DataTable res = null;
+                Assert.True(WinTests.PumpUntil(() => (res = AppSrv.TelGet(telID).Tables["aop_res"]).Rows.Count == 1 && (int)res.Rows[0]["res_size"] > 0, 10000), "the recording was not stored with the call");
+                Assert.Equal(new FileInfo(wav.Tag.ToString()).Length, (int)res.Rows[0]["res_size"]);
 
                 // hanging up closes the call's notice and stops the call (TelStop)
                 File.AppendAllText(line, "hangup\n");
