@@ -125,6 +125,7 @@ namespace GARDAREX.Mail
 
         private void axPhonic_usb_HangUp(object sender, AxPHONIC_USBLib._DPhonic_usbEvents_HangUpEvent e)
         {
+            _PhoneTimer.Stop();
             OnTelCallStop();
             _TelType = "N";
             _TelNumber = "";

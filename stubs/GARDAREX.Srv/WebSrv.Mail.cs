@@ -700,9 +700,9 @@ namespace GARDAREX.Srv
         {
             return Run(msg, c =>
             {
-                // a hang-up with no call recorded (PhoneSrv closing an idle box) ends nothing
+                // a hang-up with no call recorded (PhoneSrv closing an idle box) ends nothing; a call ends once
                 DataRow r = Item(c.Str("tel_id"));
-                if (r != null) Store.Put(r, "item_todate", c.Arg("tel_todate"));
+                if (r != null && r["item_todate"] == DBNull.Value) Store.Put(r, "item_todate", c.Arg("tel_todate"));
                 return 1;
             });
         }

@@ -177,6 +177,12 @@ namespace GARDAREX.Tests
                 Assert.Equal("去电：赵强(13922222222)", AppSrv.TelGet(Field<string>(tel, "_TelID")).Tables["aop_mail"].Rows[0]["mail_subject"]);
                 File.AppendAllText(line, "hangup\n");
                 Assert.True(WinTests.PumpUntil(() => tel.IsDisposed, 10000), "hanging up left the dialled call open");
+
+                // hanging up before the number is taken logs no call, and the idle hang-up leaves the last call's end time
+                object end = AppSrv.TelGet(Field<string>(tel, "_TelID")).Tables["aop_mail"].Rows[0]["mail_todate"];
+                File.AppendAllText(line, "hookoff\ndial 139\nhangup\n");
+                Assert.False(WinTests.PumpUntil(() => Shown<FormMsgTel>() != null, 7000), "a call hung up while dialling was logged");
+                Assert.Equal(end, AppSrv.TelGet(Field<string>(tel, "_TelID")).Tables["aop_mail"].Rows[0]["mail_todate"]);
             });
         }
 
