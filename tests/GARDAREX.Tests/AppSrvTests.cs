@@ -223,7 +223,6 @@ namespace GARDAREX.Tests
             AppSrv.GodLogIn("admin", "admin123", "");
             Assert.Equal(1, AppSrv.WebSrvCheck(AppSrv.WebSrvSite));
             Assert.Equal(-1, AppSrv.WebSrvCheck(""));
-            AppSrv.UpgradeCacheData();
 
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
