@@ -791,6 +791,8 @@ namespace GARDAREX.Srv
         DataSet SaveFiles(Ctx c, DataSet ds)
         {
             DataTable items = ds.Tables[0];
+            foreach (DataRow r in items.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added))
+                ReplaceDups(DupFromName(c, Store.S(r, "item_parent"), Store.S(r, "item_name")), "");
             DataTable saved = SaveItems(c, items);
             foreach (DataRow r in items.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added && Store.S(r, "item_atta") == "1"))
             {

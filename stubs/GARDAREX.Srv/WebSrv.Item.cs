@@ -187,6 +187,16 @@ namespace GARDAREX.Srv
             r.Delete();
         }
 
+        /// <summary>
+        /// 覆盖: deletes the items of a clash table (DupFromName/DupFromId) the caller may overwrite (item_right 1),
+        /// but none on the paths (".id.id.") of the items that take their place.
+        /// </summary>
+        void ReplaceDups(DataTable dups, string paths)
+        {
+            foreach (DataRow d in dups.Rows)
+                if (Store.S(d, "item_right") == "1" && !paths.Contains("." + Store.S(d, "item_id") + ".")) DeleteItemRow(Item(Store.S(d, "item_id")));
+        }
+
         static string[] Ids(string list, params char[] sep)
         {
             return (list ?? "").Split(sep.Length == 0 ? new[] { '|' } : sep, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).Where(s => s != "").Distinct().ToArray();
@@ -759,6 +769,8 @@ namespace GARDAREX.Srv
                 if (to == null || !Visible(c, idx, to)) throw new Exception("目标目录不存在：" + c.Str("item_to"));
                 if (!HasRight(c, idx, to, 2)) throw new Exception("无权在目标目录下新增：" + idx.Path(to)[1]);
                 string toId = Store.S(to, "item_id"), paste = c.Str("item_paste");
+                ReplaceDups(DupFromId(c, toId, string.Join("&|;", Ids(c.Str("item_list")))),
+                    string.Concat(Ids(c.Str("item_list")).Select(Item).Where(r => r != null).Select(r => "." + idx.Path(r)[0] + ".")));
                 var result = new List<string>();
                 foreach (DataRow r in Ids(c.Str("item_list")).Select(Item).Where(r => r != null && Visible(c, idx, r)).ToList())
                 {

@@ -228,6 +228,10 @@ namespace GARDAREX.Tests
                 Assert.StartsWith("此位置下已经包含同名文件", asked[0]);
                 Assert.True(Idle(sheet));
                 Assert.Single(Children(to, "item_name='t13 甲'"));
+                // and 覆盖 replaces it: one 甲 there, the new copy
+                string first = Children(to, "item_name='t13 甲'")[0]["item_id"].ToString();
+                Assert.Single(Answer("覆盖", () => sheet.ItemMove(a, to, "1")));
+                Until(() => Idle(sheet) && Children(to, "item_name='t13 甲'").Length == 1 && Children(to, "item_id='" + first + "'").Length == 0, "the copy replaced");
 
                 sheet.ItemMove(b, to, "2");
                 Until(() => Idle(sheet) && Children(to, "item_id='" + b + "'").Length == 1, "the moved folder");
@@ -286,6 +290,8 @@ namespace GARDAREX.Tests
                     Assert.Equal("上传 13", File.ReadAllText(path));
                     File.Copy(local, local + ".2.txt");
                     upload(Path.GetFileName(local + ".2.txt"));
+                    // the first name again, 覆盖: one file of that name, the new one
+                    Assert.Single(Answer("覆盖", () => Assert.NotEqual(res["res_item"], upload(Path.GetFileName(local))["res_item"])));
                 });
             }
             finally
