@@ -102,6 +102,8 @@ namespace GARDAREX.Mail
             // selection leaves all three enabled.
             foreach (DataRow dr in dgvItem.SelectedDataRows)
             {
+                // Mono lists a row already leaving the view as null.
+                if (dr == null) continue;
                 string itemType = dr["type1_type"].ToString();
                 if (tsbDelete.Enabled)  //删除
                 {

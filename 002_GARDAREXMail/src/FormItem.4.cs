@@ -691,8 +691,11 @@ namespace GARDAREX.Mail
                             this.dgvItem.BindTable.AcceptChanges();
                             RefreshPageNote(itemCount);
                         }
-                        // The preview does not keep showing a deleted item.
-                        if (pBodyItem.Controls.Count == 1 && (itemList == "*" || itemList == "%" || ("|" + itemList + "|").Contains("|" + pBodyItem.Controls[0].Tag + "|")))
+                        // The preview does not keep showing a deleted item, nor opens one the list
+                        // selected while its rows were taken off.
+                        Func<object, bool> deleted = id => itemList == "*" || itemList == "%" || ("|" + itemList + "|").Contains("|" + id + "|");
+                        if (deleted(_LastSelectionItemID)) _LastSelectionItemID = "";
+                        if (pBodyItem.Controls.Count == 1 && deleted(pBodyItem.Controls[0].Tag))
                         {
                             pBodyItem.Controls.Clear();
                             pBodyItem.Tag = null;

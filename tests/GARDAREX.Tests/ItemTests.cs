@@ -203,6 +203,55 @@ namespace GARDAREX.Tests
             });
         }
 
+        // ---- jobs 29, 30 in the deleted box: 还原 and 清空 with the row before the last selected ----
+
+        [Fact]
+        public void Bin_RestoreAndEmptyLeaveTheListAndItsCountRight()
+        {
+            RunSheet("admin", "admin123", sheet =>
+            {
+                MethodInfo delete = sheet.GetType().GetMethod("ItemDelete", BindingFlags.Instance | BindingFlags.NonPublic);
+                string pub = TreeId("B10", "公共文件");
+                string bin = TreeId("B06", null);
+                Open(sheet, pub);
+                string dir = NewFolder(sheet, pub, "t24 回收");
+                string ids = string.Join("|", new[] { "一", "二", "三" }.Select(n => NewFolder(sheet, dir, "t24 " + n)));
+                // the box emptied, then the three folders deleted into it
+                Open(sheet, bin);
+                Answer("确认", () => delete.Invoke(sheet, new object[] { "*" }));
+                Until(() => Idle(sheet) && Children(bin, "item_type<>''").Length == 0, "the box emptied");
+                Open(sheet, dir);
+                Answer("确认", () => delete.Invoke(sheet, new object[] { ids }));
+                Until(() => Idle(sheet) && Children(bin, "item_type<>''").Length == 3, "three in the box");
+
+                Open(sheet, bin);
+                MyDataGridView grid = Field<MyDataGridView>(sheet, "dgvItem");
+                Func<string> select = () =>
+                {
+                    DataGridViewRow row = grid.Rows[grid.Rows.Count - 2];
+                    grid.CurrentCell = row.Cells["item_name"];
+                    return ((DataRowView)row.DataBoundItem)["item_id"].ToString();
+                };
+                string id = select();
+                sheet.GetType().GetMethod("ItemUndo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sheet, new object[] { id });
+                Until(() => Idle(sheet) && Children(dir, "item_id='" + id + "'").Length == 1, "the folder restored");
+                Assert.Equal(2, grid.BindTable.Select("item_type<>''").Length);
+                Assert.StartsWith("当前：2 项 ， 共计：2 项", NoteText(sheet));
+
+                // 清空: the list and the preview empty, and no preview the removal started opens a destroyed item
+                select();
+                Assert.Equal(new[] { "确定要清空选定的项目？" }, Answer("确认", () =>
+                {
+                    delete.Invoke(sheet, new object[] { "*" });
+                    Until(() => Idle(sheet) && grid.BindTable.Rows.Count == 0, "the list emptied");
+                    WinTests.PumpUntil(() => false, 1000);
+                }));
+                Assert.StartsWith("当前：0 项 ， 共计：0 项", NoteText(sheet));
+                Assert.Empty(Field<Panel>(sheet, "pBodyItem").Controls);
+                Assert.Empty(Children(bin, "item_type<>''"));
+            });
+        }
+
         // ---- job 27: copy, cut and paste, paste as shortcut ----
 
         [Fact]
