@@ -359,14 +359,15 @@ namespace GARDAREX.Win
             _SameValue = Equals(value, e.ProposedValue);
         }
         /// <summary>
-        /// Any column change marks the form as edited and commits it. The flag stops the commit
-        /// from re-entering this handler when it raises further column changes.
+        /// Any column change marks the form as edited, also one the commit itself writes (a
+        /// focused box's new text), and commits it. The flag stops the commit from re-entering
+        /// this handler when it raises further column changes.
         /// </summary>
         private void bindTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
+            if (!_SameValue) AppIsEditing = true;
             if (!_EndEditing)
             {
-                if (!_SameValue) AppIsEditing = true;
                 _EndEditing = true;
                 try
                 {

@@ -492,6 +492,13 @@ namespace GARDAREX.Tests
                 Type(dir, "DbItemCode", "T13", "bCancel");
                 Assert.Equal(new[] { "【公共文件】资料已发生改变，确认放弃？" }, Answer("确认", () => Find<Button>(dir, "bCancel").PerformClick()));
                 Assert.True(dir.IsDisposed);
+                // the close box with the cursor still in the changed box asks too
+                sheet.ItemProperty("B10", pub);
+                dir = sheet.OwnedForms.Single(f => f is FormItemDir && !f.IsDisposed);
+                Find<Control>(dir, "DbItemDesc").Focus();
+                Find<Control>(dir, "DbItemDesc").Text = "t24";
+                Assert.Equal(new[] { "【公共文件】资料已发生改变，确认放弃？" }, Answer("确认", () => dir.Close()));
+                Assert.True(dir.IsDisposed);
 
                 // a contact whose mail address is no user's: 取消 neither checks it nor asks
                 string contacts = TreeId("B10", "通讯录");
