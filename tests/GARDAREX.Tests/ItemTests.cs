@@ -203,6 +203,55 @@ namespace GARDAREX.Tests
             });
         }
 
+        // ---- jobs 29, 30 in the deleted box: 还原 and 清空 with the row before the last selected ----
+
+        [Fact]
+        public void Bin_RestoreAndEmptyLeaveTheListAndItsCountRight()
+        {
+            RunSheet("admin", "admin123", sheet =>
+            {
+                MethodInfo delete = sheet.GetType().GetMethod("ItemDelete", BindingFlags.Instance | BindingFlags.NonPublic);
+                string pub = TreeId("B10", "公共文件");
+                string bin = TreeId("B06", null);
+                Open(sheet, pub);
+                string dir = NewFolder(sheet, pub, "t24 回收");
+                string ids = string.Join("|", new[] { "一", "二", "三" }.Select(n => NewFolder(sheet, dir, "t24 " + n)));
+                // the box emptied, then the three folders deleted into it
+                Open(sheet, bin);
+                Answer("确认", () => delete.Invoke(sheet, new object[] { "*" }));
+                Until(() => Idle(sheet) && Children(bin, "item_type<>''").Length == 0, "the box emptied");
+                Open(sheet, dir);
+                Answer("确认", () => delete.Invoke(sheet, new object[] { ids }));
+                Until(() => Idle(sheet) && Children(bin, "item_type<>''").Length == 3, "three in the box");
+
+                Open(sheet, bin);
+                MyDataGridView grid = Field<MyDataGridView>(sheet, "dgvItem");
+                Func<string> select = () =>
+                {
+                    DataGridViewRow row = grid.Rows[grid.Rows.Count - 2];
+                    grid.CurrentCell = row.Cells["item_name"];
+                    return ((DataRowView)row.DataBoundItem)["item_id"].ToString();
+                };
+                string id = select();
+                sheet.GetType().GetMethod("ItemUndo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sheet, new object[] { id });
+                Until(() => Idle(sheet) && Children(dir, "item_id='" + id + "'").Length == 1, "the folder restored");
+                Assert.Equal(2, grid.BindTable.Select("item_type<>''").Length);
+                Assert.StartsWith("当前：2 项 ， 共计：2 项", NoteText(sheet));
+
+                // 清空: the list and the preview empty, and no preview the removal started opens a destroyed item
+                select();
+                Assert.Equal(new[] { "确定要清空选定的项目？" }, Answer("确认", () =>
+                {
+                    delete.Invoke(sheet, new object[] { "*" });
+                    Until(() => Idle(sheet) && grid.BindTable.Rows.Count == 0, "the list emptied");
+                    WinTests.PumpUntil(() => false, 1000);
+                }));
+                Assert.StartsWith("当前：0 项 ， 共计：0 项", NoteText(sheet));
+                Assert.Empty(Field<Panel>(sheet, "pBodyItem").Controls);
+                Assert.Empty(Children(bin, "item_type<>''"));
+            });
+        }
+
         // ---- job 27: copy, cut and paste, paste as shortcut ----
 
         [Fact]
@@ -228,6 +277,10 @@ namespace GARDAREX.Tests
                 Assert.StartsWith("此位置下已经包含同名文件", asked[0]);
                 Assert.True(Idle(sheet));
                 Assert.Single(Children(to, "item_name='t13 甲'"));
+                // and 覆盖 replaces it: one 甲 there, the new copy
+                string first = Children(to, "item_name='t13 甲'")[0]["item_id"].ToString();
+                Assert.Single(Answer("覆盖", () => sheet.ItemMove(a, to, "1")));
+                Until(() => Idle(sheet) && Children(to, "item_name='t13 甲'").Length == 1 && Children(to, "item_id='" + first + "'").Length == 0, "the copy replaced");
 
                 sheet.ItemMove(b, to, "2");
                 Until(() => Idle(sheet) && Children(to, "item_id='" + b + "'").Length == 1, "the moved folder");
@@ -286,6 +339,8 @@ namespace GARDAREX.Tests
                     Assert.Equal("上传 13", File.ReadAllText(path));
                     File.Copy(local, local + ".2.txt");
                     upload(Path.GetFileName(local + ".2.txt"));
+                    // the first name again, 覆盖: one file of that name, the new one
+                    Assert.Single(Answer("覆盖", () => Assert.NotEqual(res["res_item"], upload(Path.GetFileName(local))["res_item"])));
                 });
             }
             finally
@@ -436,6 +491,13 @@ namespace GARDAREX.Tests
                 dir = sheet.OwnedForms.Single(f => f is FormItemDir && !f.IsDisposed);
                 Type(dir, "DbItemCode", "T13", "bCancel");
                 Assert.Equal(new[] { "【公共文件】资料已发生改变，确认放弃？" }, Answer("确认", () => Find<Button>(dir, "bCancel").PerformClick()));
+                Assert.True(dir.IsDisposed);
+                // the close box with the cursor still in the changed box asks too
+                sheet.ItemProperty("B10", pub);
+                dir = sheet.OwnedForms.Single(f => f is FormItemDir && !f.IsDisposed);
+                Find<Control>(dir, "DbItemDesc").Focus();
+                Find<Control>(dir, "DbItemDesc").Text = "t24";
+                Assert.Equal(new[] { "【公共文件】资料已发生改变，确认放弃？" }, Answer("确认", () => dir.Close()));
                 Assert.True(dir.IsDisposed);
 
                 // a contact whose mail address is no user's: 取消 neither checks it nor asks
