@@ -63,6 +63,9 @@ namespace GARDAREX.Mail
 
             _EmaAccount = emaAccount;
             _IsAlone = isAlone;
+            //若单独访问时，不显示任务栏图标. Set before the window exists: changed after BindData, Mono recreates the
+            // window and typed text no longer reaches the bound row.
+            ShowInTaskbar = _IsAlone;
         }
 
         protected override void OnPostLoad(EventArgs e)
@@ -110,9 +113,6 @@ namespace GARDAREX.Mail
 
             //绑定签名
             DbEmaSign.BodyHtml = AppDataSet.Tables[0].Rows[0]["ema_sign"].ToString();
-
-            //若单独访问时，不显示任务栏图标
-            ShowInTaskbar = _IsAlone;
         }
     
 

@@ -317,6 +317,38 @@ namespace GARDAREX.Tests
             Assert.Empty(AppSrv.ItemDataGet("aop_ema", mail).Tables[0].Rows);
         }
 
+        [Fact]
+        public void FirstSignIn_AccountFormRunAloneSavesWhatIsTypedAndTheNextSignInHasTheAddress()
+        {
+            string mail = Register("0");
+            Assert.Equal("", AppSrv.SessionUserMail);
+            // run as Program.Main runs it for a user without a mail address, typed in box by box as soon as its row is bound
+            FormSetEma form = new FormSetEma("", true);
+            List<string> shown = null;
+            Timer timer = new Timer { Interval = 10 };
+            timer.Tick += delegate
+            {
+                if (Find<Control>(form, "DbEmaName").Text == "") return;
+                timer.Stop();
+                foreach (string[] typed in new[] { new[] { "DbEmaAccount", mail }, new[] { "DbEmaSmtpSrv", "smtp.typed.local" }, new[] { "DbEmaUser", "typed" }, new[] { "DbEmaPwd", "pw1" } })
+                {
+                    Find<Control>(form, typed[0]).Focus();
+                    Find<Control>(form, typed[0]).Text = typed[1];
+                    Pump(200);
+                }
+                shown = Modal(() => Press(form, "bOk"));
+                if (shown.Count > 0) form.Close();
+            };
+            timer.Start();
+            Application.Run(form);
+            timer.Dispose();
+            Assert.Empty(shown);
+            DataRow saved = AppSrv.ItemDataGet("aop_ema", mail).Tables[0].Rows[0];
+            Assert.Equal(new object[] { "smtp.typed.local", "typed", "127.0.0.1" }, new[] { saved["ema_smtpsrv"], saved["ema_user"], saved["ema_pop3srv"] });
+            AppSrv.GodLogIn(mail, "pw1", "");
+            Assert.Equal(mail, AppSrv.SessionUserMail);
+        }
+
         // ---- job 49: 修改密码 ----
 
         [Fact]
