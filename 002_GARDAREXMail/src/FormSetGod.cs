@@ -253,6 +253,7 @@ namespace GARDAREX.Mail
                     // the grid row is removed only if that call succeeds.
                     AppSrv.ItemDataExe("aop_ema", ema_account);
                     dgvEma.DeleteRow();
+                    this.AppDataSet.Tables["aop_ema"].AcceptChanges();
                 }
                 catch (Exception ex)
                 {

@@ -625,6 +625,8 @@ namespace GARDAREX.Srv
                 if (_S[t.TableName] == null || t.TableName == "god" || t.TableName == "session" || t.TableName == "reg" || t.TableName == "mailq") continue;
                 if (t.TableName == "aop_ema")
                 {
+                    // the settings forms' list (sent beside aoa_god) adds and removes accounts; an account that exists keeps its columns
+                    if (ds.Tables.Contains("aoa_god")) foreach (DataColumn col in t.Columns) col.ExtendedProperties["_isupdate"] = "False";
                     result.Tables.Add(_S.Apply(t, c.Org, (r, isNew) =>
                     {
                         if (Store.S(r, "ema_god") == "") r["ema_god"] = c.User;

@@ -349,6 +349,41 @@ namespace GARDAREX.Tests
             Assert.Equal(mail, AppSrv.SessionUserMail);
         }
 
+        [Fact]
+        public void FormSetGod_AccountAddedThereAndAddedAgainAfterItsRemovalKeepsEveryFieldThroughItsOk()
+        {
+            string mail = Register("0");
+            foreach (bool again in new[] { false, true })
+            {
+                using (FormSetGod form = new FormSetGod())
+                {
+                    form.Show();
+                    Pump(300);
+                    DataGridView list = Shown<DataGridView>(form, "dgvEma");
+                    if (again)
+                    {
+                        list.Rows[0].Selected = true;
+                        Assert.Equal(new[] { "确定删除当前邮件账户" }, Modal(Find<Button>(form, "bEmaDel").PerformClick));
+                    }
+                    // 新建: the account form saves the account (the address fills in its servers and user)
+                    Assert.Empty(Modal(Find<Button>(form, "bEmaAdd").PerformClick, null, ema =>
+                    {
+                        Pump(500);
+                        Find<Control>(ema, "DbEmaAccount").Focus();
+                        Find<Control>(ema, "DbEmaAccount").Text = mail;
+                        Find<Control>(ema, "DbEmaPwd").Focus();
+                        Pump(300);
+                        Find<Control>(ema, "DbEmaPwd").Text = "pw1";
+                        Press(ema, "bOk");
+                    }));
+                    Assert.Empty(Modal(() => Press(form, "bOk")));
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                DataRow saved = AppSrv.ItemDataGet("aop_ema", mail).Tables[0].Rows[0];
+                Assert.Equal(new object[] { "1", "127.0.0.1", 2525, mail }, new[] { saved["ema_default"], saved["ema_smtpsrv"], saved["ema_smtpport"], saved["ema_user"] });
+            }
+        }
+
         // ---- job 49: 修改密码 ----
 
         [Fact]
