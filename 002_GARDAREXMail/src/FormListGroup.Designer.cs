@@ -25,7 +25,7 @@ namespace GARDAREX.Mail
             this.tabMain = new GARDAREX.Win.MyTabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.dgvItemView = new GARDAREX.Win.MyDataGridView();
-            this.dgvItemViewDisplay = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.dgvItemViewDisplay = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
             this.dgvItemViewNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new GARDAREX.Win.MyDataGridViewTextBoxColumn();
@@ -357,7 +357,7 @@ namespace GARDAREX.Mail
         private GARDAREX.Win.MyTabControl tabMain;
         private System.Windows.Forms.TabPage tabPage1;
         private GARDAREX.Win.MyDataGridView dgvItemView;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn dgvItemViewDisplay;
+        private GARDAREX.Win.MyDataGridViewCheckBoxColumn dgvItemViewDisplay;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvItemViewNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
         private GARDAREX.Win.MyDataGridViewTextBoxColumn Column2;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
@@ -11,6 +12,42 @@ namespace GARDAREX.Win
     /// </summary>
     public class MyDataGridViewComboBoxColumn : DataGridViewComboBoxColumn,IGridColumn,ICommonControl
     {
+        public MyDataGridViewComboBoxColumn()
+        {
+            // Mono's combo cell shows the stored value and stores the text shown; its cells go through the list
+            if (Type.GetType("Mono.Runtime") != null) CellTemplate = new MonoCell();
+        }
+
+        /// <summary>
+        /// A combo cell that shows the DisplayMember of the list item whose ValueMember it holds, and stores the
+        /// ValueMember of the item picked.
+        /// </summary>
+        private class MonoCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return Map(base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context), ValueMember, DisplayMember);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return base.ParseFormattedValue(Map(formattedValue, DisplayMember, ValueMember), cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            /// <summary>The member to of the list item whose member from reads as text; text itself when none does.</summary>
+            private object Map(object text, string from, string to)
+            {
+                IList list = DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource as IList;
+                if (list == null || string.IsNullOrEmpty(from) || string.IsNullOrEmpty(to)) return text;
+                foreach (object item in list)
+                {
+                    PropertyDescriptorCollection p = TypeDescriptor.GetProperties(item);
+                    if (Convert.ToString(p[from].GetValue(item)) == Convert.ToString(text)) return Convert.ToString(p[to].GetValue(item));
+                }
+                return text;
+            }
+        }
+
         private string _DefaultItemList = "";
         /// <summary>
         /// 默认的下拉项

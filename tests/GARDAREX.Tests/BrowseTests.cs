@@ -149,29 +149,45 @@ namespace GARDAREX.Tests
         // ---- the rules the list and the tree rest on ----
 
         [Fact]
-        public void GroupDialogView_SetsTheListsColumnsAndGrouping()
+        public void GroupDialog_SavesItsCellsChoicesAsValuesThatSetTheList()
         {
             string drafts = SignInAndFind("B01");
 
-            // FormListGroup: the folder's field rows, one column hidden, grouped by type descending; bOk saves them all
-            DataSet ds = AppSrv.ItemDataGet("aop_itemview", drafts);
-            DataTable view = ds.Tables["aop_itemview"];
-            view.Select("itemview_type='1' AND itemview_column='item_desc'").Single()["itemview_display"] = "0";
-            DataRow group = view.Select("itemview_type='2'").Single();
-            group["itemview_column"] = "item_type";
-            group["itemview_sort"] = "2";
-            foreach (DataRow row in view.Rows)
+            // 显示依据 (FormListGroup): each field's 显示 tick and 排序 choice, shown and changed in their cells
+            using (FormListGroup form = new FormListGroup(drafts))
             {
-                if (row.RowState == DataRowState.Unchanged) row.SetModified();
-            }
-            AppSrv.ItemDataSet("", ds);
+                form.Show();
+                MyDataGridView grid = Find<MyDataGridView>(form, "dgvItemView");
+                Func<string, DataGridViewRow> row = column => grid.Rows.Cast<DataGridViewRow>().Single(r => (r.DataBoundItem as DataRowView)?["itemview_column"].ToString() == column);
+                DataGridViewCell shown = row("item_desc").Cells["dgvItemViewDisplay"], sort = row("item_name").Cells["dgvItemViewSort"];
+                Assert.Equal(true, shown.FormattedValue);
+                Assert.Equal("", sort.FormattedValue);
 
+                // 备注 unticked (as a click on its box leaves the cell), 名称 sorted 降序, grouped by type descending
+                grid.CurrentCell = shown;
+                grid.BeginEdit(false);
+                ((IDataGridViewEditingCell)shown).EditingCellFormattedValue = false;
+                ((IDataGridViewEditingCell)shown).EditingCellValueChanged = true;
+                grid.EndEdit();
+                grid.CurrentCell = sort;
+                grid.BeginEdit(false);
+                ((ComboBox)grid.EditingControl).Text = "降序";
+                grid.EndEdit();
+                Assert.Equal("降序", sort.FormattedValue);
+                Find<RadioButton>(form, "radioButton3").Checked = true;
+                Find<RadioButton>(form, "rbGroupDesc").Checked = true;
+                Find<Button>(form, "bOk").PerformClick();
+            }
+
+            DataTable view = AppSrv.ItemDataGet("aop_itemview", drafts).Tables["aop_itemview"];
+            Assert.Equal("0", view.Select("itemview_column='item_desc'").Single()["itemview_display"]);
+            Assert.Equal("2", view.Select("itemview_type='1' AND itemview_column='item_name'").Single()["itemview_sort"]);
             DataTable list = AppSrv.ItemSubDetailGet(drafts, "0", "", "", "", "", 1, 0).Tables[0];
             Assert.Equal("item_type", new DataTableSrv(list).GroupBy);
             Assert.Equal("DESC", new DataTableSrv(list).GroupSort);
-            string[] shown = list.Columns.Cast<DataColumn>().Select(c => new DataColumnSrv(c)).Where(c => c.IsDisplay && c.DisplayIndex > 0).Select(c => c.ColumnName).ToArray();
-            Assert.Contains("item_name", shown);
-            Assert.DoesNotContain("item_desc", shown);
+            string[] listed = list.Columns.Cast<DataColumn>().Select(c => new DataColumnSrv(c)).Where(c => c.IsDisplay && c.DisplayIndex > 0).Select(c => c.ColumnName).ToArray();
+            Assert.Contains("item_name", listed);
+            Assert.DoesNotContain("item_desc", listed);
         }
 
         [Fact]
