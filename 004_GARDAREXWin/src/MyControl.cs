@@ -133,6 +133,9 @@ namespace GARDAREX.Win
                     control.FormLoad(this);
                 }
 
+                // Mono's WebBrowser has no engine here, and a dialog's disabling of the form refreshes each browser
+                // in it: one that nothing has shown yet throws there, so the page's browsers leave it
+                if (Type.GetType("Mono.Runtime") != null) RemoveBrowsers(this);
                 base.OnLoad(e);
 
                 //在新线程中加载后续处理事件
@@ -146,6 +149,15 @@ namespace GARDAREX.Win
                     }
                 }));
                 t.Start();
+            }
+        }
+        /// <summary>Takes the WebBrowsers inside control out of their parents.</summary>
+        private static void RemoveBrowsers(Control control)
+        {
+            foreach (Control c in new ArrayList(control.Controls))
+            {
+                if (c is WebBrowser) control.Controls.Remove(c);
+                else RemoveBrowsers(c);
             }
         }
         /// <summary>

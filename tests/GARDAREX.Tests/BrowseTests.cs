@@ -114,6 +114,29 @@ namespace GARDAREX.Tests
             }
         }
 
+        [Fact]
+        public void SearchSave_OpensItsNameDialogOverAMailPreview()
+        {
+            string inbox = SignInAndFind("B04");
+            string mail = AppSrv.ItemSubDetailGet(inbox, "0", "", "", "", "", 1, 0).Tables[0].Select("item_type='E01'")[0]["item_id"].ToString();
+            using (Form host = new Form())
+            using (FormItem sheet = new FormItem(null, ""))
+            using (FormListSearch search = new FormListSearch("", "全部=%", "%", inbox, ""))
+            {
+                Panel body = new Panel { Dock = DockStyle.Fill };
+                host.Controls.Add(body);
+                host.Show();
+                sheet.OpenItemBody("E01", mail, body);
+                new MyRichHtmlBox().Dispose();      // a mail window closed meanwhile, with the browser of its body
+
+                // 高级搜索 → 保存…: showing the name dialog disables the preview's window
+                search.Show();
+                string named = null;
+                ImportSettingsTests.Modal(Find<Button>(search, "bItemSeoSave").PerformClick, null, d => { named = d.GetType().Name; d.DialogResult = DialogResult.Cancel; });
+                Assert.Equal("FormListSearchName", named);
+            }
+        }
+
         // ---- job 13: a stored file opened lands in the cache folder ----
 
         [Fact]

@@ -58,7 +58,7 @@ namespace GARDAREX.Tests
         /// Runs act, which opens modal dialogs: a timer notes each message box's text and presses its 确认 (or its
         /// last button), answers a file dialog with file, and hands any other dialog to answer once.
         /// </summary>
-        private static List<string> Modal(Action act, string file = null, Action<Form> answer = null)
+        internal static List<string> Modal(Action act, string file = null, Action<Form> answer = null)
         {
             List<string> shown = new List<string>();
             List<Form> seen = new List<Form>();
