@@ -41,8 +41,8 @@ namespace GARDAREX.Win
                 if (list == null || string.IsNullOrEmpty(from) || string.IsNullOrEmpty(to)) return text;
                 foreach (object item in list)
                 {
-                    PropertyDescriptorCollection p = TypeDescriptor.GetProperties(item);
-                    if (Convert.ToString(p[from].GetValue(item)) == Convert.ToString(text)) return Convert.ToString(p[to].GetValue(item));
+                    PropertyDescriptor f = TypeDescriptor.GetProperties(item)[from], t = TypeDescriptor.GetProperties(item)[to];
+                    if (f != null && t != null && Convert.ToString(f.GetValue(item)) == Convert.ToString(text)) return Convert.ToString(t.GetValue(item));
                 }
                 return text;
             }
