@@ -145,7 +145,7 @@ namespace GARDAREX.Mail
             this.DbItemManDesc.CanReadOnly = true;
             this.DbItemManDesc.Location = new System.Drawing.Point(43, 148);
             this.DbItemManDesc.Name = "DbItemManDesc";
-            this.DbItemManDesc.Size = new System.Drawing.Size(218, 12);
+            this.DbItemManDesc.Size = new System.Drawing.Size(218, 16);
             this.DbItemManDesc.TabIndex = 221;
             this.DbItemManDesc.Text = "*";
             // 
@@ -199,7 +199,7 @@ namespace GARDAREX.Mail
             this.DbItemManName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.DbItemManName.Location = new System.Drawing.Point(43, 10);
             this.DbItemManName.Name = "DbItemManName";
-            this.DbItemManName.Size = new System.Drawing.Size(193, 16);
+            this.DbItemManName.Size = new System.Drawing.Size(193, 20);
             this.DbItemManName.TabIndex = 218;
             this.DbItemManName.TabStop = true;
             this.DbItemManName.Text = "无主题";
@@ -344,7 +344,7 @@ namespace GARDAREX.Mail
             this.DbItemManBus.CanReadOnly = true;
             this.DbItemManBus.Location = new System.Drawing.Point(43, 32);
             this.DbItemManBus.Name = "DbItemManBus";
-            this.DbItemManBus.Size = new System.Drawing.Size(193, 12);
+            this.DbItemManBus.Size = new System.Drawing.Size(193, 16);
             this.DbItemManBus.TabIndex = 1;
             this.DbItemManBus.Text = "深圳市";
             // 

@@ -312,7 +312,7 @@ namespace GARDAREX.Mail
             this.DbItemName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.DbItemName.Location = new System.Drawing.Point(29, 14);
             this.DbItemName.Name = "DbItemName";
-            this.DbItemName.Size = new System.Drawing.Size(257, 16);
+            this.DbItemName.Size = new System.Drawing.Size(257, 20);
             this.DbItemName.TabIndex = 219;
             this.DbItemName.TabStop = true;
             this.DbItemName.Text = "*";
@@ -343,7 +343,7 @@ namespace GARDAREX.Mail
             this.DbItemArea.Location = new System.Drawing.Point(76, 132);
             this.DbItemArea.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
             this.DbItemArea.Name = "DbItemArea";
-            this.DbItemArea.Size = new System.Drawing.Size(209, 12);
+            this.DbItemArea.Size = new System.Drawing.Size(209, 16);
             this.DbItemArea.TabIndex = 213;
             this.DbItemArea.Text = "*";
             // 
@@ -384,7 +384,7 @@ namespace GARDAREX.Mail
             this.DbItemTrade.Location = new System.Drawing.Point(76, 110);
             this.DbItemTrade.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
             this.DbItemTrade.Name = "DbItemTrade";
-            this.DbItemTrade.Size = new System.Drawing.Size(209, 12);
+            this.DbItemTrade.Size = new System.Drawing.Size(209, 16);
             this.DbItemTrade.TabIndex = 212;
             this.DbItemTrade.Text = "*";
             // 
@@ -400,7 +400,7 @@ namespace GARDAREX.Mail
             this.DbItemBusgr.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
             this.DbItemBusgr.Location = new System.Drawing.Point(76, 88);
             this.DbItemBusgr.Name = "DbItemBusgr";
-            this.DbItemBusgr.Size = new System.Drawing.Size(209, 12);
+            this.DbItemBusgr.Size = new System.Drawing.Size(209, 16);
             this.DbItemBusgr.TabIndex = 215;
             this.DbItemBusgr.Text = "*";
             // 
@@ -487,7 +487,7 @@ namespace GARDAREX.Mail
             this.DbItemBusfm.Location = new System.Drawing.Point(76, 66);
             this.DbItemBusfm.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
             this.DbItemBusfm.Name = "DbItemBusfm";
-            this.DbItemBusfm.Size = new System.Drawing.Size(209, 12);
+            this.DbItemBusfm.Size = new System.Drawing.Size(209, 16);
             this.DbItemBusfm.TabIndex = 211;
             this.DbItemBusfm.Text = "*";
             // 

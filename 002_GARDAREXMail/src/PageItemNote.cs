@@ -432,7 +432,7 @@ namespace GARDAREX.Mail
             DbItemName.Font = new Font("宋体", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
             DbItemName.Location = new Point(32, 10);
             DbItemName.Name = "DbItemName";
-            DbItemName.Size = new Size(251, 16);
+            DbItemName.Size = new Size(251, 20);
             DbItemName.TabIndex = 13;
             DbItemName.Text = "Bill";
             // 

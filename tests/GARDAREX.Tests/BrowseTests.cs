@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -62,6 +63,33 @@ namespace GARDAREX.Tests
                 Assert.Equal("王经理", Find<Control>(page, "DbItemFirstUser").Text);   // a name, not the user id
                 Assert.Equal("王经理", Find<Control>(page, "DbItemOwnName").Text);
                 Assert.StartsWith("3 项", Find<Control>(page, "DbItemCount").Text);
+            }
+        }
+
+        [Fact]
+        public void PreviewLabels_AreTallerThanTheLineTheyHold()
+        {
+            SignInAndFind("B04");
+            DataTable tree = AppSrv.ItemListGet("").Tables[0];
+            Func<string, string, string> child = (folder, name) => AppSrv.ItemSubDetailGet(tree.Select("item_name='" + folder + "'").Single()["item_id"].ToString(), "0", "", "", "", "", 1, 0)
+                .Tables[0].Select("item_name='" + name + "'").Single()["item_id"].ToString();
+            string[] names = { "DbItemName", "DbItemArea", "DbItemTrade", "DbItemBusgr", "DbItemBusfm", "DbItemManName", "DbItemManBus", "DbItemManDesc" };
+            List<Label> labels = new List<Label>();
+            using (Form host = new Form())
+            using (FormItem sheet = new FormItem(null, ""))
+            {
+                Panel body = new Panel { Dock = DockStyle.Fill };
+                host.Controls.Add(body);
+                host.Show();
+                // a customer with its contact card, and a note, as the sheet previews them
+                foreach (string[] item in new[] { new[] { "B11", "客户资料", "北京远航科技有限公司" }, new[] { "E06", "公共文件", "公司制度说明" } })
+                {
+                    sheet.OpenItemBody(item[0], child(item[1], item[2]), body);
+                    labels.AddRange(names.SelectMany(n => body.Controls.Find(n, true)).Cast<Label>());
+                }
+                Assert.Contains(labels, l => l.Name == "DbItemManName");
+                // Mono's label drops a line that does not fit, and a Chinese line measures taller than a Latin one
+                Assert.All(labels, l => Assert.True(l.Height > TextRenderer.MeasureText(l.Text, l.Font).Height, l.Name + " " + l.Text));
             }
         }
 
