@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using GARDAREX.Common;
 using GARDAREX.Win;
 
 namespace GARDAREX.Mail
@@ -35,7 +36,9 @@ namespace GARDAREX.Mail
                 pImage.Image = string.IsNullOrEmpty(imageKey) ? ResSrv.GetImageFromType("B09") : ResSrv.GetImageFromKey(imageKey);
                 DbItemName.Text = rItem["item_name"].ToString();
                 DbItemCode.Text = rItem["item_code"].ToString();
-                DbItemConn.Text = rItem["item_conn"].ToString();
+                // item_conn holds the connection's id; its column lists the connections as name=id
+                string conn = rItem["item_conn"].ToString();
+                DbItemConn.Text = new HashItemSrv(new DataColumnSrv(rItem.Table.Columns["item_conn"]).BoxListItem, true).GetText(conn) ?? conn;
                 string path = rItem["item_path2"].ToString();
                 DbItemPath.Text = path.Contains("\\") ? path.Substring(0, path.LastIndexOf('\\')) : path;
                 DbItemOwnName.Text = rItem["item_ownname"].ToString();

@@ -347,8 +347,9 @@ namespace GARDAREX.Srv
         }
 
         /// <summary>
-        /// The rows under search_path (children, or the whole subtree for search_rang 1) filtered by type and
-        /// search_text, sorted by search_sort, one page of 100 rows (search_pages 0 = all). Without search_view
+        /// The rows under search_path (children, or the whole subtree for search_rang 1; for a saved search (B09), what
+        /// its expression item_body matches below the folder holding it) filtered by type and search_text, sorted by
+        /// search_sort, one page of 100 rows (search_pages 0 = all). Without search_view
         /// and search_sort the view stored for search_path (aop_itemview, FormListGroup) gives the columns, the
         /// order and the grouping.
         /// </summary>
@@ -357,14 +358,16 @@ namespace GARDAREX.Srv
             DataRow start = Item(c.Str("search_path"));
             if (start == null || !Visible(c, idx, start)) throw new Exception("非法路径：" + c.Str("search_path"));
             string id = Store.S(start, "item_id");
-            IEnumerable<DataRow> rows = c.Str("search_rang") == "1" ? idx.Descendants(id) : idx.Of(id);
+            bool seo = TypeCode(start) == "B09";
+            IEnumerable<DataRow> rows = seo ? idx.Descendants(Store.S(start, "item_parent")).Where(r => Store.S(r, "item_id") != id)
+                : c.Str("search_rang") == "1" ? idx.Descendants(id) : idx.Of(id);
             string type = c.Str("search_type");
             if (type != "" && type != "%") rows = rows.Where(r => Store.S(r, "item_type") == type || TypeCode(r) == type);
 
             DataTable t = ListTable();
             foreach (DataRow r in rows) AddRow(t, r, idx);
 
-            foreach (string cond in (c.Str("search_text")).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string cond in (c.Str("search_text") + (seo ? "|" + Store.S(start, "item_body") : "")).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int eq = cond.IndexOf('=');
                 if (eq <= 0) continue;

@@ -296,26 +296,41 @@ namespace GARDAREX.Tests
         }
 
         [Fact]
-        public void SavedSearch_PreviewListsWhatItsExpressionMatches()
+        public void SavedSearch_PreviewAndSheetListWhatItsExpressionMatches()
         {
-            AppSrvTests.SignInNewOrg();
+            AppSrv.GodLogIn("admin", "admin123", "");       // the seeded organisation has a report connection
             DataSet ds = AppSrv.ItemDataGet("aop_item", new object[] { "", "B11" });
-            string folder = AppSrvTests.AddItem(ds, "B10", AppSrv.SessionOrgGod + "C", "客户");
+            string folder = AppSrvTests.AddItem(ds, "B10", AppSrv.ItemListGet("").Tables[0].Select("item_name='公共文件'").Single()["item_id"].ToString(), "客户");
             AppSrvTests.AddItem(ds, "B11", folder, "华信贸易");
             AppSrvTests.AddItem(ds, "B11", folder, "远航科技");
             AppSrv.ItemNewSave(ds);
 
-            // FormItemSeo's record: the search expression is its item_body
+            // FormItemSeo's record: the search expression is its item_body, its connection one the organisation lists
             DataSet seo = AppSrv.ItemDataGet("aop_item", new object[] { "" });
-            string id = AppSrvTests.AddItem(seo, "B09", AppSrv.SessionOrgGod + "C", "华信的客户");
+            string id = AppSrvTests.AddItem(seo, "B09", folder, "华信的客户");
             seo.Tables[0].Rows[0]["item_body"] = "item_name=华信";
+            seo.Tables[0].Rows[0]["item_conn"] = new HashItemSrv(new DataColumnSrv(seo.Tables[0].Columns["item_conn"]).BoxListItem, true).Values[0];
             AppSrv.ItemDataSet("B09", seo, "");
 
             using (Form host = new Form())
             {
                 PageItemSeo page = Preview(host, new PageItemSeo(id));
                 Assert.Equal("item_name=华信", Find(page, "DbItemBody").Text);
+                Assert.Equal("销售报表库", Find(page, "DbItemConn").Text);
                 Assert.Equal(new[] { "华信贸易" }, ((ListView)Find(page, "lvMatch")).Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+
+            // opened in the sheet (a double-click, or the preview's name link) it lists the same
+            FormItem sheet = MarkTests.OpenSheet();
+            try
+            {
+                sheet.ItemOpen("B09", id);
+                Assert.True(WinTests.PumpUntil(() => (Field<ComboBox>(sheet, "DbPath").SelectedItem as HashItem)?.Value == id && !sheet.OwnedForms.Any(f => f.Visible)));
+                Assert.Equal(new[] { "华信贸易" }, Field<MyDataGridView>(sheet, "dgvItem").BindTable.Select("item_type<>''").Select(r => r["item_name"].ToString()));
+            }
+            finally
+            {
+                MarkTests.Close(sheet);
             }
         }
 

@@ -28,7 +28,7 @@ namespace GARDAREX.Tests
         }
 
         /// <summary>The sheet as FormFrame opens it: tree, then the inbox listed by its worker.</summary>
-        private static FormItem OpenSheet()
+        internal static FormItem OpenSheet()
         {
             FormItem sheet = new FormItem(null, "");
             sheet.Show();
@@ -66,7 +66,7 @@ namespace GARDAREX.Tests
             Application.DoEvents();
         }
 
-        private static void Close(FormItem sheet)
+        internal static void Close(FormItem sheet)
         {
             foreach (Form owned in sheet.OwnedForms) owned.Dispose();
             sheet.Dispose();
