@@ -687,7 +687,7 @@ namespace GARDAREX.Srv
                         r["item_delparent"] = Store.S(r, "item_parent");
                         r["item_parent"] = Store.S(bin, "item_id");
                         r["item_del"] = "1";
-                        r["item_lastuser"] = c.User;
+                        r["item_lastuser"] = c.Alias;
                         r["item_lastdate"] = DateTime.Now;
                         Trace(c.Msg.Tid, "已删除：" + Store.S(r, "item_name"));
                     }
@@ -727,7 +727,7 @@ namespace GARDAREX.Srv
             n["item_parent"] = parent;
             n["item_firstuser"] = c.Alias;
             n["item_firstdate"] = DateTime.Now;
-            n["item_lastuser"] = c.User;
+            n["item_lastuser"] = c.Alias;
             n["item_lastdate"] = DateTime.Now;
             if (Store.S(src, "item_root") == Store.S(src, "item_id")) n["item_root"] = id;
             Items.Rows.Add(n);
@@ -772,7 +772,7 @@ namespace GARDAREX.Srv
                         if (!HasRight(c, idx, r, 4)) throw new Exception("无权移动：" + Store.S(r, "item_name"));
                         r["item_parent"] = toId;
                         r["item_del"] = "0";
-                        r["item_lastuser"] = c.User;
+                        r["item_lastuser"] = c.Alias;
                         r["item_lastdate"] = DateTime.Now;
                         result.Add(id);
                     }
