@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -65,6 +66,33 @@ namespace GARDAREX.Tests
             }
         }
 
+        [Fact]
+        public void PreviewLabels_AreTallerThanTheLineTheyHold()
+        {
+            SignInAndFind("B04");
+            DataTable tree = AppSrv.ItemListGet("").Tables[0];
+            Func<string, string, string> child = (folder, name) => AppSrv.ItemSubDetailGet(tree.Select("item_name='" + folder + "'").Single()["item_id"].ToString(), "0", "", "", "", "", 1, 0)
+                .Tables[0].Select("item_name='" + name + "'").Single()["item_id"].ToString();
+            string[] names = { "DbItemName", "DbItemArea", "DbItemTrade", "DbItemBusgr", "DbItemBusfm", "DbItemManName", "DbItemManBus", "DbItemManDesc" };
+            List<Label> labels = new List<Label>();
+            using (Form host = new Form())
+            using (FormItem sheet = new FormItem(null, ""))
+            {
+                Panel body = new Panel { Dock = DockStyle.Fill };
+                host.Controls.Add(body);
+                host.Show();
+                // a customer with its contact card, and a note, as the sheet previews them
+                foreach (string[] item in new[] { new[] { "B11", "客户资料", "北京远航科技有限公司" }, new[] { "E06", "公共文件", "公司制度说明" } })
+                {
+                    sheet.OpenItemBody(item[0], child(item[1], item[2]), body);
+                    labels.AddRange(names.SelectMany(n => body.Controls.Find(n, true)).Cast<Label>());
+                }
+                Assert.Contains(labels, l => l.Name == "DbItemManName");
+                // Mono's label drops a line that does not fit, and a Chinese line measures taller than a Latin one
+                Assert.All(labels, l => Assert.True(l.Height > TextRenderer.MeasureText(l.Text, l.Font).Height, l.Name + " " + l.Text));
+            }
+        }
+
         // ---- job 14: quick search by name ----
 
         [Fact]
@@ -114,6 +142,29 @@ namespace GARDAREX.Tests
             }
         }
 
+        [Fact]
+        public void SearchSave_OpensItsNameDialogOverAMailPreview()
+        {
+            string inbox = SignInAndFind("B04");
+            string mail = AppSrv.ItemSubDetailGet(inbox, "0", "", "", "", "", 1, 0).Tables[0].Select("item_type='E01'")[0]["item_id"].ToString();
+            using (Form host = new Form())
+            using (FormItem sheet = new FormItem(null, ""))
+            using (FormListSearch search = new FormListSearch("", "全部=%", "%", inbox, ""))
+            {
+                Panel body = new Panel { Dock = DockStyle.Fill };
+                host.Controls.Add(body);
+                host.Show();
+                sheet.OpenItemBody("E01", mail, body);
+                new MyRichHtmlBox().Dispose();      // a mail window closed meanwhile, with the browser of its body
+
+                // 高级搜索 → 保存…: showing the name dialog disables the preview's window
+                search.Show();
+                string named = null;
+                ImportSettingsTests.Modal(Find<Button>(search, "bItemSeoSave").PerformClick, null, d => { named = d.GetType().Name; d.DialogResult = DialogResult.Cancel; });
+                Assert.Equal("FormListSearchName", named);
+            }
+        }
+
         // ---- job 13: a stored file opened lands in the cache folder ----
 
         [Fact]
@@ -149,29 +200,45 @@ namespace GARDAREX.Tests
         // ---- the rules the list and the tree rest on ----
 
         [Fact]
-        public void GroupDialogView_SetsTheListsColumnsAndGrouping()
+        public void GroupDialog_SavesItsCellsChoicesAsValuesThatSetTheList()
         {
             string drafts = SignInAndFind("B01");
 
-            // FormListGroup: the folder's field rows, one column hidden, grouped by type descending; bOk saves them all
-            DataSet ds = AppSrv.ItemDataGet("aop_itemview", drafts);
-            DataTable view = ds.Tables["aop_itemview"];
-            view.Select("itemview_type='1' AND itemview_column='item_desc'").Single()["itemview_display"] = "0";
-            DataRow group = view.Select("itemview_type='2'").Single();
-            group["itemview_column"] = "item_type";
-            group["itemview_sort"] = "2";
-            foreach (DataRow row in view.Rows)
+            // 显示依据 (FormListGroup): each field's 显示 tick and 排序 choice, shown and changed in their cells
+            using (FormListGroup form = new FormListGroup(drafts))
             {
-                if (row.RowState == DataRowState.Unchanged) row.SetModified();
-            }
-            AppSrv.ItemDataSet("", ds);
+                form.Show();
+                MyDataGridView grid = Find<MyDataGridView>(form, "dgvItemView");
+                Func<string, DataGridViewRow> row = column => grid.Rows.Cast<DataGridViewRow>().Single(r => (r.DataBoundItem as DataRowView)?["itemview_column"].ToString() == column);
+                DataGridViewCell shown = row("item_desc").Cells["dgvItemViewDisplay"], sort = row("item_name").Cells["dgvItemViewSort"];
+                Assert.Equal(true, shown.FormattedValue);
+                Assert.Equal("", sort.FormattedValue);
 
+                // 备注 unticked (as a click on its box leaves the cell), 名称 sorted 降序, grouped by type descending
+                grid.CurrentCell = shown;
+                grid.BeginEdit(false);
+                ((IDataGridViewEditingCell)shown).EditingCellFormattedValue = false;
+                ((IDataGridViewEditingCell)shown).EditingCellValueChanged = true;
+                grid.EndEdit();
+                grid.CurrentCell = sort;
+                grid.BeginEdit(false);
+                ((ComboBox)grid.EditingControl).Text = "降序";
+                grid.EndEdit();
+                Assert.Equal("降序", sort.FormattedValue);
+                Find<RadioButton>(form, "radioButton3").Checked = true;
+                Find<RadioButton>(form, "rbGroupDesc").Checked = true;
+                Find<Button>(form, "bOk").PerformClick();
+            }
+
+            DataTable view = AppSrv.ItemDataGet("aop_itemview", drafts).Tables["aop_itemview"];
+            Assert.Equal("0", view.Select("itemview_column='item_desc'").Single()["itemview_display"]);
+            Assert.Equal("2", view.Select("itemview_type='1' AND itemview_column='item_name'").Single()["itemview_sort"]);
             DataTable list = AppSrv.ItemSubDetailGet(drafts, "0", "", "", "", "", 1, 0).Tables[0];
             Assert.Equal("item_type", new DataTableSrv(list).GroupBy);
             Assert.Equal("DESC", new DataTableSrv(list).GroupSort);
-            string[] shown = list.Columns.Cast<DataColumn>().Select(c => new DataColumnSrv(c)).Where(c => c.IsDisplay && c.DisplayIndex > 0).Select(c => c.ColumnName).ToArray();
-            Assert.Contains("item_name", shown);
-            Assert.DoesNotContain("item_desc", shown);
+            string[] listed = list.Columns.Cast<DataColumn>().Select(c => new DataColumnSrv(c)).Where(c => c.IsDisplay && c.DisplayIndex > 0).Select(c => c.ColumnName).ToArray();
+            Assert.Contains("item_name", listed);
+            Assert.DoesNotContain("item_desc", listed);
         }
 
         [Fact]
