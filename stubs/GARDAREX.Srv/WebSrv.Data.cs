@@ -878,6 +878,8 @@ namespace GARDAREX.Srv
                     // *3*: a local file, uploaded next (UploadFile finds it by item id and name)
                     row["res_path"] = mark == "*3*" ? "*3*" : "";
                     outRes.ImportRow(row);
+                    // the answer keeps the client's mark: by it the client uploads (*3*) or fetches into its cache (*4*) what it sends
+                    outRes.Rows[outRes.Rows.Count - 1]["res_path"] = mark;
                 }
                 foreach (DataRow f in outRes.Rows)
                 {

@@ -247,7 +247,7 @@ namespace GARDAREX.Tests
             Assert.Contains("合同请过目", got.Tables["aop_item"].Rows[0]["item_body"].ToString());
         }
 
-        // ---- job 17: an account marked 默认为本地计算机发送 sends by SMTP from the client ----
+        // ---- job 17: an account marked 默认为本地计算机发送 sends by SMTP from the client, a forwarded stored file too ----
 
         [Fact]
         public void AccountSendingFromThisComputer_DeliversToTheSmtpReceiver()
@@ -277,6 +277,16 @@ namespace GARDAREX.Tests
                 Write(form, "partner@example.com", subject, "Sent by this computer.", file);
                 ((Button)Find(form, "bSend")).PerformClick();
                 Assert.True(WinTests.PumpUntil(() => Directory.Exists(Path.Combine(box, "new")) && Directory.GetFiles(Path.Combine(box, "new")).Length > 0), "the receiver got no mail");
+
+                // 转发 with the file no longer in the cache (公共场所 clears it on exit)
+                Assert.True(WinTests.PumpUntil(() => InBox("B05", subject).Length == 1), "the mail was not sent");
+                string id = InBox("B05", subject)[0]["item_id"].ToString();
+                Directory.Delete(AppSrv.CachePathGet(AppSrv.ItemDataGet("aop_item", id).Tables["aop_res"].Rows[0]["res_id"].ToString()), true);
+                FormItemMail forward = new FormItemMail("", "4", id);
+                forward.Show(sheet);
+                Find(forward, "DbMailTo").Text = "other@example.com";
+                ((Button)Find(forward, "bSend")).PerformClick();
+                Assert.True(WinTests.PumpUntil(() => Directory.GetFiles(Path.Combine(box, "new")).Length == 2), "the forward did not reach the receiver");
             }
             finally
             {
@@ -288,15 +298,15 @@ namespace GARDAREX.Tests
                 receiver.WaitForExit();
             }
 
-            string raw = File.ReadAllText(Directory.GetFiles(Path.Combine(box, "new")).Single()).Replace("\r\n", "\n");
+            string[] raws = Directory.GetFiles(Path.Combine(box, "new")).Select(f => File.ReadAllText(f).Replace("\r\n", "\n")).ToArray();
             Directory.Delete(Path.GetDirectoryName(file), true);
+            string raw = raws.Single(r => r.Contains("\nX-RcptTo: partner@example.com\n"));
             Assert.Contains("\nSubject: " + subject + "\n", raw);
-            Assert.Contains("\nX-RcptTo: partner@example.com\n", raw);
-            string boundary = Regex.Match(raw, "boundary=\"?([^\"\\s;]+)").Groups[1].Value;
-            Func<string, byte[]> payload = mark => raw.Split(new[] { "--" + boundary }, StringSplitOptions.None).Where(p => p.Contains(mark))
-                .Select(p => Convert.FromBase64String(p.Substring(p.IndexOf("\n\n") + 2).Trim())).Single();
-            Assert.Contains("Sent by this computer.", System.Text.Encoding.UTF8.GetString(payload("text/html")));
-            Assert.Equal(data, payload("filename=quote.bin"));
+            Func<string, string, byte[]> payload = (mail, mark) => mail.Split(new[] { "--" + Regex.Match(mail, "boundary=\"?([^\"\\s;]+)").Groups[1].Value }, StringSplitOptions.None)
+                .Where(p => p.Contains(mark)).Select(p => Convert.FromBase64String(p.Substring(p.IndexOf("\n\n") + 2).Trim())).Single();
+            Assert.Contains("Sent by this computer.", System.Text.Encoding.UTF8.GetString(payload(raw, "text/html")));
+            Assert.Equal(data, payload(raw, "filename=quote.bin"));
+            Assert.Equal(data, payload(raws.Single(r => r.Contains("\nX-RcptTo: other@example.com\n")), "filename=quote.bin"));
         }
 
         // ---- the rules the jobs rest on ----
