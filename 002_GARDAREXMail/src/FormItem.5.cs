@@ -132,6 +132,9 @@ namespace GARDAREX.Mail
                             DbPath.Items.RemoveAt(i);
                         }
                         OpenItemDetail(itemID, itemType, itemDataSet);
+                        // Once the rows of the tree node's own list are bound, its unread count follows them.
+                        MyTreeNode listNode = TvItem.SelectedNode as MyTreeNode;
+                        if (listNode != null && listNode.NodeID == itemID && searchText == "") RefreshBoxPage();
                     }
                     catch (Exception ex)
                     {
@@ -601,7 +604,8 @@ namespace GARDAREX.Mail
 
         private void MailSetRead(bool read, bool incServer)
         {
-            List<DataRow> itemRows = dgvItem.SelectedDataRows;
+            // A group row (no item_type) is no mail: nothing is marked read for it.
+            List<DataRow> itemRows = dgvItem.SelectedDataRows.FindAll(r => r["item_type"].ToString() != "");
             string readVal = read ? "1" : "0";
             string itemList = "";
             foreach (DataRow itemRow in itemRows)
@@ -800,7 +804,6 @@ namespace GARDAREX.Mail
             if (itemNode != null && itemNode.NodeType == mailBox)
             {
                 OpenItemDetail(itemNode.NodeID, false);
-                RefreshBoxPage();
             }
         }
 

@@ -81,7 +81,6 @@ namespace GARDAREX.Mail
                 if (myNode != null && myNode.NodeType == callState.ToString())
                 {
                     OpenItemDetail(myNode.NodeID, false);
-                    RefreshBoxPage();
                 }
             }
             else if (callMethod == "SearchWizard")

@@ -118,6 +118,47 @@ namespace GARDAREX.Tests
             }
         }
 
+        [Fact]
+        public void UnreadCount_OfTheInboxNodeFollowsItsBoldRowsAfterReceiptPinAndRefresh()
+        {
+            AppSrv.GodLogIn("zhang", "zhang123", "");
+            FormItem sheet = OpenSheet();
+            try
+            {
+                MyDataGridView grid = Grid(sheet);
+                MyTreeNode inbox = (MyTreeNode)Field<MyTreeView>(sheet, "TvItem").SelectedNode;
+                Func<string> bold = () => { int n = grid.BindTable.Select("item_read='0'").Length; return inbox.NodeRow["item_name"] + (n > 0 ? "(" + n + ")" : ""); };
+                DataTable shown = grid.BindTable;
+
+                // 邮件收取: FormFrame.MailAutoRec receives, then has the sheet reload its inbox
+                string subject = "未读计数 " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Assert.Equal("B04", SendToZhangAndReceive(subject));
+                sheet.RefreshRecBox("B04");
+                Pump(() => grid.BindTable != shown && grid.BindTable.Select("item_name='" + subject + "'").Length == 1);
+                Assert.Equal(bold(), inbox.Text);
+
+                // 置顶 of a read mail clicked on: the list regroups, a row's preview starts, and the selection lands on the 置顶 group row
+                string pinned = Data(MailRows(sheet).First(r => Data(r)["item_read"].ToString() == "1"))["item_id"].ToString();
+                grid.CurrentCell = MailRows(sheet).First(r => Data(r)["item_id"].ToString() == pinned).Cells["item_name"];
+                Click(sheet, "tsmMailTop");
+                DateTime t = DateTime.Now;
+                Pump(() => DateTime.Now - t > TimeSpan.FromMilliseconds(600));      // the preview's 300 ms
+                Assert.Equal(bold(), inbox.Text);
+                Click(sheet, "tsmMailTop1", MailRows(sheet).First());               // 取消置顶
+
+                // 刷新 after the mail was marked unread elsewhere
+                AppSrv.MailSetRead(pinned, "0");
+                shown = grid.BindTable;
+                Click(sheet, "tsmMailRefresh");
+                Pump(() => grid.BindTable != shown);
+                Assert.Equal(bold(), inbox.Text);
+            }
+            finally
+            {
+                Close(sheet);
+            }
+        }
+
         /// <summary>admin sends zhang a mail as FormItemMail does (saved in B02, then AppSrv.MailSend); zhang receives as FormFrame does.</summary>
         private static string SendToZhangAndReceive(string subject)
         {
