@@ -371,7 +371,8 @@ namespace GARDAREX.Mail
         {
             if (e.Control && e.KeyCode == Keys.V)
             {
-                this.RichBody.KeyPaster();
+                // the input box pastes by itself (MyRichHtmlBox's own key handling); from elsewhere files and images go into it
+                if (!this.RichBody.ContainsFocus) this.RichBody.KeyPaster();
                 return;
             }
             if (e.Control || e.Alt)

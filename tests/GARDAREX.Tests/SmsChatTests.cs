@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -179,6 +181,32 @@ namespace GARDAREX.Tests
                 Assert.Null(Notice());
                 zhangChat.FormClose();
             }
+        }
+
+        [Fact]
+        public void Chat_CtrlVInTheInputBoxIsLeftToTheBoxAndFromElsewherePastesTheClipboardsFile()
+        {
+            AppSrv.GodLogIn("zhang", "zhang123", "");
+            string dept = AppSrv.ItemListGet("").Tables[0].Select("item_name='总经办'")[0]["item_id"].ToString();
+            string file = Path.GetTempFileName();
+            using (FormFrame frame = Frame())
+            using (FormItemChat chat = new FormItemChat(frame))
+            {
+                chat.ChatCreate(AppSrv.ItemDataScalar("itemman", dept, "itemman_mail"));
+                TextBox box = (TextBox)Find(Body(chat, "RichBody"), "tbText");
+                Clipboard.SetFileDropList(new StringCollection { file });
+                // the form sees the key first (KeyPreview), then the focused control
+                Action ctrlV = () => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chat, new object[] { new KeyEventArgs(Keys.Control | Keys.V) });
+                box.Focus();
+                ctrlV();
+                Assert.Equal("", box.Text);
+                Find(chat, "lvMan").Focus();
+                ctrlV();
+                Assert.Contains(Path.GetFileName(file), box.Text);
+                Assert.True(WinTests.PumpUntil(() => AppSrv.AppFileTable.Select("file_path='" + file + "' AND file_sta='3'").Length == 1), "the pasted file was not uploaded");
+                chat.FormClose();
+            }
+            File.Delete(file);
         }
 
         [Fact]
