@@ -44,6 +44,9 @@ namespace GARDAREX.Tests
         private static void Stop(FormFrame frame)
         {
             Form[] owned = frame.OwnedForms;
+            // a receipt's list reload still under way (its wait bar shown) ends under this session, not the next test's
+            DateTime t = DateTime.Now;
+            WinTests.PumpUntil(() => DateTime.Now - t > TimeSpan.FromMilliseconds(500) && !owned.Any(f => f.OwnedForms.Any(w => w is FormBar && w.Visible)));
             frame.AppCanClose = true;
             frame.Close();
             foreach (Form form in owned)
