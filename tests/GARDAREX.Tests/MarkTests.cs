@@ -141,8 +141,7 @@ namespace GARDAREX.Tests
                 string pinned = Data(MailRows(sheet).First(r => Data(r)["item_read"].ToString() == "1"))["item_id"].ToString();
                 grid.CurrentCell = MailRows(sheet).First(r => Data(r)["item_id"].ToString() == pinned).Cells["item_name"];
                 Click(sheet, "tsmMailTop");
-                DateTime t = DateTime.Now;
-                Pump(() => DateTime.Now - t > TimeSpan.FromMilliseconds(600));      // the preview's 300 ms
+                WinTests.PumpUntil(() => false, 600);                               // the preview's 300 ms
                 Assert.Equal(bold(), inbox.Text);
                 Click(sheet, "tsmMailTop1", MailRows(sheet).First());               // 取消置顶
 
