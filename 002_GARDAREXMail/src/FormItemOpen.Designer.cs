@@ -54,7 +54,7 @@ namespace GARDAREX.Mail
             this.myLabel16 = new GARDAREX.Win.MyLabel();
             this.dgvItemOwn = new GARDAREX.Win.MyDataGridView();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column9 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Column9 = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
             this.bItemOwnList = new GARDAREX.Win.MyButton();
             this.bItemOwnAdd = new GARDAREX.Win.MyButton();
             this.bItemOwnDel = new GARDAREX.Win.MyButton();

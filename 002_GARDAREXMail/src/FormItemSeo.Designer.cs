@@ -72,7 +72,7 @@ namespace GARDAREX.Mail {
             this.myLabel10 = new GARDAREX.Win.MyLabel();
             this.dgvItemOwn = new GARDAREX.Win.MyDataGridView();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column9 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Column9 = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
             this.cbItemOwnReset = new GARDAREX.Win.MyCheckBox();
             this.bItemOwnAdd = new GARDAREX.Win.MyButton();
             this.bItemOwnDel = new GARDAREX.Win.MyButton();

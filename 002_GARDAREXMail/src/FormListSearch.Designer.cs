@@ -54,7 +54,7 @@ namespace GARDAREX.Mail
             this.DbItemSeoPath = new GARDAREX.Win.MyTextBox();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.dgvItemView = new GARDAREX.Win.MyDataGridView();
-            this.dgvItemViewDisplay = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.dgvItemViewDisplay = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
             this.dgvItemViewNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new GARDAREX.Win.MyDataGridViewTextBoxColumn();

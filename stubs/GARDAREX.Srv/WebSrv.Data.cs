@@ -438,11 +438,13 @@ namespace GARDAREX.Srv
             return g;
         }
 
-        /// <summary>A saved search scheme with its fields; a new scheme gets the default fields of the given item.</summary>
+        /// <summary>A saved search scheme with its fields; a new scheme gets the default fields of the given item, under ids of its own.</summary>
         DataSet SeoSet(Ctx c, string seoId, string itemId)
         {
             DataTable seo = Store.Copy(_S["aop_itemseo"], Store.Rows(_S["aop_itemseo"]).Where(r => Store.S(r, "itemseo_id") == seoId && seoId != "" && Store.S(r, "itemseo_org") == c.Org));
             DataTable view = ViewRows(c, seoId != "" ? seoId : itemId);
+            if (seoId == "") foreach (DataRow v in view.Rows) v["itemview_id"] = NewId(c.Org);
+            view.AcceptChanges();
             return Store.Set(seo, view);
         }
 
@@ -588,7 +590,8 @@ namespace GARDAREX.Srv
 
         /// <summary>
         /// A search scheme's field rows are its own: rows it was given from a folder's view (a new scheme) are
-        /// saved as new rows of the scheme, and the folder's rows are left alone.
+        /// saved as new rows of the scheme under the ids it was given (the answer replaces the caller's rows),
+        /// and the folder's rows are left alone.
         /// </summary>
         void SeoOwn(Ctx c, DataSet ds)
         {
@@ -601,7 +604,6 @@ namespace GARDAREX.Srv
                 v.AcceptChanges();
                 if (!keep) continue;
                 v["itemview_item"] = id;
-                v["itemview_id"] = NewId(c.Org);
                 v.AcceptChanges();
                 v.SetAdded();
             }

@@ -165,6 +165,58 @@ namespace GARDAREX.Tests
             }
         }
 
+        [Fact]
+        public void SearchFields_TickedOnesStoredAsOneListedAndReopenedTicked()
+        {
+            ItemTests.RunSheet("admin", "admin123", sheet =>
+            {
+                // 高级搜索... on the inbox: a new scheme with the folder's fields, each "1" ticked
+                Field<ToolStripMenuItem>(sheet, "tsbSearchGuide1").PerformClick();
+                FormListSearch search = sheet.OwnedForms.OfType<FormListSearch>().Single();
+                MyDataGridView grid = Find<MyDataGridView>(search, "dgvItemView");
+                Func<string, DataGridViewCell> shown = column => grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["itemview_column"].ToString() == column).Cells["dgvItemViewDisplay"];
+                Assert.Equal(true, shown("item_desc").FormattedValue);
+
+                // 大小 unticked, 备注 unticked and ticked again, as clicks on their boxes leave the cells
+                foreach (var click in new[] { ("item_size", false), ("item_desc", false), ("item_desc", true) })
+                {
+                    DataGridViewCell cell = shown(click.Item1);
+                    grid.CurrentCell = cell;
+                    grid.BeginEdit(false);
+                    ((IDataGridViewEditingCell)cell).EditingCellFormattedValue = click.Item2;
+                    ((IDataGridViewEditingCell)cell).EditingCellValueChanged = true;
+                    grid.EndEdit();
+                }
+
+                // 保存...: 大小 is removed, the shown fields are stored "1", each once, as the grid lists them
+                ImportSettingsTests.Modal(Find<Button>(search, "bItemSeoSave").PerformClick, null, named =>
+                {
+                    Find<Control>(named, "DbItemSeoName").Text = "t28 字段";
+                    Find<Button>(named, "bSave").PerformClick();
+                });
+                string id = AppSrv.ItemDataScalar("ItemSeosGet").Split('|').Single(s => s.StartsWith("t28 字段=")).Split('=')[1];
+                DataTable view = AppSrv.ItemDataGet("aop_itemseo", id, "").Tables["aop_itemview"];
+                Assert.Single(view.Select("itemview_column='item_desc'"));
+                Assert.Empty(view.Select("itemview_column='item_size'"));
+                Assert.All(view.Rows.Cast<DataRow>(), r => Assert.Equal("1", r["itemview_display"]));
+                Assert.Equal(view.Select("itemview_type='1'").Length, grid.Rows.Count);
+
+                // 开始搜索: the list shows 备注 and not 大小
+                Find<Button>(search, "bOk").PerformClick();
+                Find<Button>(search, "bCancel").PerformClick();
+                DataGridViewColumnCollection columns = Field<MyDataGridView>(sheet, "dgvItem").Columns;
+                Assert.True(WinTests.PumpUntil(() => !sheet.OwnedForms.Any(f => f.Visible) && !columns.Contains("item_size"), 30000));
+                Assert.True(columns["item_desc"].Visible);
+
+                // the scheme's entry of the menu reopens it with 备注 ticked
+                Field<ToolStripDropDownButton>(sheet, "tsbSearchGuide").DropDownItems[id].PerformClick();
+                search = sheet.OwnedForms.OfType<FormListSearch>().Single(f => !f.IsDisposed);
+                grid = Find<MyDataGridView>(search, "dgvItemView");
+                Assert.Equal(true, shown("item_desc").FormattedValue);
+                search.Close();
+            });
+        }
+
         // ---- job 13: a stored file opened lands in the cache folder ----
 
         [Fact]

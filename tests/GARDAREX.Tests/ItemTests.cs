@@ -65,7 +65,7 @@ namespace GARDAREX.Tests
         /// Shows the tray frame as Program.Main does, waits until its sheet lists the inbox, runs act on the
         /// sheet and leaves by the tray's 退出 (which logs out).
         /// </summary>
-        private static void RunSheet(string user, string pwd, Action<FormItem> act)
+        internal static void RunSheet(string user, string pwd, Action<FormItem> act)
         {
             AppSrv.GodLogIn(user, pwd, "");
             FormFrame frame = new FormFrame();
@@ -394,6 +394,54 @@ namespace GARDAREX.Tests
                 Answer("确认", () => delete.Invoke(sheet, new object[] { id }));
                 Until(() => Idle(sheet) && Children(org, "item_id='" + id + "'").Length == 0, "the department deleted");
                 Assert.DoesNotContain(Nodes(tree.Nodes), n => n.NodeID == id);
+            });
+        }
+
+        // ---- 属性's 安全与授权: 继承 and 用户权限清单 tick their "1" fields ----
+
+        [Fact]
+        public void Rights_InheritedRightAndTheListOfRightsShowTheirOnesTicked()
+        {
+            RunSheet("admin", "admin123", sheet =>
+            {
+                string pub = TreeId("B10", "公共文件");
+                Open(sheet, pub);
+                string upper = NewFolder(sheet, pub, "t28 上级");
+
+                // 添加... picks 张伟 in FormListGod: his own right, 继承 unticked; 确认 saves it
+                sheet.ItemProperty("B10", upper);
+                FormItemDir dir = sheet.OwnedForms.OfType<FormItemDir>().Single(f => !f.IsDisposed);
+                Find<TabControl>(dir, "tabMain").SelectedIndex = 1;
+                ImportSettingsTests.Modal(Find<Button>(dir, "bItemOwnAdd").PerformClick, null, god =>
+                {
+                    Nodes(Find<MyTreeView>(god, "TvItem").Nodes).Single(n => n.Text == "张伟").Checked = true;
+                    Find<Button>(god, "bOk").PerformClick();
+                });
+                MyDataGridView owns = Find<MyDataGridView>(dir, "dgvItemOwn");
+                Assert.Equal(false, owns.Rows.Cast<DataGridViewRow>().Single().Cells["Column9"].FormattedValue);
+                Find<Button>(dir, "bOk").PerformClick();
+                Assert.True(dir.IsDisposed);
+
+                // in a folder below, his right is inherited: 继承 ticked, and 删除 refuses it
+                Open(sheet, upper);
+                string lower = NewFolder(sheet, upper, "t28 下级");
+                sheet.ItemProperty("B10", lower);
+                dir = sheet.OwnedForms.OfType<FormItemDir>().Single(f => !f.IsDisposed);
+                Find<TabControl>(dir, "tabMain").SelectedIndex = 1;
+                owns = Find<MyDataGridView>(dir, "dgvItemOwn");
+                Assert.Equal(true, owns.Rows.Cast<DataGridViewRow>().Single().Cells["Column9"].FormattedValue);
+                Assert.Equal(new[] { "继承权限不能删除！" }, ImportSettingsTests.Modal(Find<Button>(dir, "bItemOwnDel").PerformClick));
+                Assert.Single(owns.Rows);
+
+                // 用户权限清单...: the administrator's eight rights, each ticked
+                object[] ticks = null;
+                ImportSettingsTests.Modal(Find<Button>(dir, "bItemOwnList").PerformClick, null, list =>
+                {
+                    ticks = Find<MyDataGridView>(list, "dgvItem").Rows.Cast<DataGridViewRow>().Single().Cells.OfType<DataGridViewCheckBoxCell>().Select(c => c.FormattedValue).ToArray();
+                    list.Close();
+                });
+                Assert.Equal(Enumerable.Repeat((object)true, 8), ticks);
+                Find<Button>(dir, "bCancel").PerformClick();
             });
         }
 

@@ -57,14 +57,14 @@ namespace GARDAREX.Win
             this.dgvItem = new GARDAREX.Win.MyDataGridView();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.itemuser_name = new GARDAREX.Win.MyDataGridViewTextBoxColumn();
-            this.itemown_open = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.itemown_new = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.itemown_edit = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.itemown_move = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.itemown_share = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.itemown_delete = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.itemown_admin = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.itemown_audit = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.itemown_open = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
+            this.itemown_new = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
+            this.itemown_edit = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
+            this.itemown_move = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
+            this.itemown_share = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
+            this.itemown_delete = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
+            this.itemown_admin = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
+            this.itemown_audit = new GARDAREX.Win.MyDataGridViewCheckBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgvItem)).BeginInit();
             this.SuspendLayout();
             // 
