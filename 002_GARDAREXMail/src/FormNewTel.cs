@@ -367,7 +367,7 @@ namespace GARDAREX.Mail
 			try
 			{
 				// The size starts from a fixed 250 and adds the body length plus the byte size of
-				// each local file. Example: a 1,000-character text body and one 2,048-byte file
+				// each file, local or stored. Example: a 1,000-character text body and one 2,048-byte file
 				// give 3,298.
 				long maillen = 250;
 				string strHtml = this.DbMailBody.IsHtml ? "1" : "0";
@@ -389,6 +389,10 @@ namespace GARDAREX.Mail
 							// catch swallows this, so the form simply stays open and unsaved.
 							throw new Exception("文件不存在：" + strFilenName);
 						}
+					}
+					else if (AppDataSet.Tables["aop_res"].Rows.Find(lvi.Name) != null)
+					{
+						maillen += (int)AppDataSet.Tables["aop_res"].Rows.Find(lvi.Name)["res_size"];
 					}
 				}
 
@@ -439,8 +443,9 @@ namespace GARDAREX.Mail
 				#endregion
 
 				// This is set only when every step above succeeded, which is how the caller tells
-				// a saved form from a cancelled one.
+				// a saved form from a cancelled one; the saved form closes, so its files are stored once.
 				this.DialogResult = DialogResult.OK;
+				this.Close();
 			}
 			catch
 			{

@@ -136,6 +136,9 @@ namespace GARDAREX.Mail
             if (_TelType == "R")
             {
                 OnTelCallOff();
+                _TelID = "";
+                _TelType = "N";
+                _TelNumber = "";
             }
         }
 
@@ -201,7 +204,8 @@ namespace GARDAREX.Mail
             }
             else
             {
-                string fullFileName = System.IO.Path.GetFullPath(GARDAREX.Win.AppSrv.AppCachePath + fileName);
+                // each call's recordings in a cache folder of its own: the next call's 录音文件1.wav is another file
+                string fullFileName = System.IO.Path.GetFullPath(GARDAREX.Win.AppSrv.CachePathGet(telID) + fileName);
                 axPhonic_usb.RecordFile(_PhoneHandle, fullFileName, 0);
                 return fullFileName;
             }

@@ -748,6 +748,8 @@ namespace GARDAREX.Srv
                         r["item_name"] = m["mail_subject"];
                         r["item_body"] = m["mail_bodyhtml"];
                         r["item_html"] = m["mail_html"];
+                        Store.Put(r, "item_atta", m["mail_atta"]);
+                        Store.Put(r, "item_size", m["mail_size"]);
                         r["item_lastdate"] = DateTime.Now;
                     }
                 var calls = c.Ds.Tables.Contains("aop_mail") ? c.Ds.Tables["aop_mail"].Rows.Cast<DataRow>().Select(m => Store.S(m, "mail_id")).ToList() : new List<string>();

@@ -53,7 +53,7 @@ namespace GARDAREX.Tests
         }
 
         /// <summary>Selects the rows (none: keeps the selection), lets the preview's read mark pass, then clicks a menu item.</summary>
-        private static void Click(FormItem sheet, string item, params DataGridViewRow[] rows)
+        internal static void Click(FormItem sheet, string item, params DataGridViewRow[] rows)
         {
             if (rows.Length > 0) Grid(sheet).ClearSelection();
             foreach (DataGridViewRow r in rows) r.Selected = true;

@@ -115,6 +115,7 @@ namespace GARDAREX.Tests
             {
                 RunFrame((frame, sheet) =>
                 {
+                    AppSrv.AppFileTable.Clear();                // no transfer left over from an earlier run holds the queue
                     File.AppendAllText(lineFile, line);
                     act(frame, lineFile);
                 });
@@ -184,6 +185,205 @@ namespace GARDAREX.Tests
                 Assert.False(WinTests.PumpUntil(() => Shown<FormMsgTel>() != null, 7000), "a call hung up while dialling was logged");
                 Assert.Equal(end, AppSrv.TelGet(Field<string>(tel, "_TelID")).Tables["aop_mail"].Rows[0]["mail_todate"]);
             });
+        }
+
+        // ---- issue 29: a record saved twice, two records open at once, a missed call, the list's count and size ----
+
+        /// <summary>Rings the box from number; returns the call's notice once it shows.</summary>
+        private static FormMsgTel Ring(string line, string number)
+        {
+            File.AppendAllText(line, "ring " + number + "\n");
+            FormMsgTel tel = null;
+            Assert.True(WinTests.PumpUntil(() => (tel = Shown<FormMsgTel>()) != null, 10000), "the call showed no notice");
+            return tel;
+        }
+
+        /// <summary>通话记录... on the notice; returns the call's record once it has loaded.</summary>
+        private static FormNewTel OpenRecord(FormMsgTel tel)
+        {
+            string id = Field<string>(tel, "_TelID");
+            ClickLink(tel, "linkTelRec");
+            FormNewTel rec = null;
+            Assert.True(WinTests.PumpUntil(() => (rec = Application.OpenForms.OfType<FormNewTel>().FirstOrDefault(f => !f.InvokeRequired && f.Visible
+                && Field<string>(f, "_TelID") == id && Field<Control>(f, "DbMailSubject").Text != "")) != null, 10000), "the call record did not open");
+            return rec;
+        }
+
+        /// <summary>录音开始, ms of the line, 录音结束; returns the recording's bytes as they are then.</summary>
+        private static byte[] Record(FormNewTel rec, int ms)
+        {
+            Field<ToolStripButton>(rec, "tsbRecStart").PerformClick();
+            WinTests.PumpUntil(() => false, ms);
+            Field<ToolStripButton>(rec, "tsbRecStop").PerformClick();
+            return File.ReadAllBytes(rec.lvAttachment.Items.Cast<ListViewItem>().Last().Tag.ToString());
+        }
+
+        /// <summary>附件... as bMailAtta_Click lists the picked file: a new id, the local path.</summary>
+        private static void Attach(FormNewTel rec, string file)
+        {
+            rec.lvAttachment.Items.Add(new ListViewItem(Path.GetFileName(file)) { Name = AppSrv.NewGuid, Tag = file });
+        }
+
+        /// <summary>The call's stored files once count of them are wholly uploaded.</summary>
+        private static DataRow[] Stored(string telID, int count)
+        {
+            DataRow[] res = null;
+            Assert.True(WinTests.PumpUntil(() => (res = AppSrv.TelGet(telID).Tables["aop_res"].Select("res_pos = res_size")).Length == count, 15000), "the call's files were not stored");
+            return res;
+        }
+
+        private static void Hangup(string line, FormMsgTel tel)
+        {
+            File.AppendAllText(line, "hangup\n");
+            Assert.True(WinTests.PumpUntil(() => tel.IsDisposed, 10000), "hanging up left the call open");
+        }
+
+        /// <summary>Runs act once a plugged-in box of the maker is reported ready.</summary>
+        private static void RunReady(Action<FormFrame, string> act)
+        {
+            RunPhone("plugin 99000001\n", (frame, line) =>
+            {
+                Assert.True(WinTests.PumpUntil(() => Notice(frame) == "程序准备就绪", 10000), "the plugged-in box was not reported ready");
+                act(frame, line);
+            });
+        }
+
+        [Fact]
+        public void RecordSavedTwice_StoresEachFileOnce()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                RunReady((frame, line) =>
+                {
+                    FormMsgTel tel = Ring(line, "13700000291");
+                    string id = Field<string>(tel, "_TelID");
+                    FormNewTel rec = OpenRecord(tel);
+                    Record(rec, 1200);
+                    Attach(rec, file);
+
+                    // the mistake the save checks for: a listed file gone from the disk keeps the record open, unsaved
+                    File.Delete(file);
+                    Field<Button>(rec, "bSend").PerformClick();
+                    Assert.False(rec.IsDisposed);
+                    Assert.Empty(AppSrv.AppFileTable.Select("file_source='" + id + "'"));
+
+                    File.WriteAllText(file, "通话备注");
+                    Field<Button>(rec, "bSend").PerformClick();
+                    Assert.True(rec.IsDisposed, "保存 left the record open");
+                    Assert.Equal(2, Stored(id, 2).Length);
+                    object size = AppSrv.TelGet(id).Tables["aop_mail"].Rows[0]["mail_size"];
+
+                    // opened again from the notice, 保存 stores no file again and keeps the record's size
+                    rec = OpenRecord(tel);
+                    Assert.Equal(2, rec.lvAttachment.Items.Count);
+                    Field<Button>(rec, "bSend").PerformClick();
+                    Assert.True(rec.IsDisposed);
+                    Assert.Equal(2, AppSrv.AppFileTable.Select("file_source='" + id + "'").Length);
+                    Assert.Equal(2, AppSrv.TelGet(id).Tables["aop_res"].Rows.Count);
+                    Assert.Equal(size, AppSrv.TelGet(id).Tables["aop_mail"].Rows[0]["mail_size"]);
+                    Hangup(line, tel);
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TwoCallsRecords_SavedInTheOtherOrder_KeepTheirOwnRecordings()
+        {
+            RunReady((frame, line) =>
+            {
+                // call A recorded for three seconds, its record left open; call B recorded for one, saved first
+                FormMsgTel telA = Ring(line, "13700000292");
+                FormNewTel recA = OpenRecord(telA);
+                byte[] wavA = Record(recA, 3200);
+                Hangup(line, telA);
+                FormMsgTel telB = Ring(line, "13700000293");
+                FormNewTel recB = OpenRecord(telB);
+                byte[] wavB = Record(recB, 1200);
+                Assert.NotEqual(wavA.Length, wavB.Length);
+                Field<Button>(recB, "bSend").PerformClick();
+                Hangup(line, telB);
+                Field<Button>(recA, "bSend").PerformClick();
+
+                // each call's stored 录音文件1.wav downloads as its own recording
+                foreach (var call in new[] { Tuple.Create(telA, wavA), Tuple.Create(telB, wavB) })
+                {
+                    DataRow res = Stored(Field<string>(call.Item1, "_TelID"), 1).Single();
+                    Assert.Equal("录音文件1.wav", res["res_name"]);
+                    string resId = res["res_id"].ToString();
+                    string path = AppSrv.FileDownloadLog("21", resId, res["res_name"].ToString(), "", "");
+                    AppSrv.FileUpDownStart(resId);
+                    Assert.True(WinTests.PumpUntil(() => { DataRow r = AppSrv.AppFileTable.Rows.Find(resId); return r == null || r["file_sta"].ToString() == "3"; }, 10000), "the download");
+                    Assert.Equal(call.Item2, File.ReadAllBytes(path));
+                }
+            });
+        }
+
+        [Fact]
+        public void MissedCall_ThenACallOut_LogsTheCallOutAndLeavesTheMissedCallsEnd()
+        {
+            RunReady((frame, line) =>
+            {
+                FormMsgTel missed = Ring(line, "13922222222");
+                File.AppendAllText(line, "ringcancel\n");
+                Assert.True(WinTests.PumpUntil(() => missed.IsDisposed && Notice(frame) == "程序准备就绪", 10000), "the missed call stayed open");
+
+                // the handset lifted next dials out
+                DateTime dialled = DateTime.Now;
+                File.AppendAllText(line, "hookoff\ndial 13911111111\n");
+                FormMsgTel tel = null;
+                Assert.True(WinTests.PumpUntil(() => (tel = Shown<FormMsgTel>()) != null, 15000), "the call out after a missed call was not logged");
+                Assert.Equal("去电：李娜(13911111111)", tel.TelSubject);
+                Hangup(line, tel);
+
+                Func<FormMsgTel, DataRow> item = t => AppSrv.ItemDataGet("aop_item", new object[] { Field<string>(t, "_TelID"), "E05" }).Tables["aop_item"].Rows[0];
+                DataRow call = item(tel);
+                Assert.Equal("S", call["item_rs"]);
+                Assert.True((DateTime)call["item_fmdate"] > dialled && (DateTime)call["item_todate"] > (DateTime)call["item_fmdate"]);
+                Assert.Equal(DBNull.Value, item(missed)["item_todate"]);
+            });
+        }
+
+        [Fact]
+        public void SavedRecord_ListsItsRecordingAndFileCountAndSize()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[3000]);
+            try
+            {
+                RunReady((frame, line) =>
+                {
+                    FormItem sheet = Field<List<ISheetItem>>(frame, "_ListSheetItems").OfType<FormItem>().Single();
+                    FormMsgTel tel = Ring(line, "13700000294");          // no contact's number: the record goes to the inbox
+                    string id = Field<string>(tel, "_TelID");
+                    FormNewTel rec = OpenRecord(tel);
+                    int wav = Record(rec, 1200).Length;
+                    Attach(rec, file);
+                    Field<Button>(rec, "bSend").PerformClick();
+                    Stored(id, 2);
+                    Hangup(line, tel);
+
+                    // 刷新 on the inbox's list
+                    MyDataGridView grid = Field<MyDataGridView>(sheet, "dgvItem");
+                    DataTable shown = grid.BindTable;
+                    MarkTests.Click(sheet, "tsmMailRefresh");
+                    DataGridViewRow row = null;
+                    Assert.True(WinTests.PumpUntil(() => grid.BindTable != shown && (row = grid.Rows.Cast<DataGridViewRow>()
+                        .FirstOrDefault(r => (r.DataBoundItem as DataRowView)?["item_id"].ToString() == id)) != null, 10000), "the record is not listed");
+                    Assert.Equal(2, ((DataRowView)row.DataBoundItem)["item_atta"]);
+                    int size = (int)((DataRowView)row.DataBoundItem)["item_size"];
+                    Assert.InRange(size, 250 + wav + 3000, 250 + wav + 3000 + 1000);
+                    Assert.Equal(GARDAREX.Common.CommonSrv.FormatSizeToKB(size), row.Cells["item_size"].FormattedValue);
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
