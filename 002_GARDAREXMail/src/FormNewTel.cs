@@ -390,9 +390,10 @@ namespace GARDAREX.Mail
 							throw new Exception("文件不存在：" + strFilenName);
 						}
 					}
-					else if (AppDataSet.Tables["aop_res"].Rows.Find(lvi.Name) != null)
+					else
 					{
-						maillen += (int)AppDataSet.Tables["aop_res"].Rows.Find(lvi.Name)["res_size"];
+						DataRow stored = AppDataSet.Tables["aop_res"].Rows.Find(lvi.Name);
+						if (stored != null) maillen += (int)stored["res_size"];
 					}
 				}
 

@@ -131,29 +131,20 @@ namespace GARDAREX.Tests
         [Fact]
         public void CallFromTheBox_IsRecordedAndFormNewTelShowsRecordsAndSavesIt()
         {
-            RunPhone("plugin 99000001\n", (frame, line) =>
+            RunReady((frame, line) =>
             {
-                Assert.True(WinTests.PumpUntil(() => Notice(frame) == "程序准备就绪", 10000), "the plugged-in box was not reported ready");
-
                 // an incoming call: the notice names the contact the number belongs to, TelCrate records it
-                File.AppendAllText(line, "ring 13911111111\n");
-                FormMsgTel tel = null;
-                Assert.True(WinTests.PumpUntil(() => (tel = Shown<FormMsgTel>()) != null, 10000), "the call showed no notice");
+                FormMsgTel tel = Ring(line, "13911111111");
                 Assert.Equal("来电：李娜(13911111111)", tel.TelSubject);
                 string telID = Field<string>(tel, "_TelID");
                 Assert.Equal("来电：李娜(13911111111)", AppSrv.TelGet(telID).Tables["aop_mail"].Rows[0]["mail_subject"]);
 
                 // 通话记录... opens the record (TelGet)
-                LinkLabel link = Field<LinkLabel>(tel, "linkTelRec");
-                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-                FormNewTel rec = null;
-                Assert.True(WinTests.PumpUntil(() => (rec = Shown<FormNewTel>()) != null && Field<Control>(rec, "DbMailSubject").Text != "", 10000), "the call record did not open");
+                FormNewTel rec = OpenRecord(tel);
                 Assert.Equal("来电：李娜(13911111111)", Field<Control>(rec, "DbMailSubject").Text);
 
                 // 录音开始 / 录音结束 record the line through PhoneSrv into the cache
-                Field<ToolStripButton>(rec, "tsbRecStart").PerformClick();
-                WinTests.PumpUntil(() => false, 1200);
-                Field<ToolStripButton>(rec, "tsbRecStop").PerformClick();
+                Record(rec, 1200);
                 ListViewItem wav = Assert.Single(rec.lvAttachment.Items.Cast<ListViewItem>());
                 Assert.StartsWith("录音文件1.wav (", wav.Text);
                 Assert.True(new FileInfo(wav.Tag.ToString()).Length > 8000, "the recording holds no second of the line");
@@ -176,8 +167,7 @@ namespace GARDAREX.Tests
                 Assert.True(WinTests.PumpUntil(() => (tel = Shown<FormMsgTel>()) != null, 15000), "the dialled call showed no notice");
                 Assert.Equal("去电：赵强(13922222222)", tel.TelSubject);
                 Assert.Equal("去电：赵强(13922222222)", AppSrv.TelGet(Field<string>(tel, "_TelID")).Tables["aop_mail"].Rows[0]["mail_subject"]);
-                File.AppendAllText(line, "hangup\n");
-                Assert.True(WinTests.PumpUntil(() => tel.IsDisposed, 10000), "hanging up left the dialled call open");
+                Hangup(line, tel);
 
                 // hanging up before the number is taken logs no call, and the idle hang-up leaves the last call's end time
                 object end = AppSrv.TelGet(Field<string>(tel, "_TelID")).Tables["aop_mail"].Rows[0]["mail_todate"];
