@@ -412,6 +412,7 @@ namespace GARDAREX.Db
                 DataSet dataSet = new DataSet();
                 DbDataAdapter dataAdapter = IDbBase.DbDataAdapter();
                 dataAdapter.SelectCommand = DbCommand(sqlString);
+                string selectSql = sqlString;
 
                 dataAdapter.SelectCommand.Parameters.AddRange(IDbBase.ToDbParameters(args));
 
@@ -442,7 +443,7 @@ namespace GARDAREX.Db
                             // above started one. ExecuteScalar therefore runs in it and does not
                             // commit. Any failure, including a null or non-numeric result, leaves
                             // the count at 0.
-                            rowCount = int.Parse(this.ExecuteScalar(sqlString));
+                            rowCount = int.Parse(this.ExecuteScalar(sqlString, args));
                         }
                         catch
                         {
@@ -468,7 +469,7 @@ namespace GARDAREX.Db
                     new DataTableSrv(dataSet.Tables[0]).AddPageRows = rowCount;
                 }
 
-                new DataTableSrv(dataSet.Tables[0]).SelectCommand.CommandText.Current = sqlString;
+                new DataTableSrv(dataSet.Tables[0]).SelectCommand.CommandText.Current = selectSql;
                 new DataTableSrv(dataSet.Tables[0]).AddPageNum = pageNum;
                 new DataTableSrv(dataSet.Tables[0]).AddPageRow = pageRows;
                 
@@ -564,11 +565,11 @@ namespace GARDAREX.Db
                     // keep the page count and total from that first read.
                     if (dataTableSrv.AddPageNum == 1 && selectCommand.CommandType == CommandType.Text)
                     {
-                        // The count SQL is lowercased before the group by test, so the test here
+                        // The group by test uses a lowercase copy of the count SQL, so the test here
                         // does not depend on the case of the stored text.
-                        string rowCountSql = selectCommand.CommandText.ToLower();
+                        string rowCountSql = selectCommand.CommandText;
 
-                        if (rowCountSql.Contains("group by") || rowCountSql.Contains("group  by"))
+                        if (rowCountSql.ToLower().Contains("group by") || rowCountSql.ToLower().Contains("group  by"))
                         {
                             rowCountSql = CommonSrv.SqlModify(rowCountSql, SqlKey.SELECT, "count(1) AS row___count",true);
                             rowCountSql = CommonSrv.SqlModify(rowCountSql, SqlKey.ORDER, "", true);
@@ -583,7 +584,10 @@ namespace GARDAREX.Db
                         int rowCount = 0;
                         try
                         {
-                            rowCount = int.Parse(ExecuteScalar(rowCountSql));
+                            DbCommand countCommand = DbCommand(rowCountSql);
+                            countCommand.Parameters.AddRange(IDbBase.ToDbParameters(dataTableSrv.SelectCommand.DataParameters, false));
+                            this.IDbBase.RebuildDbCommand(countCommand);
+                            rowCount = int.Parse(countCommand.ExecuteScalar().ToString());
                         }
                         catch
                         {
