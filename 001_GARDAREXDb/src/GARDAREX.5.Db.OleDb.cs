@@ -289,6 +289,10 @@ namespace GARDAREX.Db
 				return;
 			}
 
+			// Each row works on its own copy of the command, so rewritten text and removed
+			// parameters do not carry over to the next row.
+			e.Command = e.Command.Clone();
+
 			// A trailing space is appended so a SET entry that ends the text still matches the "@
 			// " and "@ ," patterns below.
 			string sCommand = e.Command.CommandText + " ";
