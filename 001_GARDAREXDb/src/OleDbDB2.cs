@@ -240,6 +240,15 @@ namespace GARDAREX.Db
                 #endregion
 
                 #region 执行语句
+                // Errors are ignored because on a first listen these objects do not exist. If one
+                // DROP fails, the DROPs after it in this block are skipped.
+                try
+                {
+                    DbFactory.ExecuteNonQuery("DROP TRIGGER  " + lInsertName);
+                    DbFactory.ExecuteNonQuery("DROP TRIGGER  " + lDeleteName);
+                    DbFactory.ExecuteNonQuery("DROP TRIGGER  " + lUpdateName);
+                }
+                catch { }
                 try
                 {
                     // Dropping the key first means the renamed backup no longer holds the key
@@ -252,15 +261,6 @@ namespace GARDAREX.Db
                     // The old log table is kept as _TE so its rows can be copied into the rebuilt
                     // table below.
                     DbFactory.ExecuteNonQuery("RENAME " + lTableName + " TO " + lbakName);
-                }
-                catch { }
-                // Errors are ignored because on a first listen these objects do not exist. If one
-                // DROP fails, the DROPs after it in this block are skipped.
-                try
-                {
-                    DbFactory.ExecuteNonQuery("DROP TRIGGER  " + lInsertName);
-                    DbFactory.ExecuteNonQuery("DROP TRIGGER  " + lDeleteName);
-                    DbFactory.ExecuteNonQuery("DROP TRIGGER  " + lUpdateName);
                 }
                 catch { }
                 //重建日志表
@@ -284,10 +284,10 @@ namespace GARDAREX.Db
                     //同步数据
                     try
                     {
-                        // A failed copy is ignored and does not stop the commit.
+                        // A failed copy stops the rebuild and the whole transaction is rolled back.
                         DbFactory.ExecuteNonQuery("INSERT INTO " + lTableName + "(" + cloCompare + ") SELECT " + cloCompare + " FROM " + lbakName);
                     }
-                    catch { }
+                    catch { throw; }
                     //删除备份表
                     try
                     {
@@ -299,7 +299,7 @@ namespace GARDAREX.Db
                         try
                         {
                             //拷贝数据数据
-                            DbFactory.ExecuteNonQuery("INSERT INTO" + lTableName + "(" + sc + ") SELECT " + sc + " FROM " + lTableName + "　T1 INNER JOIN " + sTableName + " T2 ON " + lInsert_w);
+                            DbFactory.ExecuteNonQuery("UPDATE " + lTableName + " T1 SET (" + sc + ") = (SELECT T2." + sc.Replace(",", ",T2.") + " FROM " + sTableName + " T2 WHERE " + lInsert_w + ") WHERE EXISTS (SELECT 1 FROM " + sTableName + " T2 WHERE " + lInsert_w + ")");
                         }
                         catch { }
                     }
@@ -621,7 +621,7 @@ namespace GARDAREX.Db
                         dr["item_name3"] = drp["PARAMETER_NAME"].ToString();
                         dr["table_schema"] = objectSchema;
                         dr["item_type"] = "PARAMETER";
-                        dr["column_source"] = drp["COLUMN_NAME"].ToString();
+                        dr["column_source"] = drp["PARAMETER_NAME"].ToString();
                         dr["table_source"] = objectName;
                         dr["parent_id"] = objectName;
                         dt.Rows.Add(dr);
@@ -704,13 +704,13 @@ namespace GARDAREX.Db
                 DataRow ccsdr = ds.Tables[1].NewRow();
                 ccsdr["ColumnName"] = name;
                 ccsdr["ColumnPk"] = pkcolumn.Contains(name + ",") ? "1" : "0";
-                ccsdr["ColumnNull"] = (bool)row2["col_null"] ? "1" : "0";
+                ccsdr["ColumnNull"] = row2["col_null"].ToString().Trim() == "Y" ? "1" : "0";
                 ccsdr["ColumnDataType"] = typeName;
                 ccsdr["ColumnLen"] = row2["col_prec"] is System.DBNull ? row2["col_len"] : row2["col_prec"];
                 ccsdr["ColumnScale"] = row2["col_scale"];
                 ccsdr["ColumnDefaultName"] = row2["col_dridefname"] is System.DBNull ? "" : row2["col_dridefname"];
                 ccsdr["ColumnDefault"] = row2["text"] is System.DBNull ? "" : row2["text"];
-                ccsdr["ColumnIdentity"] = (bool)row2["col_identity"] ? "1" : "0";
+                ccsdr["ColumnIdentity"] = row2["col_identity"].ToString().Trim() == "Y" ? "1" : "0";
                 ccsdr["ColumnIdentitySeed"] = row2["col_seed"];
                 ccsdr["ColumnIdentityStep"] = row2["col_increment"];
                 ds.Tables[1].Rows.Add(ccsdr);
@@ -732,7 +732,7 @@ namespace GARDAREX.Db
             // lower(tbname), so the match ignores case.
             string sqlTableName = tableName.Replace("'", "''");
             string sql = " SELECT '" + sqlTableName + "' AS TableName,name  AS TriggerName, text as TriggerText,case trigtime when 'A' Then 'AFTER' Else 'BEFORE' END as TriggerType,"
-                + "CASE trigevent WHEN 'I' THEN 'INSERT' WHEN 'U' THEN 'UPDATE' ELSE 'DELETE' END as TriggerEvent,0 AS TriggerEncrypted FROM USER_TRIGGERS WHERE lower(tbname)='" + sqlTableName.ToLower() + "'";
+                + "CASE trigevent WHEN 'I' THEN 'INSERT' WHEN 'U' THEN 'UPDATE' ELSE 'DELETE' END as TriggerEvent,0 AS TriggerEncrypted FROM SYSIBM.SYSTRIGGERS WHERE lower(tbname)='" + sqlTableName.ToLower() + "'";
             return DbFactory.ExecuteDataSet(sql).Tables[0];
         }
     }
