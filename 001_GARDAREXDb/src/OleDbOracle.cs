@@ -305,7 +305,7 @@ namespace GARDAREX.Db
                 DbFactory.ExecuteNonQuery(sqlText);
 
                 // Logged history is carried over from the renamed table, including state and date;
-                // a failed copy is ignored, so history can be lost silently.
+                // a failed copy stops the rebuild and leaves the renamed table in place.
                 if (oldDataSet != null)
                 {
                     columnTemp = columnTemp == "" ? "ec_data_sta" : columnTemp + ",ec_data_sta";
@@ -314,20 +314,20 @@ namespace GARDAREX.Db
                     {
                         DbFactory.ExecuteNonQuery("INSERT INTO " + tableName + "(" + columnTemp + ") SELECT " + columnTemp + " FROM " + newName);
                     }
-                    catch { }
+                    catch { throw; }
                     try
                     {
                         DbFactory.ExecuteNonQuery("DROP TABlE  " + newName);
                     }
                     catch { }
 
-                    // Columns new to the shadow table are filled by joining the source on the key,
-                    // which inserts rows rather than updating existing ones.
+                    // Columns new to the shadow table are filled from the source matched on the key,
+                    // which updates the existing logged rows.
                     if (columnTemp2 != "")
                     {
                         try
                         {
-                            DbFactory.ExecuteNonQuery("INSERT INTO " + tableName + "(" + columnTemp2 + ") SELECT " + columnTemp2 + " FROM " + tableName + " T1 INNER JOIN " + tableDb + " T2 ON " + whereText2);
+                            DbFactory.ExecuteNonQuery("UPDATE " + tableName + " T1 SET (" + columnTemp2 + ") = (SELECT T2." + columnTemp2.Replace(",", ",T2.") + " FROM " + tableDb + " T2 WHERE " + whereText2 + ") WHERE EXISTS (SELECT 1 FROM " + tableDb + " T2 WHERE " + whereText2 + ")");
                         }
                         catch { }
                     }
@@ -846,7 +846,7 @@ namespace GARDAREX.Db
                         newRow["item_name3"] = dataRow["PARAMETER_NAME"].ToString();
                         newRow["table_schema"] = objectSchema;
                         newRow["item_type"] = "PARAMETER";
-                        newRow["column_source"] = dataRow["COLUMN_NAME"].ToString();
+                        newRow["column_source"] = dataRow["PARAMETER_NAME"].ToString();
                         newRow["table_source"] = objectName;
                         newRow["parent_id"] = objectName;
                         entityObject.Rows.Add(newRow);
@@ -888,7 +888,7 @@ namespace GARDAREX.Db
 
             ////////////////////////////   第一步   表基本情况   ////////////////////////////
             //取得数据库主键
-            String sqlText = "  SELECT USER_IND_COLUMNS.COLUMN_NAME,USER_IND_COLUMNS.INDEX_NAME  FROM USER_CONSTRAINTS JOIN   USER_IND_COLUMNS  On USER_CONSTRAINTS.CONSTRAINT_NAME=USER_IND_COLUMNS.INDEX_NAME WHERE USER_CONSTRAINTS.table_name='" + tableName.Replace("'", "''") + "'";
+            String sqlText = "  SELECT USER_IND_COLUMNS.COLUMN_NAME,USER_IND_COLUMNS.INDEX_NAME  FROM USER_CONSTRAINTS JOIN   USER_IND_COLUMNS  On USER_CONSTRAINTS.CONSTRAINT_NAME=USER_IND_COLUMNS.INDEX_NAME WHERE USER_CONSTRAINTS.CONSTRAINT_TYPE='P' AND USER_CONSTRAINTS.table_name='" + tableName.Replace("'", "''") + "'";
             DataSet pkDataSet = DbFactory.ExecuteDataSet(sqlText);
             if (pkDataSet == null || pkDataSet.Tables.Count == 0)
             {
