@@ -635,8 +635,6 @@ namespace GARDAREX.Db
                             case "129":
                             case "130":
                             case "116":
-                            case "3":
-                            case "131":
                             case "139":
                                 dataRow["item_dbtype"] = "1";
                                 if (!(objectsRow["CHARACTER_MAXIMUM_LENGTH"] is DBNull ))
@@ -648,6 +646,8 @@ namespace GARDAREX.Db
                             case "7":
                                 dataRow["item_dbtype"] = "3";
                                 break;
+                            case "3":
+                            case "131":
                             default:
                                 dataRow["item_dbtype"] = "2";
 
@@ -681,7 +681,7 @@ namespace GARDAREX.Db
                         dataRow["item_name3"] = objectsRow["PARAMETER_NAME"].ToString();
                         dataRow["table_schema"] = objectSchema;
                         dataRow["item_type"] = "PARAMETER";
-                        dataRow["column_source"] = objectsRow["COLUMN_NAME"].ToString();
+                        dataRow["column_source"] = objectsRow["PARAMETER_NAME"].ToString();
                         dataRow["table_source"] = objectName;
                         dataRow["parent_id"] = objectName;
                         dataTable.Rows.Add(dataRow);
@@ -1272,7 +1272,7 @@ namespace GARDAREX.Db
                             }
 
                             strBuilderAddDefault.AppendLine("ALTER TABLE " + tableName + " ADD CONSTRAINT "
-                              + "  DF_" + tableName + "_" + columnNewName + " DEFAULT '" + SqlLiteral(columnDefault) + "' FOR " + columnNewName);
+                              + "  DF_" + tableName + "_" + columnNewName + " DEFAULT (" + columnDefault + ") FOR " + columnNewName);
                         }
                     }
 
