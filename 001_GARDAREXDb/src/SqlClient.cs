@@ -3,6 +3,7 @@ using System.Data;
 using GARDAREX.Common;
 using System.Data.Common;
 using System.Data.SqlClient;
+using System.Collections.Generic;
 
 namespace GARDAREX.Db
 {
@@ -16,6 +17,7 @@ namespace GARDAREX.Db
         private SqlTransaction _dbTran = null;
         private string _connectionString = "";
         private string _updateCommandText = "";
+        private Dictionary<StatementType, string> _commandTexts = new Dictionary<StatementType, string>();
         public SqlClient(DbSrv dbBase, string connectionString)
         {
             _DbBase = dbBase;
@@ -82,7 +84,7 @@ namespace GARDAREX.Db
             {
                 if (!this.IsTransaction)
                 {
-                    return SqlConnection.BeginTransaction();
+                    _dbTran = SqlConnection.BeginTransaction();
                 }
                 return _dbTran;
             }
@@ -198,6 +200,7 @@ namespace GARDAREX.Db
             // Resets the cached statement, so the next RowUpdating captures the current command
             // text. Call with handler false to detach the same handlers.
             _updateCommandText = "";
+            _commandTexts.Clear();
             SqlDataAdapter adapter = dbDataAdapter as SqlDataAdapter;
             if (handler)
             {
@@ -234,11 +237,13 @@ namespace GARDAREX.Db
             {
                 return;
             }
-            // Captured once per RowUpdateEvent call. Each row starts from this first text, not
+            // Captured once per statement type per RowUpdateEvent call. Each row starts from this first text, not
             // from the previous row's rewritten text, which was written back to the same command.
-            if (_updateCommandText == null || _updateCommandText.Trim() == "")
+            if (!_commandTexts.TryGetValue(e.StatementType, out _updateCommandText)
+                || _updateCommandText == null || _updateCommandText.Trim() == "")
             {
                 _updateCommandText = e.Command.CommandText;
+                _commandTexts[e.StatementType] = _updateCommandText;
             }
             // The trailing space lets the " = name " pattern below also match a parameter that
             // ends the statement, e.g. "WHERE a = @p1" becomes "WHERE a IS NULL ".
