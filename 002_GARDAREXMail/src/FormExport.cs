@@ -246,13 +246,18 @@ namespace GARDAREX.Mail
                             dataColumn.Caption = "跟踪记录";
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        this.Invoke((Action<object>)delegate
+                            {
+                                CloseWaitBar();
+                                MessageBoxShow(ex.Message, false);
+                            }, new object[1]);
+                        return;
                     }
 
-                    // This block always runs, even after the try above falls through, so the file
-                    // is written from whatever dataSetData holds at that point, possibly the
-                    // original selection with default column order.
+                    // This block runs only when the try above completes, so the file is written
+                    // from the prepared dataSetData.
                     this.Invoke((Action<object>)delegate
                         {
                             try
