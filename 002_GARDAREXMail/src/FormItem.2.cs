@@ -150,6 +150,8 @@ namespace GARDAREX.Mail
                             catch (Exception e1)
                             { threadException = e1; }
                             object[] args = new object[1];
+                            try
+                            {
                             Invoke(new Action<object>((arg) =>
                                 {
                                     try
@@ -172,6 +174,9 @@ namespace GARDAREX.Mail
                                         MessageBoxShow(e1.Message, e1.ToString());
                                     }
                                 }), args);
+                            }
+                            catch (ObjectDisposedException) { }
+                            catch (InvalidOperationException) { }
                         }));
                     ts.Start();
                 }
@@ -709,7 +714,7 @@ namespace GARDAREX.Mail
                         // match means the current folder is one of the copied items or lies below
                         // one, so pasting here is disabled and the rest of the menu setup is
                         // skipped.
-                        if ((path + ".").Contains(id + "."))
+                        if (("." + path + ".").Contains("." + id + "."))
                         {
                             tsmMailPaste.Enabled = false;
                             return;
