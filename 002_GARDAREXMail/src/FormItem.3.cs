@@ -144,8 +144,11 @@ namespace GARDAREX.Mail {
                     return;
                 }
                 string itemTag = dbRow.Tag;
-                // The clipboard text always starts with a three-character marker ("@C:" or "@T:"),
+                // A set clipboard text starts with a three-character marker ("@C:" or "@T:"),
                 // so Substring(3) leaves only the "|"-separated item IDs.
+                if (AppSrv.AppFrame.ClipboardText.Length < 3) {
+                    return;
+                }
                 var itemIDS = AppSrv.AppFrame.ClipboardText.Substring(3).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string itemID in itemIDS) {
                     // A dot is appended to both sides so that only whole path segments match. With
@@ -175,6 +178,9 @@ namespace GARDAREX.Mail {
                 }
                 // A shortcut reuses whatever IDs were last copied or cut and ignores whether the
                 // marker was copy or cut. Mode "3" is passed.
+                if (AppSrv.AppFrame.ClipboardText.Length < 3) {
+                    return;
+                }
                 ItemMove(AppSrv.AppFrame.ClipboardText.Substring(3), itemTo, "3");
                 return;
             }
