@@ -503,6 +503,11 @@ namespace GARDAREX.Mail
                     continue;
                 }
 
+                if (itemRow["item_Sta"].ToString() != "1" && itemRow["item_Sta"].ToString() != "0")
+                {
+                    continue;
+                }
+
                 itemRow["item_Sta"] = itemSta;
                 itemRow["item_name"] = itemRow["item_name"];
                 itemRow.AcceptChanges();
