@@ -451,7 +451,7 @@ namespace GARDAREX.Mail
                     {
                         // A dot is added to both sides so that only whole path segments match: a
                         // target "1.5.3" blocks the source "1.5", but a target "1.50" does not.
-                        if ((selItemPath + ".").Contains(copPath + "."))
+                        if (("." + selItemPath + ".").Contains("." + copPath + "."))
                         {
                             tsmItemPaste.Enabled = false;
                             break;
@@ -603,7 +603,7 @@ namespace GARDAREX.Mail
                         string[] copyItemPathAry = AppSrv.AppFrame.ClipboardText.Substring(3).Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string copPath in copyItemPathAry)
                         {
-                            if ((selItemPath + ".").Contains(copPath + "."))
+                            if (("." + selItemPath + ".").Contains("." + copPath + "."))
                             {
                                 MessageBoxShow("不能把父项复制或剪切到子项中", false);
                                 return;
