@@ -149,15 +149,16 @@ namespace GARDAREX.Mail
                     // Clipboard text always begins with a three-character marker, "@C:" for copy
                     // or "@T:" for cut. Substring(3) leaves only the "|" separated ids, and
                     // RemoveEmptyEntries drops the empty piece left when nothing was collected.
+                    if (string.IsNullOrEmpty(AppFrame.ClipboardText) || AppFrame.ClipboardText.Length < 3) return;
                     string[] itemIDs = AppFrame.ClipboardText.Substring(3).Split(new char[] { '|' },
                         StringSplitOptions.RemoveEmptyEntries);
                     foreach (string itemID in itemIDs)
                     {
-                        // Both sides get a trailing dot so that a match stops at a whole path
+                        // Both sides get a leading and trailing dot so that a match is a whole path
                         // segment. With a destination of "7.12.45" and a copied item "12", the
                         // test finds "12." inside "7.12.45.", so the paste is refused. An item "1"
                         // is not matched by "12", because "1." does not occur.
-                        if ((desPath + ".").Contains(itemID + "."))
+                        if (("." + desPath + ".").Contains("." + itemID + "."))
                         {
                             MessageBoxShow("不能把父项复制或剪切到子项中！", false);
                             return;
