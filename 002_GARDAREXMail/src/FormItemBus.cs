@@ -349,6 +349,8 @@ namespace GARDAREX.Mail
             }
             else
             {
+                if (this.AppDataSet.Tables.Count == 0 || this.AppDataSet.Tables[0].Rows.Count == 0)
+                { this.tabMain.Enabled = false; return; }
                 // Right "3" governs editing. Without it every common control becomes read-only,
                 // including the dynamic fields, which were created above.
                 if (!AppSrv.ItemRightGet(this._ItemID, "3"))
@@ -373,8 +375,8 @@ namespace GARDAREX.Mail
             }
             this.tsMenuType.Text = this.AppDataSet.Tables[0].Rows[0]["type1_name"].ToString();
             this.tsMenuType.Image = ResSrv.GetImageFromKey(this.AppDataSet.Tables[0].Rows[0]["type1_imag"].ToString());
-            // This check comes after Rows[0] was already read above, so an empty table fails on
-            // those lines before it gets here.
+            // An existing record with no row already returned in the branch above, before Rows[0]
+            // was read.
             if (this.AppDataSet.Tables.Count == 0 || this.AppDataSet.Tables[0].Rows.Count == 0)
             { this.tabMain.Enabled = false; return; }
 
@@ -581,6 +583,7 @@ namespace GARDAREX.Mail
                 this.Cursor = Cursors.Default;
                 return;
             }//仍然覆盖
+            bool tvUnBound = false;
             try
             {
                 // The HTML body is not bound to a column, so it is copied into the row by hand,
@@ -599,6 +602,7 @@ namespace GARDAREX.Mail
                 // The controls are unbound before ItemDataSet, so no bound control writes into the
                 // DataSet while it is being saved.
                 this.UnBindData();
+                tvUnBound = true;
                 AppSrv.ItemDataSet("B11", this.AppDataSet, new object[] { });
                 this.AppIsEditing = false;
                 this.Cursor = Cursors.Default;
@@ -612,6 +616,7 @@ namespace GARDAREX.Mail
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
+                if (tvUnBound) this.BindData();
                 this.MessageBoxShow(ex.Message, ex.ToString(), false); return;
             }
         }
@@ -627,11 +632,14 @@ namespace GARDAREX.Mail
                 {
                     tvMapUrl = AppSrv.GetMapUrl(this.DbItemAddr.Text);
                 }
+                Uri tvMapUri;
+                if (!Uri.TryCreate(tvMapUrl, UriKind.Absolute, out tvMapUri))
+                    return;
 
                 // Before the browser has a document, setting Url starts it. After that, navigation
                 // goes through the document window.
                 if (webMap.Document == null)
-                    this.webMap.Url = new Uri(tvMapUrl);
+                    this.webMap.Url = tvMapUri;
                 else
                     this.webMap.Document.Window.Navigate(tvMapUrl);
             }
