@@ -360,7 +360,7 @@ namespace GARDAREX.Mail
                             string chatLastUser = mrow["chat_lastuser"].ToString();
                             this._HashChats[chatCode] = chatCount;
                             base.NotifyBoxShow("新对话", "您收到新的对话【" + chatLastUser + "】", CommonSrv.ExtractText(chatBody, 255),
-                                ToolTipIcon.Info, "EventChat:" + this.HotChatCode);
+                                ToolTipIcon.Info, "EventChat:" + chatCode);
                         }
                     }
                 }
