@@ -29,10 +29,12 @@ namespace GARDAREX.Mail {
             InitializeComponent();
             //加载控件
             this.Text = flowName;
-            // Any status other than "1" shows as the second option, so a past send-back decision
-            // displays as a stop.
+            // Status "2" shows as the third option; any other status than "1" or "2" shows as the
+            // second option.
             if (flowSta == "1") {
                 DbFlowSta1.Checked = true;
+            } else if (flowSta == "2") {
+                DbFlowSta3.Checked = true;
             } else {
                 DbFlowSta2.Checked = true;
             }
