@@ -249,9 +249,13 @@ namespace GARDAREX.Mail {
 
                 // The linked mail account cannot be changed once the contact exists.
                 this.DbItemMail.Enabled = false;
-                this.DbItemMail.Text = this.AppDataSet.Tables["aop_itemman"].Rows[0]["itemman_mail"].ToString();
+                if (this.AppDataSet.Tables["aop_itemman"].Rows.Count > 0) {
+                    this.DbItemMail.Text = this.AppDataSet.Tables["aop_itemman"].Rows[0]["itemman_mail"].ToString();
+                }
 
-                this.Text = this.AppDataSet.Tables[0].Rows[0]["item_path2"].ToString() + "......";
+                if (this.AppDataSet.Tables[0].Rows.Count > 0) {
+                    this.Text = this.AppDataSet.Tables[0].Rows[0]["item_path2"].ToString() + "......";
+                }
             }
 
             // An item that failed to load, or was deleted, leaves the form open but disables the
@@ -558,6 +562,7 @@ namespace GARDAREX.Mail {
                 this.Close();
 
             } catch (Exception e1) {
+                this.BindData();
                 this.Cursor = Cursors.Default;
                 MessageBoxShow(e1.Message, e1.ToString(), false);
             }
