@@ -217,7 +217,7 @@ namespace GARDAREX.Mail
                     mWebBrower.Dock = DockStyle.Fill;
                     try
                     {
-                        if (!mDoc.StartsWith("http://"))
+                        if (!mDoc.StartsWith("http://") && !mDoc.StartsWith("https://"))
                         {
                             mDoc = "http://" + mDoc;
                         }
@@ -447,18 +447,19 @@ namespace GARDAREX.Mail
                 if (mList == null) { return; }
 
                 string mLastItem = "";
+                string mItemID = AppDataSet.Tables[0].Rows[0]["item_id"].ToString();
                 foreach (HashItem iO in mList)
                 {
                     mLastItem = iO.Value;
                     //查找如果该名称已存在，则不允许增加
-                    if (AppDataSet.Tables["aov_itemown"].Select("itemown_item = '" + _ItemID + "' AND itemown_own = '" + mLastItem + "'").Length == 0)
+                    if (AppDataSet.Tables["aov_itemown"].Select("itemown_item = '" + mItemID + "' AND itemown_own = '" + mLastItem + "'").Length == 0)
                     {
                         // The view table and the base table get matching rows, so the two stay in
                         // step. Values are added by position, so their order must match each
                         // table's column order.
-                        AppDataSet.Tables["aov_itemown"].Rows.Add(AppSrv.SessionOrgGod, _ItemID, mLastItem,
+                        AppDataSet.Tables["aov_itemown"].Rows.Add(AppSrv.SessionOrgGod, mItemID, mLastItem,
                             "2", "1", "0", "0", "0", "0", "0", "0", iO.Text, '0');
-                        AppDataSet.Tables["aop_itemown"].Rows.Add(AppSrv.SessionOrgGod, _ItemID, mLastItem,
+                        AppDataSet.Tables["aop_itemown"].Rows.Add(AppSrv.SessionOrgGod, mItemID, mLastItem,
                               '2', '1', '0', '0', '0', '0', '0', '0');
                     }
                 }
@@ -466,7 +467,7 @@ namespace GARDAREX.Mail
                 {
                     // After adding, the grid selects the last entry chosen, even if that entry was
                     // skipped as a duplicate.
-                    dgvItemOwn.SelectRow(_ItemID, mLastItem);
+                    dgvItemOwn.SelectRow(mItemID, mLastItem);
                 }
             }
         }
@@ -490,7 +491,7 @@ namespace GARDAREX.Mail
                 // table, so the two tables stay in step.
                 mList[0].Delete();
                 DataTableSrv tSrv = new DataTableSrv(AppDataSet.Tables["aop_itemown"]);
-                tSrv.Delete("itemown_item = '" + _ItemID + "' AND itemown_own = '" + mLastOwn + "'");
+                tSrv.Delete("itemown_item = '" + AppDataSet.Tables[0].Rows[0]["item_id"].ToString() + "' AND itemown_own = '" + mLastOwn + "'");
             }
         }
 
