@@ -360,9 +360,9 @@ namespace GARDAREX.Mail
                 }
 
                 DataRow xRow = AppDataSet.Tables[0].Rows[0];
-                if (_MailAction == "4")
+                if (_MailAction == "4" || _MailAction == "2" || _MailAction == "3")
                 {
-                    // Forwarding writes a new record rather than overwriting the loaded one.
+                    // Forwarding and replying write a new record rather than overwriting the loaded one.
                     // Accepting changes first clears the original state, and SetAdded then marks
                     // the row for insert under the fresh id set next.
                     xRow.AcceptChanges();
