@@ -148,6 +148,8 @@ namespace GARDAREX.Mail
             }
 
             RefreshItem(null);
+
+            base.OnLoad(e);
         }
 
         private void RefreshItem(MyTreeNode parentNode)
