@@ -100,8 +100,8 @@ namespace GARDAREX.Mail
                 return;
             }
             // The search starts after the current row (or after row 0 when none is current), runs
-            // to the end, then wraps from the top. The current row is checked last, and only by
-            // the first pass when it is not the start row. Only the first column is matched, and
+            // to the end, then wraps from the top. The current row (or row 0) is checked last, at
+            // the end of the wrap. Only the first column is matched, and
             // the first hit is selected.
             int num = (this.dgvItem.CurrentRow == null) ? 0 : this.dgvItem.CurrentRow.Index;
             for (int i = num + 1; i < this.dgvItem.Rows.Count; i++)
@@ -113,7 +113,7 @@ namespace GARDAREX.Mail
                     return;
                 }
             }
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i <= num; i++)
             {
                 object value = this.dgvItem.Rows[i].Cells[0].Value;
                 if (value != null && value.ToString().Contains(this.tbSearch.Text))
