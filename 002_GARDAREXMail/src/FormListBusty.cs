@@ -95,6 +95,7 @@ namespace GARDAREX.Mail {
             for (int i = n + 1; i < dgvItem.Rows.Count; i++) {
                 object o = dgvItem.Rows[i].Cells[0].Value;
                 if (o != null && o.ToString().Contains(tbSearch.Text)) {
+                    dgvItem.CurrentCell = dgvItem.Rows[i].Cells[0];
                     dgvItem.Rows[i].Selected = true;
                     return;
                 }
@@ -102,6 +103,7 @@ namespace GARDAREX.Mail {
             for (int i = 0; i < n; i++) {
                 object o = dgvItem.Rows[i].Cells[0].Value;
                 if (o != null && o.ToString().Contains(tbSearch.Text)) {
+                    dgvItem.CurrentCell = dgvItem.Rows[i].Cells[0];
                     dgvItem.Rows[i].Selected = true;
                     return;
                 }
