@@ -61,10 +61,13 @@ namespace GARDAREX.Mail
             {
                 DataRow row = dgvItem.SelectedDataRows[0];
                 string tmp = row["tabs_god"].ToString();
-                // The owner check decides last: delete is enabled only when the row's tabs_god is
+                // The owner check also enables delete and editing when the row's tabs_god is
                 // the current user.
-                bDel.Enabled = (tmp == AppSrv.SessionUserID);
-                dgvItem.Rows[e.RowIndex].ReadOnly = false;
+                if (tmp == AppSrv.SessionUserID)
+                {
+                    bDel.Enabled = true;
+                    dgvItem.Rows[e.RowIndex].ReadOnly = false;
+                }
             }
         }
 
