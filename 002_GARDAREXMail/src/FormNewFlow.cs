@@ -610,9 +610,14 @@ namespace GARDAREX.Mail
         {
             // Tag is set only by a row whose ema_default is "1" or by choosing an account from the
             // drop-down.
+            if (tsMailEma.Tag == null)
+            {
+                MessageBoxShow("请指定发送账户", false);
+                return;
+            }
             string eAccount = tsMailEma.Tag.ToString();
             string eTo = DbMailTo.Text;
-            string eCc = DbMailCc.Text;
+            string eCc = DbMailCc.ReadOnly ? "" : DbMailCc.Text;
 
             if ((eTo + eCc).Trim() == "")
             {
@@ -638,7 +643,7 @@ namespace GARDAREX.Mail
             // The boxes are updated with the formatted addresses so that what is shown matches
             // what is sent.
             DbMailTo.Text = eTo;
-            DbMailCc.Text = eCc;
+            if (!DbMailCc.ReadOnly) DbMailCc.Text = eCc;
 
             //增加数据总包大小
             long len = 200 + 50;
