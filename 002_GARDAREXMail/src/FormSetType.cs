@@ -165,10 +165,10 @@ namespace GARDAREX.Mail
                     DataTable flow = AppDataSet.Tables["aop_typeflow"];
                     for (int i = 0; i < rowN; i++)
                     {
-                        // Step codes are checked from 3 upward: with N step rows, codes 3 through
-                        // N+2 must each appear exactly once. For example, 2 rows need codes 3 and
-                        // 4. The message shows i+1, so code 3 is reported as step 1.
-                        int found = flow.Select("typeflow_code = " + (i + 3)).Length;
+                        // Step codes are checked from 1 upward: with N step rows, codes 1 through
+                        // N must each appear exactly once. For example, 2 rows need codes 1 and
+                        // 2. The message shows i+1, so code 1 is reported as step 1.
+                        int found = flow.Select("typeflow_code = " + (i + 1)).Length;
                         if (found == 0)
                         {
                             MessageBoxShow("流程步骤中必须存在【第" + (i + 1) + "步】", false);
@@ -294,11 +294,14 @@ namespace GARDAREX.Mail
             row["typeflow_lastdate"] = DateTime.Now;
             //
             ds.Tables["aop_typeflow"].Rows.Add(row);
+            // FormSetFlow's step list starts at 2 (第一步=2), the type's step codes at 1.
+            row["typeflow_code"] = (int)row["typeflow_code"] + 1;
             //
             FormSetFlow form = new FormSetFlow();
             form.AppDataSet = ds;
             if (form.ShowDialog() == DialogResult.OK)
             {
+                row["typeflow_code"] = (int)row["typeflow_code"] - 1;
                 AppDataSet.Merge(ds);
             }
         }
@@ -318,11 +321,14 @@ namespace GARDAREX.Mail
                 // ImportRow copies the selected row into the empty clone, so the dialog edits a
                 // copy and not the grid's row.
                 ds.Tables["aop_typeflow"].ImportRow(dgvTypeFlow.SelectedDataRows[0]);
+                DataRow step = ds.Tables["aop_typeflow"].Rows[0];
+                step["typeflow_code"] = (int)step["typeflow_code"] + 1;
                 //
                 FormSetFlow form = new FormSetFlow();
                 form.AppDataSet = ds;
                 if (form.ShowDialog() == DialogResult.OK)
                 {
+                    step["typeflow_code"] = (int)step["typeflow_code"] - 1;
                     AppDataSet.Merge(ds);
                 }
                 return;
