@@ -1366,8 +1366,12 @@ namespace GARDAREX.Mail
                     StringCollection fileCollection = new StringCollection();
                     fileCollection.Add(fileName);
                     // The chosen file is placed on the clipboard as a file drop list before
-                    // ItemMove runs. ItemMove runs whether or not a file was chosen.
+                    // ItemMove runs. ItemMove runs only when a file was chosen.
                     Clipboard.SetFileDropList(fileCollection);
+                }
+                else
+                {
+                    return;
                 }
 
                 FormItem vForm = AppShareForm as GARDAREX.Mail.FormItem;
