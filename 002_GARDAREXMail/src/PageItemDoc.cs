@@ -201,7 +201,7 @@ namespace GARDAREX.Mail
                     // A slot without both a name and a page address is skipped.
                     if (modeName != "" && modeUrl != "")
                     {
-                        if (!modeUrl.ToLower().StartsWith("http://"))
+                        if (!modeUrl.ToLower().StartsWith("http://") && !modeUrl.ToLower().StartsWith("https://"))
                         {
                             modeUrl = "http://" + modeUrl;
                         }
