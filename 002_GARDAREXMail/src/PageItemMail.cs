@@ -772,7 +772,7 @@ namespace GARDAREX.Mail
                 if (!string.IsNullOrEmpty(rootID))
                 {
                     DataSet dsFlow = AppSrv.ItemDataGet("aoa_flow", new object[] { rootID, strItemType });
-                    int rows = dsFlow.Tables[0].Rows.Count;
+                    int rows = dsFlow == null ? 0 : dsFlow.Tables[0].Rows.Count;
                     if (dsFlow != null && rows > 0)
                     {
                         pHeadFlow.Visible = true;
@@ -805,6 +805,7 @@ namespace GARDAREX.Mail
                 return;
             }
 
+            tsmAttaSave.Enabled = true;
             attaName = attaName.ToLower();
             if (!attaName.Contains(".") || attaName.Contains("%") || attaName.Contains(".exe") ||
                 attaName.Contains(".bat") || attaName.Contains(".msi") || attaName.Contains(".vbs") ||
