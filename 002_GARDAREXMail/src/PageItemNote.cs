@@ -59,6 +59,7 @@ namespace GARDAREX.Mail
                 tsmAttaSave.Enabled = false;
                 return;
             }
+            tsmAttaSave.Enabled = true;
             text = text.ToLower();
             if (text.Contains(".") && !text.Contains("%") && !text.Contains(".exe") && !text.Contains(".bat") && !text.Contains(".msi") && !text.Contains(".vbs") && !text.Contains(".js") && !text.Contains(".cmd") && !text.Contains(".scr"))
             {
