@@ -1990,6 +1990,10 @@ namespace GARDAREX.Common
 						}
 					case "datetime":
 						{
+							if (mylen == -1 || value.Length <= mylen)
+							{
+								return value;
+							}
 							return value.Substring(0, mylen);
 						}
 				}
@@ -2013,7 +2017,7 @@ namespace GARDAREX.Common
 						}
 					case "number":
 						{
-							String number = value.ToString();
+							String number = Convert.ToString(value, CultureInfo.InvariantCulture);
 							if (value is String)
 							{
 								Decimal parsed;
