@@ -482,9 +482,11 @@ namespace GARDAREX.Win
                 stream.Write(onePic, 0, onePic.Length);
                 onePic = null;
                 Bitmap bitmap1 = new Bitmap(stream, true);
+                Bitmap bitmap2 = new Bitmap(bitmap1);
+                bitmap1.Dispose();
                 stream.Close();
                 onePic = null;
-                return new Bitmap(bitmap1);
+                return bitmap2;
             }
             catch (Exception err)
             {
@@ -1976,7 +1978,7 @@ namespace GARDAREX.Win
                                 evidence.Add("www_GARDAREX_com_tid", traceType + "_" + itemType); //邮件跟踪类型,交换来往, 归档
                                 if (!string.IsNullOrEmpty(itemTo))
                                 {
-                                    CommonSrv.MailSend(itemFm, itemTo, itemCc, "", itemName, itemHtml, itemBody, itemImp, attaches, evidence, type
+                                    CommonSrv.MailSend(itemFm, itemTo, itemCc, itemBcc, itemName, itemHtml, itemBody, itemImp, attaches, evidence, type
                                           , user, pwd, smtpSrv, smtpPort, smtpTcp, smtpVer, smtpWay);
                                 }
                                 else
