@@ -107,11 +107,17 @@ namespace GARDAREX.Win
                     dr.AcceptChanges();
                 }
                 // The partially downloaded files are kept in a cache folder named by the file ID,
-                // and it is removed with everything in it.
+                // and it is removed with everything in it unless a file in it is still in use.
                 String tempPath = AppSrv.AppCachePath + FileID;
                 if (System.IO.Directory.Exists(tempPath))
                 {
-                    System.IO.Directory.Delete(tempPath, true);
+                    try
+                    {
+                        System.IO.Directory.Delete(tempPath, true);
+                    }
+                    catch (System.IO.IOException)
+                    {
+                    }
                 }
             }
             DialogResult = DialogResult.Cancel;
