@@ -177,7 +177,7 @@ namespace GARDAREX.Win
         #region ICommonControl 成员
         private bool _CanReadOnly = true;
         [Category("GARDAREX"), DisplayName("5.CanReadOnly")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Description("定义当前控件是否参与只读控制中")]
         public bool CanReadOnly
         {
