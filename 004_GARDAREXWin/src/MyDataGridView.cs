@@ -115,7 +115,7 @@ namespace GARDAREX.Win
         /// <summary>
         /// 设定当前控件是否参与只读控制
         /// </summary>
-        [Description("定义当前控件是否参与只读控制中"), DisplayName("3.CanReadOnly"), Category("GARDAREX"), DefaultValue(false)]
+        [Description("定义当前控件是否参与只读控制中"), DisplayName("3.CanReadOnly"), Category("GARDAREX"), DefaultValue(true)]
         public bool CanReadOnly { get { return this._CanReadOnly; } set { this._CanReadOnly = value; } }
 
         private bool _ReadOnly = false;
