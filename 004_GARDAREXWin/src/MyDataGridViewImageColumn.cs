@@ -55,14 +55,14 @@ namespace GARDAREX.Win
         public void SetReadOnly(bool readOnly)
         {
             // Only the first call decides whether this column takes part; from then on every call
-            // copies readOnly straight onto ReadOnly.
+            // copies readOnly straight onto ReadOnly when the column takes part.
             if (!_ReadOnly)
             {
-                if (ReadOnly)
-                    _ReadOnly = false;
                 _ReadOnly = true;
+                if (ReadOnly)
+                    _CanReadOnly = false;
             }
-            if (_ReadOnly)
+            if (_CanReadOnly)
             {
                 ReadOnly = readOnly;
             }
