@@ -78,10 +78,14 @@ namespace GARDAREX.Win{
                     string str0 = CommonSrv.GetShortType(type1);
                     switch (str0) { 
                         case "number":
-                            // The cast expects decimal values, so a null or DBNull value, or
-                            // another numeric type, throws here; the catch then treats the pair as
-                            // equal for this column.
-                            result2 = decimal.Compare((decimal)vl1, (decimal)vl2);
+                            // Any numeric type is converted to decimal; a null or DBNull value
+                            // sorts before any number.
+                            bool n1 = vl1 == null || vl1 is DBNull;
+                            bool n2 = vl2 == null || vl2 is DBNull;
+                            if (n1 || n2)
+                                result2 = n1 == n2 ? 0 : (n1 ? -1 : 1);
+                            else
+                                result2 = decimal.Compare(Convert.ToDecimal(vl1), Convert.ToDecimal(vl2));
                             break;
                         case "datetime":
                             result2 = DateTime.Compare((DateTime)vl1, (DateTime)vl2);
