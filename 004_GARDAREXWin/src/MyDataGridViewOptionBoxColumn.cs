@@ -94,15 +94,17 @@ namespace GARDAREX.Win
         }
 
         /// <summary>
-        /// The first call sets the _ReadOnly flag, and every call after it applies readOnly to the
-        /// column's ReadOnly property.
+        /// Only a column with CanReadOnly takes part. The first call sets the _ReadOnly flag unless the
+        /// column is already read-only, and while the flag is set readOnly is applied to ReadOnly.
         /// </summary>
         public void SetReadOnly(bool readOnly)
         {
+            if (!_CanReadOnly)
+                return;
             if (!_ReadOnly)
             {
                 if (ReadOnly)
-                    _ReadOnly = false;
+                    return;
                 _ReadOnly = true;
             }
             if(_ReadOnly){
@@ -161,6 +163,7 @@ namespace GARDAREX.Win
                     // and is not turned back on later.
                     if(!dataColumnSrv.IsEdit){
                         this.ReadOnly=true;
+                        _ReadOnly = false;
                     }
                     if (dataColumnSrv.DataFormat != "")
                     {
