@@ -15,12 +15,11 @@ namespace GARDAREX.Win
     public class MyDataGridViewTextBoxColumn : DataGridViewTextBoxColumn, IGridColumn, ICommonControl
     {
         /// <summary>
-        /// The clone is cast to the combo-box column type, so the cast fails for this column and
-        /// the plain base clone is returned.
+        /// The clone is cast to this column type and the custom properties are copied to it.
         /// </summary>
         public override object Clone()
         {
-            MyDataGridViewComboBoxColumn dNewColumn = base.Clone() as MyDataGridViewComboBoxColumn;
+            MyDataGridViewTextBoxColumn dNewColumn = base.Clone() as MyDataGridViewTextBoxColumn;
             if (dNewColumn == null)
             {
                 return base.Clone();
@@ -79,6 +78,8 @@ namespace GARDAREX.Win
         /// <param name="readOnly">只读属性控制位</param>
         public void SetReadOnly(bool readOnly)
         {
+            if (_CanReadOnly == false) return;
+            if (readOnly == false && _BindColumn != null && new DataColumnSrv(_BindColumn).IsEdit == false) return;
             // The flag is set on the first call; after that, every call writes ReadOnly directly.
             if (_ReadOnly == false)
             {
