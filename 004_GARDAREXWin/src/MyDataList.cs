@@ -120,12 +120,13 @@ namespace GARDAREX.Win
         }
 
         /// <summary>
-        /// Items is cleared but flowPanel.Controls is not, so binding again without UnBindData
-        /// leaves the earlier controls in the panel.
+        /// Items and flowPanel.Controls are both cleared, so binding again replaces the earlier
+        /// controls in the panel.
         /// </summary>
         public void BindData(DataView dataView)
         {
             Items.Clear();
+            flowPanel.Controls.Clear();
 
             int viewCount = dataView.Count;
             for (int index = 0; index < viewCount; index++)
