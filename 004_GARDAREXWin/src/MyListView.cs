@@ -85,7 +85,7 @@ namespace GARDAREX.Win
         /// </summary>
         [DisplayName("2.CanReadOnly")]
         [Category("GARDAREX")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Description("定义当前控件是否参与只读控制中")]
         public bool CanReadOnly
         {
@@ -616,16 +616,18 @@ namespace GARDAREX.Win
         /// </summary>
         public void MoveTopSelectedItems()
         {
-            // Works from the last selection upward; it stops if the last item is selected.
+            // Works from the first selection downward, keeping the selected items in their order.
             int iCount = this.SelectedIndices.Count;
-            for (int i = iCount - 1; i >= 0; i--)
+            int[] indices = new int[iCount];
+            this.SelectedIndices.CopyTo(indices, 0);
+            for (int i = 0; i < iCount; i++)
             {
-                int selectedIndex = this.SelectedIndices[i];
-                if (selectedIndex == this.Items.Count - 1) return;
+                int selectedIndex = indices[i];
+                if (selectedIndex == i) continue;
 
                 ListViewItem listViewItem = this.Items[selectedIndex];
                 this.Items.RemoveAt(selectedIndex);
-                this.Items.Insert(0, listViewItem);
+                this.Items.Insert(i, listViewItem);
             }
         }
 
