@@ -94,6 +94,10 @@ namespace GARDAREX.Win
                     this.BackgroundImage = _DefaultImage;
                 }
             }
+            else if (_Loaded)
+            {
+                this.BackgroundImage = null;
+            }
         }
         private Image _MouseEnterImage = null;
 
@@ -179,6 +183,8 @@ namespace GARDAREX.Win
 
         private IForm _iForm = null;
 
+        private bool _Loaded = false;
+
         public MyPanel()
 		{
 			MouseEnter += new EventHandler(MyPannel_MouseEnter);
@@ -194,6 +200,7 @@ namespace GARDAREX.Win
 		{
             this._iForm = iForm;
             _DefaultImage = this.BackgroundImage;
+            _Loaded = true;
             // White is taken as "no border"; only another colour turns on owner drawing and hooks
             // the paint handler.
             if (BorderColor != Color.White)
