@@ -92,12 +92,10 @@ namespace GARDAREX.Win
 
         private void MyPictureBox_MouseEnter(object sender, EventArgs e)
         {
+            // The image shown when the pointer enters becomes the image to restore.
+            _DefaultImage=this.Image;
             if (MouseEnterImage != null)
             {
-                // The first image seen when the pointer enters becomes the image to restore, if
-                // FormLoad has not set one.
-                if(_DefaultImage==null)
-                    _DefaultImage=this.Image;
 
                 if (!(this.TransparentColor.ToArgb() == Color.Transparent.ToArgb()))
                 {
@@ -172,7 +170,7 @@ namespace GARDAREX.Win
             }
         }
         private bool _CanReadOnly = true;
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Description("定义当前控件是否参与只读控制中")]
         [Category("GARDAREX"), DisplayName("3.CanReadOnly")]
         public bool CanReadOnly
