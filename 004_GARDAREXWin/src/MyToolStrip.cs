@@ -27,7 +27,7 @@ namespace GARDAREX.Win
             set { _RightType = value; }
         }
 
-       [DefaultValue(false)]
+       [DefaultValue(true)]
         [Description("定义当前控件是否参与只读控制中")]
         [DisplayName("4.CanReadOnly")]
         [Category("GARDAREX")]
@@ -137,8 +137,8 @@ namespace GARDAREX.Win
             {
                 string tag = myToolStripButton.Tag.ToString();
                 int count = this.Items.Count;
-                // Clicking a "__3" item strips the suffix and removes every item whose tag starts
-                // with the rest. For example, tag "A" also removes items tagged "AB".
+                // Clicking a "__3" item strips the suffix and removes the items whose tag is the
+                // rest, or the rest plus "__1" or "__3".
                 if (tag.EndsWith("__3"))
                 {
                     tag = tag.Substring(0, tag.Length - 3);
@@ -147,7 +147,9 @@ namespace GARDAREX.Win
                     for (int i = count - 1; i >= 0; i--)
                     {
                         if (this.Items[i].Tag != null
-                            && this.Items[i].Tag.ToString().StartsWith(tag))
+                            && (this.Items[i].Tag.ToString() == tag
+                                || this.Items[i].Tag.ToString() == tag + "__1"
+                                || this.Items[i].Tag.ToString() == tag + "__3"))
                         {
                             this.Items.RemoveAt(i);
                         }
