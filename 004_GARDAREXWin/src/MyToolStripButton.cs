@@ -46,7 +46,7 @@ namespace GARDAREX.Win
         /// </summary>
         [DisplayName("1.CanReadOnly")]
         [Category("GARDAREX")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Description("定义当前控件是否参与只读控制中")]
         public bool CanReadOnly
         {
