@@ -182,7 +182,7 @@ namespace GARDAREX.Win
         }
 
       
-       [DefaultValue(false)]
+       [DefaultValue(true)]
         [Description("定义当前控件是否参与只读控制中")]
         [DisplayName("b.CanReadOnly")]
         [Category("GARDAREX")]
