@@ -247,6 +247,7 @@ namespace GARDAREX.Db
                     }
                     catch
                     {
+                        throw;
                     }
                     try{DbFactory.ExecuteNonQuery("DROP TABlE  " + tableBak);}catch{ ;}
 
