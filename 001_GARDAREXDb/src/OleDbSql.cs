@@ -254,7 +254,7 @@ namespace GARDAREX.Db
                     if ( listenColumnDiff != "")
                     {
                         try{
-                        DbFactory.ExecuteNonQuery("INSERT " + tableListen + "(" + listenColumnDiff + ") SELECT " + listenColumnDiff + " FROM " + tableListen + "　T1 INNER JOIN " + tableSource + " T2 ON " + linkConditionString);
+                        DbFactory.ExecuteNonQuery("UPDATE T1 SET " + string.Join(",", Array.ConvertAll(listenColumnDiff.Split(','), c => c + " = T2." + c)) + " FROM " + tableListen + " T1 INNER JOIN " + tableSource + " T2 ON " + linkConditionString);
                         }catch{;}
                     }
                 }
