@@ -77,15 +77,26 @@ namespace GARDAREX.Tests
             AddColumn(schema, "id", "int", 10, 0, "0", "1");
             schema.AcceptChanges();
             DataRow memo = AddColumn(schema, "memo", "nvarchar", 100, 0, "1", memoPk);
-            memo["ColumnDefault"] = "(it's)";
+            memo["ColumnDefault"] = "('it''s')";
 
             string sql = new DbSrv(DbProvider.OleDbSql, "").GetDbTableScript(schema);
 
             string expected = dropPk
                 + "ALTER TABLE aop_demo ADD memo nvarchar(100) "
-                + "ALTER TABLE aop_demo ADD CONSTRAINT DF_aop_demo_memo DEFAULT 'it''s' FOR memo"
+                + "ALTER TABLE aop_demo ADD CONSTRAINT DF_aop_demo_memo DEFAULT ('it''s') FOR memo"
                 + (memoPk == "1" ? " ALTER TABLE aop_demo ADD CONSTRAINT [PK_aop_demo] PRIMARY KEY CLUSTERED (id,memo) ON [Primary]" : "");
             Assert.Equal(expected, Flat(sql));
+        }
+
+        [Fact]
+        public void SqlServerScript_KeepsNumericDefaultAsExpression()
+        {
+            DataSet schema = Schema("aop_demo", "1", "PK_aop_demo", "id,");
+            AddColumn(schema, "id", "int", 10, 0, "0", "1");
+            schema.AcceptChanges();
+            AddColumn(schema, "qty", "int", 10, 0, "1", "0")["ColumnDefault"] = "((0))";
+
+            Assert.Contains("DEFAULT ((0)) FOR qty", Flat(new DbSrv(DbProvider.OleDbSql, "").GetDbTableScript(schema)));
         }
 
         [Theory]
