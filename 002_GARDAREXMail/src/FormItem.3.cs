@@ -151,10 +151,10 @@ namespace GARDAREX.Mail {
                 }
                 var itemIDS = AppSrv.AppFrame.ClipboardText.Substring(3).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string itemID in itemIDS) {
-                    // A dot is appended to both sides so that only whole path segments match. With
+                    // A dot is put around both sides so that only whole path segments match. With
                     // target tag "7.12.30" and pasted ID "12", "7.12.30." contains "12.", so the
                     // paste is refused because the target lies under a pasted item.
-                    if ((itemTag + ".").Contains(itemID + ".")) {
+                    if (("." + itemTag + ".").Contains("." + itemID + ".")) {
                         MessageBoxShow("不能把父项复制或剪切到子项中！", false);
                         return;
                     }

@@ -703,11 +703,11 @@ namespace GARDAREX.Mail
                     String[] itemIDList = AppSrv.AppFrame.ClipboardText.Substring(3).Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (String itemID in itemIDList)
                     {
-                        // A trailing "." is added to both sides so that only whole path segments
+                        // A leading and trailing "." are added to both sides so that only whole path segments
                         // match. For example, ID "12" is found in path "1.12.40." but not in
                         // "1.120.". Pasting into the copied item itself or into any of its
                         // descendants is blocked.
-                        if ((idPath + ".").Contains(itemID + "."))
+                        if (("." + idPath + ".").Contains("." + itemID + "."))
                         {
                             tsmMailPaste.Enabled = false;
                             return;
