@@ -180,6 +180,7 @@ namespace GARDAREX.Mail
                 }
                 else
                 {
+                    if (AppFrame.ClipboardText.Length < 3) return;
                     ItemMove(AppFrame.ClipboardText.Substring(3), _DisplayItem, "3");
                 }
             }
