@@ -600,6 +600,7 @@ namespace GARDAREX.Mail
                     else
                     {
                         string selItemPath = selTag.NodeRow["item_path1"].ToString();
+                        if (AppSrv.AppFrame.ClipboardText.Length < 3) return;
                         string[] copyItemPathAry = AppSrv.AppFrame.ClipboardText.Substring(3).Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string copPath in copyItemPathAry)
                         {
