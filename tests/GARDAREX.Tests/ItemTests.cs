@@ -295,6 +295,35 @@ namespace GARDAREX.Tests
             });
         }
 
+        [Fact]
+        public void Sheet_CopiedFolderPastesIntoAFolderWhoseIdEndsWithItsId()
+        {
+            RunSheet("admin", "admin123", sheet =>
+            {
+                string pub = TreeId("B10", "公共文件");
+                Open(sheet, pub);
+                string from = NewFolder(sheet, pub, "t32 源");
+                // the target's id ends with the copied folder's, as ids 12 and 112 do
+                DataSet ds = AppSrv.ItemDataGet("aop_item", "", "B10");
+                AppSrvTests.AddItem(ds, "B10", pub, "t32 目标");
+                string to = "1" + from;
+                ds.Tables["aop_item"].Rows[0]["item_id"] = to;
+                AppSrv.ItemNewSave(ds);
+                sheet.RefreshItem(to, "B10", pub);
+
+                MyDataGridView grid = Field<MyDataGridView>(sheet, "dgvItem");
+                MarkTests.Click(sheet, "tsmMailCopy", grid.Rows.Cast<DataGridViewRow>().Single(r => (r.DataBoundItem as DataRowView)?["item_id"].ToString() == from));
+                Open(sheet, to);
+                // the list's menu and the tree's (on the target's node) both offer 粘贴
+                foreach (string menu in new[] { "cmsMail_Opening", "cmsItem_Opening" })
+                    sheet.GetType().GetMethod(menu, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sheet, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Assert.True(Field<ToolStripMenuItem>(sheet, "tsmMailPaste").Enabled);
+                Assert.True(Field<ToolStripMenuItem>(sheet, "tsmItemPaste").Enabled);
+                MarkTests.Click(sheet, "tsmMailPaste");
+                Until(() => Idle(sheet) && Children(to, "item_name='t32 源'").Length == 1, "the copy in the target");
+            });
+        }
+
         // ---- job 28: upload a file into a folder; it lists with its icon and comes back ----
 
         [Fact]
