@@ -426,6 +426,36 @@ namespace GARDAREX.Tests
             });
         }
 
+        // ---- a new record (FormItemOpen): rights added before its first save are saved with it ----
+
+        [Fact]
+        public void Rights_AddedToANewRecordAreSavedWithIt()
+        {
+            RunSheet("admin", "admin123", sheet =>
+            {
+                string pub = TreeId("B10", "公共文件");
+                Open(sheet, pub);
+                sheet.ItemNew("B15", "B15", pub, "公司资料\\公共文件");
+                FormItemOpen form = null;
+                Until(() => (form = sheet.OwnedForms.OfType<FormItemOpen>().SingleOrDefault(f => !f.IsDisposed)) != null && Find<Button>(form, "bItemOwnAdd").Enabled, "the new record");
+                string zhang = null;
+                TabControl tabs = Find<TabControl>(form, "tabMain");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Contains(Find<Button>(form, "bItemOwnAdd")));
+                ImportSettingsTests.Modal(Find<Button>(form, "bItemOwnAdd").PerformClick, null, god =>
+                {
+                    MyTreeNode node = Nodes(Find<MyTreeView>(god, "TvItem").Nodes).Single(n => n.Text == "张伟");
+                    node.Checked = true;
+                    zhang = node.NodeID;
+                    Find<Button>(god, "bOk").PerformClick();
+                });
+                Find<Control>(form, "DbItemName").Text = "t32 记录";
+                Field<ToolStripItem>(form, "tsMenuSave").PerformClick();
+                Assert.True(form.IsDisposed);
+                string id = Children(pub, "item_name='t32 记录'").Single()["item_id"].ToString();
+                Assert.Single(AppSrv.ItemDataGet("aop_item", new object[] { id, "B15" }).Tables["aop_itemown"].Select("itemown_own='" + zhang + "'"));
+            });
+        }
+
         // ---- 属性's 安全与授权: 继承 and 用户权限清单 tick their "1" fields ----
 
         [Fact]
