@@ -30,7 +30,7 @@ namespace GARDAREX.Win
         /// </summary>
         [Category("GARDAREX")]
         [DisplayName("4.CanReadOnly")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Description("定义当前控件是否参与只读控制中")]
         public bool CanReadOnly
         {

@@ -25,7 +25,7 @@ namespace GARDAREX.Win
   
         #region ICommonControl 成员
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Category("GARDAREX"), DisplayName("4.CanReadOnly")]
         [Description("定义当前控件是否参与只读控制中")]
         public bool CanReadOnly

@@ -68,7 +68,7 @@ namespace GARDAREX.Win
         /// <summary>
         /// 定义当前控件是否参与只读控制中
         /// </summary>
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Category("GARDAREX")]
         [DisplayName("4.CanReadOnly")]
         [Description("定义当前控件是否参与只读控制中")]
