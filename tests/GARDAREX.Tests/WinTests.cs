@@ -269,6 +269,48 @@ namespace GARDAREX.Tests
         }
 
         [Fact]
+        public void MyDataGridView_SortOrdersAnIntegerColumnWithEmptyCellsFirst()
+        {
+            using (Form form = new Form())
+            {
+                MyDataGridView grid = new MyDataGridView();
+                grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "qty", ValueType = typeof(int) });
+                grid.AllowUserToAddRows = false;
+                form.Controls.Add(grid);
+                form.Show();
+                foreach (object v in new object[] { 3, 1, null, 2 }) grid.Rows.Add(v);
+
+                grid.Sort("qty ASC");
+                Assert.Equal(new object[] { null, 1, 2, 3 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                grid.Sort("qty DESC");
+                Assert.Equal(new object[] { 3, 2, 1, null }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            }
+        }
+
+        [Fact]
+        public void MyListView_MoveTopPutsTheSelectedRowsFirstInTheirOrder()
+        {
+            using (Form form = new Form())
+            {
+                MyListView list = new MyListView { View = View.Details };
+                list.Columns.Add("name");
+                foreach (string t in new[] { "a", "b", "c", "d" }) list.Items.Add(t);
+                form.Controls.Add(list);
+                form.Show();
+
+                list.Items[3].Selected = true;
+                list.MoveTopSelectedItems();
+                Assert.Equal(new[] { "d", "a", "b", "c" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+                list.SelectedItems.Clear();
+                list.Items[2].Selected = true;
+                list.Items[3].Selected = true;
+                list.MoveTopSelectedItems();
+                Assert.Equal(new[] { "b", "c", "d", "a" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+        }
+
+        [Fact]
         public void GetMsgValue_PacksArgumentsAndFindsKeysIgnoringCase()
         {
             // what ItemDataGet & co. send: arg0, arg1 … ; a string[] is joined with "&|;"
