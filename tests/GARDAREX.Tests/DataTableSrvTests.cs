@@ -257,5 +257,27 @@ namespace GARDAREX.Tests
             head.Rows.Add("O'B");
             Assert.Equal("(line_head = 'A1') OR (line_head = 'O''B')", lines.GetParentRowExp(true));
         }
+
+        [Fact]
+        public void GetParentRowExp_WritesADecimalKeyWithAPointUnderACommaCulture()
+        {
+            DataSet ds = new DataSet();
+            DataTable head = ds.Tables.Add("head");
+            head.Columns.Add("no", typeof(decimal));
+            DataTable line = ds.Tables.Add("line");
+            line.Columns.Add("head_no", typeof(decimal));
+            ds.Relations.Add(head.Columns["no"], line.Columns["head_no"]);
+            head.Rows.Add(1.5m);
+            System.Globalization.CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("(head_no = 1.5)", new DataTableSrv(line).GetParentRowExp(true));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = was;
+            }
+        }
     }
 }
