@@ -312,6 +312,46 @@ namespace GARDAREX.Tests
             Assert.Equal(data, payload(raws.Single(r => r.Contains("\nX-RcptTo: other@example.com\n")), "filename=quote.bin"));
         }
 
+        [Fact]
+        public void QueuedMailSentFromThisComputer_ReachesItsBlindCopyRecipientsToo()
+        {
+            string box = Path.Combine(Path.GetTempPath(), "gx-mail-" + Guid.NewGuid().ToString("N"), "maildir");
+            Directory.CreateDirectory(Path.GetDirectoryName(box));
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Process receiver = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + port + " -c aiosmtpd.handlers.Mailbox " + box) { UseShellExecute = false });
+            AppSrv.GodLogIn("zhang", "zhang123", "");
+            DataSet account = AppSrv.ItemDataGet("aop_ema", "zhang@gardarex.local");
+            try
+            {
+                account.Tables[0].Rows[0]["ema_smtpport"] = port;
+                AppSrv.ItemDataSet("", account);
+                // the queued mail AppSrv.MailSend reads from the cache once its files are there
+                DataTable mail = new DataSet().Tables.Add("aop_item");
+                string[] cols = { "item_type", "item_fm", "item_to", "item_cc", "item_bcc", "item_name", "item_html", "item_body", "item_imp", "item_ema", "item_atta", "item_bbs", "item_root", "item_flow" };
+                foreach (string c in cols) mail.Columns.Add(c);
+                mail.Rows.Add("E01", "zhang@gardarex.local", "partner@example.com", "", "boss@example.com", "Bcc", "0", "Blind copy.", "3", "zhang@gardarex.local", "0", "2", "", "");
+                string id = Guid.NewGuid().ToString("N");
+                mail.DataSet.WriteXml(AppSrv.AppCachePath + id + ".xml", XmlWriteMode.WriteSchema);
+                AppSrv.MailSend(id);
+                Assert.True(WinTests.PumpUntil(() => Directory.Exists(Path.Combine(box, "new")) && Directory.GetFiles(Path.Combine(box, "new")).Length > 0), "the receiver got no mail");
+            }
+            finally
+            {
+                account.Tables[0].Rows[0]["ema_smtpport"] = 2525;
+                AppSrv.ItemDataSet("", account);
+                receiver.Kill();
+                receiver.WaitForExit();
+            }
+            string raw = File.ReadAllText(Directory.GetFiles(Path.Combine(box, "new")).Single()).Replace("\r\n", "\n");
+            Directory.Delete(Path.GetDirectoryName(box), true);
+            string rcpt = Regex.Match(raw, "\nX-RcptTo: ([^\n]*)\n").Groups[1].Value;
+            Assert.Contains("partner@example.com", rcpt);
+            Assert.Contains("boss@example.com", rcpt);
+        }
+
         // ---- the rules the jobs rest on ----
 
         /// <summary>Clicks a button and answers the message box it opens; returns that box's text (null: none).</summary>
