@@ -430,5 +430,30 @@ namespace GARDAREX.Tests
                 Assert.Equal("内部项目 二期", AppSrv.ItemDataGet("aop_item", new object[] { id, "B15" }).Tables["aop_item"].Rows[0]["item_desc"]);
             });
         }
+
+        [Fact]
+        public void TypeSettings_MailTypeWithAStepAddedThroughItsLinkIsSaved()
+        {
+            AppSrvTests.SignInNewOrg();
+            using (FormSetType type = new FormSetType(""))
+            {
+                type.Show();
+                Find<Control>(type, "DbType1Name").Text = "出差申请";
+                Find<ComboBox>(type, "DbType1Type").SelectedValue = "E01";     // a mail type has the 流程 tab
+                Find<CheckBox>(type, "DbType1Flow").Checked = true;
+                string code = null;
+                List<string> shown = ImportSettingsTests.Modal(() => ClickLink(type, "linkTypeFlowAdd"), null, step =>
+                {
+                    code = Find<ComboBox>(step, "DbTypeFlowCode").Text;
+                    Answer(step, "DbTypeFlowName", "部门审批");
+                    if (step.DialogResult != DialogResult.OK) step.DialogResult = DialogResult.Cancel;
+                });
+                shown.AddRange(ImportSettingsTests.Modal(Find<Button>(type, "bOk").PerformClick));
+                Assert.Equal("第一步", code);
+                Assert.Empty(shown);
+                DataRow saved = AppSrv.ItemDataGet("aop_type1", ((string[])type.Message)[0]).Tables["aop_typeflow"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { 1, "部门审批" }, new[] { saved["typeflow_code"], saved["typeflow_name"] });
+            }
+        }
     }
 }
