@@ -109,6 +109,7 @@ namespace GARDAREX.Mail
                 object value = this.dgvItem.Rows[i].Cells[0].Value;
                 if (value != null && value.ToString().Contains(this.tbSearch.Text))
                 {
+                    this.dgvItem.CurrentCell = this.dgvItem.Rows[i].Cells[0];
                     this.dgvItem.Rows[i].Selected = true;
                     return;
                 }
@@ -118,6 +119,7 @@ namespace GARDAREX.Mail
                 object value = this.dgvItem.Rows[i].Cells[0].Value;
                 if (value != null && value.ToString().Contains(this.tbSearch.Text))
                 {
+                    this.dgvItem.CurrentCell = this.dgvItem.Rows[i].Cells[0];
                     this.dgvItem.Rows[i].Selected = true;
                     return;
                 }
