@@ -90,8 +90,8 @@ namespace GARDAREX.Mail {
             }
             int n = (dgvItem.CurrentRow == null ? 0 : dgvItem.CurrentRow.Index);
             // The search wraps around. It scans from the row after the current one to the end,
-            // then from the top up to the current row. The current row itself is checked last,
-            // never, so repeated clicks step through the matches.
+            // then from the top up to the current row, which is checked last, so repeated clicks
+            // step through the matches.
             for (int i = n + 1; i < dgvItem.Rows.Count; i++) {
                 object o = dgvItem.Rows[i].Cells[0].Value;
                 if (o != null && o.ToString().Contains(tbSearch.Text)) {
@@ -100,7 +100,7 @@ namespace GARDAREX.Mail {
                     return;
                 }
             }
-            for (int i = 0; i < n; i++) {
+            for (int i = 0; i <= n; i++) {
                 object o = dgvItem.Rows[i].Cells[0].Value;
                 if (o != null && o.ToString().Contains(tbSearch.Text)) {
                     dgvItem.CurrentCell = dgvItem.Rows[i].Cells[0];
