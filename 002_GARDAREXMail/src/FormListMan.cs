@@ -21,6 +21,8 @@ namespace GARDAREX.Mail
             TvItem.ImageList = ResSrv.AppImageList;
             try { this.RefreshItem(null); }
             catch (Exception ex) { base.MessageBoxShow(ex.Message, false); }
+
+            base.OnLoad(e);
         }
 
         private void RefreshItem(MyTreeNode parentNode)
