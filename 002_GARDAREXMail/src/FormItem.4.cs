@@ -579,15 +579,14 @@ namespace GARDAREX.Mail
             else if (itemType == "E09")
             {
                 // The chosen file is put on the clipboard as a file drop and then pasted with an
-                // empty id list, so ItemMove takes its upload path. If the dialog is cancelled,
-                // whatever files are already on the clipboard are uploaded instead.
+                // empty id list, so ItemMove takes its upload path. A cancelled dialog adds nothing.
                 OpenFileDialog dlg = new OpenFileDialog();
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     string fileName = dlg.FileName;
                     Clipboard.SetFileDropList(new StringCollection() { fileName });
+                    this.ItemMove("", itemParent, "1");
                 }
-                this.ItemMove("", itemParent, "1");
             }
         }
 

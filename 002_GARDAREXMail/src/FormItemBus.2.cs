@@ -598,15 +598,14 @@ namespace GARDAREX.Mail
             else if (itemType == "E09") //文件
             {
                 // The chosen file is put on the clipboard as a file drop list so that ItemMove can
-                // add it like a paste. ItemMove runs even when the dialog is cancelled, so
-                // whatever is already on the clipboard is used.
+                // add it like a paste. A cancelled dialog adds nothing.
                 OpenFileDialog dlgFile = new OpenFileDialog();
                 if (dlgFile.ShowDialog() == DialogResult.OK)
                 {
                     string sFile = dlgFile.FileName;
                     Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { sFile });
+                    ItemMove("", itemParent, "1");
                 }
-                ItemMove("", itemParent, "1");
             }
         }
         /// <summary>
