@@ -905,6 +905,7 @@ namespace GARDAREX.Mail
 				return;
 			}
 
+			this.tsmAttaSave.Enabled = true;
 			eFile = eFile.ToLower();
 			// Open is refused for names without a dot, names containing "(", and executable or
 			// script extensions. Save As stays available.
