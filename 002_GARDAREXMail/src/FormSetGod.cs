@@ -158,7 +158,7 @@ namespace GARDAREX.Mail
                 try
                 {
                     string url = DbGodMap.Text.Trim().ToLower();
-                    if (!url.StartsWith("http://"))
+                    if (!url.StartsWith("http://") && !url.StartsWith("https://"))
                     {
                         url = "http://" + url;
                     }
