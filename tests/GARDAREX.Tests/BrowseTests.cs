@@ -93,6 +93,41 @@ namespace GARDAREX.Tests
             }
         }
 
+        [Fact]
+        public void PreviewAttachmentMenu_OffersSaveAgainAfterAFileStillUploading()
+        {
+            string inbox = SignInAndFind("B04");
+            string pub = AppSrv.ItemListGet("").Tables[0].Select("item_name='公共文件'").Single()["item_id"].ToString();
+            Func<string, string, string> child = (folder, name) => AppSrv.ItemSubDetailGet(folder, "0", "", "", "", "", 1, 0)
+                .Tables[0].Select("item_name='" + name + "'").Single()["item_id"].ToString();
+            using (Form host = new Form())
+            using (FormItem sheet = new FormItem(null, ""))
+            {
+                Panel body = new Panel { Dock = DockStyle.Fill };
+                host.Controls.Add(body);
+                host.Show();
+                // a mail and a note as the sheet previews them
+                foreach (string[] item in new[] { new[] { "E01", child(inbox, "欢迎使用 GARDAREX") }, new[] { "E06", child(pub, "公司制度说明") } })
+                {
+                    sheet.OpenItemBody(item[0], item[1], body);
+                    Control page = body.Controls.OfType<MyControl>().Single();
+                    ListView list = Find<ListView>(page, "lvAttachment");
+                    // as ResSrv.AttachmentBuild lists a file still uploading and a stored one
+                    list.Items.Add(new ListViewItem("报价单.txt (1KB 上传50.00%)") { Name = "报价单.txt" });
+                    list.Items.Add(new ListViewItem("合同.txt (1KB)") { Name = "合同.txt" });
+                    foreach (ListViewItem atta in list.Items)
+                    {
+                        list.SelectedItems.Clear();
+                        atta.Selected = true;
+                        // the right-click's opening of the attachment menu
+                        typeof(ToolStripDropDown).GetMethod("OnOpening", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(Field<ContextMenuStrip>(page, "cmsAtta"), new object[] { new System.ComponentModel.CancelEventArgs() });
+                    }
+                    Assert.True(Field<ToolStripItem>(page, "tsmAttaSave").Enabled, page.GetType().Name);
+                }
+            }
+        }
+
         // ---- job 14: quick search by name ----
 
         [Fact]
