@@ -370,5 +370,34 @@ namespace GARDAREX.Tests
                 File.Delete(rdl);
             }
         }
+
+        [Fact]
+        public void CustomerPage_NewFileCancelledAddsNothingFromTheClipboard()
+        {
+            AppSrv.GodLogIn("admin", "admin123", "");
+            string folder = AppSrv.ItemListGet("").Tables[0].Select("item_name='客户资料'").Single()["item_id"].ToString();
+            string customer = AppSrv.ItemSubDetailGet(folder, "0", "", "", "", "", 1, 0).Tables[0].Select("item_name='北京远航科技有限公司'").Single()["item_id"].ToString();
+            string file = Path.Combine(Path.GetTempPath(), "gx-cancel-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(file, "剪贴板上的文件");
+            Func<int> listed = () => AppSrv.ItemSubDetailGet(customer, "1", "", "", "", "", 1, 0).Tables[0].Select("item_name='" + Path.GetFileName(file) + "'").Length;
+            try
+            {
+                Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { file });
+                using (Form host = new Form())
+                using (FormItem sheet = new FormItem(null, ""))
+                {
+                    Panel body = Preview(host, new Panel());
+                    sheet.OpenItemBody("B11", customer, body);
+                    PageItemBus page = body.Controls.OfType<PageItemBus>().Single();
+                    // 新建 → 文件, and the file dialog cancelled
+                    Answering(() => page.ItemNew("E09", ""), f => { f.CancelButton.PerformClick(); return true; });
+                    Assert.False(WinTests.PumpUntil(() => listed() > 0, 3000), "the clipboard's file was added");
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
