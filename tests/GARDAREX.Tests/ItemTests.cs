@@ -327,6 +327,38 @@ namespace GARDAREX.Tests
         // ---- job 28: upload a file into a folder; it lists with its icon and comes back ----
 
         [Fact]
+        public void Sheet_NewFileCancelledAddsNothingFromTheClipboard()
+        {
+            string local = Path.Combine(Path.GetTempPath(), "t13-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(local, "剪贴板上的文件");
+            try
+            {
+                RunSheet("admin", "admin123", sheet =>
+                {
+                    string pub = TreeId("B10", "公共文件");
+                    Open(sheet, pub);
+                    Clipboard.SetFileDropList(new StringCollection { local });
+                    // 新建→文件, and the file dialog cancelled
+                    using (Timer timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += delegate
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !f.InvokeRequired);
+                            if (dialog != null) dialog.CancelButton.PerformClick();
+                        };
+                        timer.Start();
+                        sheet.ItemNew("E09", "E09", pub, "");
+                    }
+                    Assert.False(WinTests.PumpUntil(() => Children(pub, "item_name='" + Path.GetFileName(local) + "'").Length > 0, 3000), "the clipboard's file was added");
+                });
+            }
+            finally
+            {
+                File.Delete(local);
+            }
+        }
+
+        [Fact]
         public void Sheet_UploadedFileListsWithItsIconAndDownloadsAgain()
         {
             string local = Path.Combine(Path.GetTempPath(), "t13-" + Guid.NewGuid().ToString("N") + ".txt");
