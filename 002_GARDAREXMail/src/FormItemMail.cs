@@ -518,7 +518,7 @@ namespace GARDAREX.Mail
 				mainItem = _ItemID;
 			}
 			this._DataSetFlow = WEBAPP.ItemDataGet("aoa_flow", mainItem, _ItemType);
-			int iFlowCount = _DataSetFlow.Tables[0].Rows.Count;
+			int iFlowCount = _DataSetFlow == null ? 0 : _DataSetFlow.Tables[0].Rows.Count;
 			if (_DataSetFlow != null && iFlowCount > 0)
 			{
 				this.tsMenuModel.Enabled = false;
