@@ -135,7 +135,7 @@ namespace GARDAREX.Tests
         {
             string inbox = SignInAndFind("B04");
 
-            // FormItem.4 OpenItemDetail(path, true): the box and below, any type, "item_name=" + the typed text
+            // FormItem.ItemActions.cs OpenItemDetail(path, true): the box and below, any type, "item_name=" + the typed text
             DataTable found = AppSrv.ItemSubDetailGet(inbox, "1", "", "item_name=GARDAREX", "", "", 1, 0).Tables[0];
             Assert.Equal(new[] { "欢迎使用 GARDAREX" }, found.Rows.Cast<DataRow>().Select(r => r["item_name"].ToString()).ToArray());
             Assert.True(AppSrv.ItemSubDetailGet(inbox, "1", "", "", "", "", 1, 0).Tables[0].Rows.Count > 1);
@@ -263,7 +263,7 @@ namespace GARDAREX.Tests
             Assert.Equal(1, Upload("file_id", id, "file_name", name, "file_sta", "1", "file_souce", "", "file_size", (long)bytes.Length, "file_createtime", "", "file_lasttime", ""));
             Assert.Equal(0, Upload("file_id", id, "file_name", name, "file_sta", "0", "file_pos", 0L, "file_data", bytes));
 
-            // FormItem.4 ItemOpen (E09): FileDownloadLog("21") queues it, the frame's pump starts the download
+            // FormItem.ItemActions.cs ItemOpen (E09): FileDownloadLog("21") queues it, the frame's pump starts the download
             string path = AppSrv.FileDownloadLog("21", id, name, "", "");
             Assert.Equal(Path.GetFullPath(Path.Combine("Data", AppSrv.SessionUserGod, "Cache", id, name)), Path.GetFullPath(path));
             AppSrv.AppFileTable.Rows.Find(id)["file_sta"] = "1";

@@ -157,7 +157,7 @@ namespace GARDAREX.Tests
                         new MouseEventArgs(m == "OnMouseMove" ? MouseButtons.None : MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
             }, shown);
 
-            // FormItem.5's list load ends in FormFrame.ReLogin; 退出 ends the frame, no sign-in follows
+            // FormItem.Detail.cs's list load ends in FormFrame.ReLogin; 退出 ends the frame, no sign-in follows
             Assert.Equal(new[] { "由于您重复登录,当前连接被中断! [重新登录/退出]" }, shown);
             Assert.NotEqual(DialogResult.OK, frame.DialogResult);   // Program.Main leaves its loop
             AssertSessionClosed();                                  // the older one, closed by the newer sign-in

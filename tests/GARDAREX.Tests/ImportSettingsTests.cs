@@ -214,7 +214,7 @@ namespace GARDAREX.Tests
             AppSrv.GodLogIn("admin", "admin123", "");
             string folder = AppSrv.ItemPathGet(@"公司资料\客户资料").Tables[0].Rows[0]["item_id"].ToString();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
-            // FormItem.2: the whole list (page 0) of the folder, as its address bar holds it
+            // FormItem.GridMenus.cs: the whole list (page 0) of the folder, as its address bar holds it
             DataSet ds = AppSrv.ItemSubDetailGet(folder, "0", "", "", "", "", 0, 0);
             try
             {

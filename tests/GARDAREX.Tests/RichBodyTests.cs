@@ -67,7 +67,7 @@ namespace GARDAREX.Tests
                 .Select("item_fm LIKE '%zhang@gardarex.local%'")[0];
             string body = CommonText(AppSrv.ItemDataGet("aop_item", mail["item_id"].ToString()).Tables["aop_item"].Rows[0]["item_body"].ToString());
 
-            // FormItem.5's 答复: mode "2" on the selected mail ids
+            // FormItem.Detail.cs's 答复: mode "2" on the selected mail ids
             using (FormItemMail form = new FormItemMail("", "2", mail["item_id"].ToString()))
             {
                 form.Show();

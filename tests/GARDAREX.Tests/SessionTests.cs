@@ -153,7 +153,7 @@ namespace GARDAREX.Tests
 
             AppSrv.SessionID = older;
             RemoteException dup = Assert.Throws<RemoteException>(() => AppSrv.ItemListGet(""));
-            Assert.Equal("-3", dup.Code);                   // FormItem.5 offers a new sign-in (FormFrame.ReLogin)
+            Assert.Equal("-3", dup.Code);                   // FormItem.Detail.cs offers a new sign-in (FormFrame.ReLogin)
 
             AppSrv.SessionID = newer;
             Assert.NotEmpty(AppSrv.ItemListGet("").Tables[0].Rows);
@@ -176,7 +176,7 @@ namespace GARDAREX.Tests
             Assert.Single(inbox);
             string inboxId = inbox[0]["item_id"].ToString();
 
-            // FormItem.4 OpenItemDetail(path, false): ItemPathGet, then the list as FormItem.5 asks for it
+            // FormItem.ItemActions.cs OpenItemDetail(path, false): ItemPathGet, then the list as FormItem.Detail.cs asks for it
             DataRow path = AppSrv.ItemPathGet(inboxId).Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(inboxId, path["item_id"].ToString());
             Assert.Equal("B04", path["item_type"].ToString());
@@ -192,7 +192,7 @@ namespace GARDAREX.Tests
             Assert.Equal(mails, page.AddPageRows);          // one page holds the seeded inbox
             Assert.Equal(1, page.AddPageCount);
 
-            // FormItem.5 builds the grid from these and freezes its fifth column
+            // FormItem.Detail.cs builds the grid from these and freezes its fifth column
             DataColumnSrv[] shown = list.Columns.Cast<DataColumn>().Select(c => new DataColumnSrv(c))
                 .Where(c => c.IsDisplay && c.DisplayIndex > 0).ToArray();
             Assert.True(shown.Length >= 5, "displayed columns: " + shown.Length);

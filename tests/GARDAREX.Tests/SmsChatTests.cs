@@ -51,7 +51,7 @@ namespace GARDAREX.Tests
             return shown;
         }
 
-        /// <summary>新建→短信 as FormItem.4 opens it, in the user's inbox.</summary>
+        /// <summary>新建→短信 as FormItem.ItemActions.cs opens it, in the user's inbox.</summary>
         private static FormItemSms NewSms(out DataTable tree)
         {
             tree = AppSrv.ItemListGet("").Tables[0];
