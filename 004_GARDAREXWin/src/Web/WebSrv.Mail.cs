@@ -8,33 +8,33 @@ namespace GARDAREX.Win.Web {
     
     public partial class WebSrv : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private MailWarnGetCompletedEventHandler bp;
-        private MailWarnSaveCompletedEventHandler bq;
-        private MailWarnClearCompletedEventHandler br;
-        private WebSrvRefreshCompletedEventHandler bs;
-        private MailSafeSetCompletedEventHandler bt;
-        private MailSafeGetCompletedEventHandler bu;
-        private MailSafeSaveCompletedEventHandler bv;
-        private MailNoteSendCompletedEventHandler bw;
-        private TaskSendCompletedEventHandler bx;
-        private MailSendCompletedEventHandler bz;
-        private MailSetTopCompletedEventHandler ca;
-        private MailSetDescCompletedEventHandler cb;
-        private MailSetReadCompletedEventHandler cc;
-        private ItemFlagSetCompletedEventHandler cd;
-        private MailSetStaCompletedEventHandler ce;
-        private FileDeleteCompletedEventHandler cf;
-        private UploadTempFileCompletedEventHandler cg;
-        private UploadFileCompletedEventHandler ch;
-        private DownloadFileCompletedEventHandler ci;
-        private ChatCrateCompletedEventHandler cj;
-        private ChatGetCompletedEventHandler ck;
-        private ChatSendCompletedEventHandler cl;
-        private ChatManAddCompletedEventHandler cm;
-        private ChatStopCompletedEventHandler cn;
-        private TelCrateCompletedEventHandler co;
-        private TelStopCompletedEventHandler cp;
-        private TelGetCompletedEventHandler cq;
+        private MailWarnGetCompletedEventHandler mailWarnGetCompleted;
+        private MailWarnSaveCompletedEventHandler mailWarnSaveCompleted;
+        private MailWarnClearCompletedEventHandler mailWarnClearCompleted;
+        private WebSrvRefreshCompletedEventHandler webSrvRefreshCompleted;
+        private MailSafeSetCompletedEventHandler mailSafeSetCompleted;
+        private MailSafeGetCompletedEventHandler mailSafeGetCompleted;
+        private MailSafeSaveCompletedEventHandler mailSafeSaveCompleted;
+        private MailNoteSendCompletedEventHandler mailNoteSendCompleted;
+        private TaskSendCompletedEventHandler taskSendCompleted;
+        private MailSendCompletedEventHandler mailSendCompleted;
+        private MailSetTopCompletedEventHandler mailSetTopCompleted;
+        private MailSetDescCompletedEventHandler mailSetDescCompleted;
+        private MailSetReadCompletedEventHandler mailSetReadCompleted;
+        private ItemFlagSetCompletedEventHandler itemFlagSetCompleted;
+        private MailSetStaCompletedEventHandler mailSetStaCompleted;
+        private FileDeleteCompletedEventHandler fileDeleteCompleted;
+        private UploadTempFileCompletedEventHandler uploadTempFileCompleted;
+        private UploadFileCompletedEventHandler uploadFileCompleted;
+        private DownloadFileCompletedEventHandler downloadFileCompleted;
+        private ChatCrateCompletedEventHandler chatCrateCompleted;
+        private ChatGetCompletedEventHandler chatGetCompleted;
+        private ChatSendCompletedEventHandler chatSendCompleted;
+        private ChatManAddCompletedEventHandler chatManAddCompleted;
+        private ChatStopCompletedEventHandler chatStopCompleted;
+        private TelCrateCompletedEventHandler telCrateCompleted;
+        private TelStopCompletedEventHandler telStopCompleted;
+        private TelGetCompletedEventHandler telGetCompleted;
         
         private TelSaveCompletedEventHandler p { get { return this.TelSaveCompleted; } }
         
@@ -78,138 +78,138 @@ namespace GARDAREX.Win.Web {
         /// thread loses no handler.
         /// </summary>
         public event MailWarnGetCompletedEventHandler MailWarnGetCompleted {
-            add { CombineCompletedHandler(ref this.bp, value); }
-            remove { RemoveCompletedHandler(ref this.bp, value); }
+            add { CombineCompletedHandler(ref this.mailWarnGetCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailWarnGetCompleted, value); }
         }
 
         public event MailWarnSaveCompletedEventHandler MailWarnSaveCompleted {
-            add { CombineCompletedHandler(ref this.bq, value); }
-            remove { RemoveCompletedHandler(ref this.bq, value); }
+            add { CombineCompletedHandler(ref this.mailWarnSaveCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailWarnSaveCompleted, value); }
         }
         
         public event MailWarnClearCompletedEventHandler MailWarnClearCompleted {
-            add { CombineCompletedHandler(ref this.br, value); }
-            remove { RemoveCompletedHandler(ref this.br, value); }
+            add { CombineCompletedHandler(ref this.mailWarnClearCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailWarnClearCompleted, value); }
         }
 
         public event WebSrvRefreshCompletedEventHandler WebSrvRefreshCompleted {
-            add { CombineCompletedHandler(ref this.bs, value); }
-            remove { RemoveCompletedHandler(ref this.bs, value); }
+            add { CombineCompletedHandler(ref this.webSrvRefreshCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.webSrvRefreshCompleted, value); }
         }
 
         public event MailSafeSetCompletedEventHandler MailSafeSetCompleted {
-            add { CombineCompletedHandler(ref this.bt, value); }
-            remove { RemoveCompletedHandler(ref this.bt, value); }
+            add { CombineCompletedHandler(ref this.mailSafeSetCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailSafeSetCompleted, value); }
         }
 
         public event MailSafeGetCompletedEventHandler MailSafeGetCompleted {
-            add { CombineCompletedHandler(ref this.bu, value); }
-            remove { RemoveCompletedHandler(ref this.bu, value); }
+            add { CombineCompletedHandler(ref this.mailSafeGetCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailSafeGetCompleted, value); }
         }
 
         public event MailSafeSaveCompletedEventHandler MailSafeSaveCompleted {
-            add { CombineCompletedHandler(ref this.bv, value); }
-            remove { RemoveCompletedHandler(ref this.bv, value); }
+            add { CombineCompletedHandler(ref this.mailSafeSaveCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailSafeSaveCompleted, value); }
         }
 
         public event MailNoteSendCompletedEventHandler MailNoteSendCompleted {
-            add { CombineCompletedHandler(ref this.bw, value); }
-            remove { RemoveCompletedHandler(ref this.bw, value); }
+            add { CombineCompletedHandler(ref this.mailNoteSendCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailNoteSendCompleted, value); }
         }
 
         public event TaskSendCompletedEventHandler TaskSendCompleted {
-            add { CombineCompletedHandler(ref this.bx, value); }
-            remove { RemoveCompletedHandler(ref this.bx, value); }
+            add { CombineCompletedHandler(ref this.taskSendCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.taskSendCompleted, value); }
         }
 
         public event MailSendCompletedEventHandler MailSendCompleted {
-            add { CombineCompletedHandler(ref this.bz, value); }
-            remove { RemoveCompletedHandler(ref this.bz, value); }
+            add { CombineCompletedHandler(ref this.mailSendCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailSendCompleted, value); }
         }
 
         public event MailSetTopCompletedEventHandler MailSetTopCompleted {
-            add { CombineCompletedHandler(ref this.ca, value); }
-            remove { RemoveCompletedHandler(ref this.ca, value); }
+            add { CombineCompletedHandler(ref this.mailSetTopCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailSetTopCompleted, value); }
         }
         
         public event MailSetDescCompletedEventHandler MailSetDescCompleted {
-            add { CombineCompletedHandler(ref this.cb, value); }
-            remove { RemoveCompletedHandler(ref this.cb, value); }
+            add { CombineCompletedHandler(ref this.mailSetDescCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailSetDescCompleted, value); }
         }
 
         public event MailSetReadCompletedEventHandler MailSetReadCompleted {
-            add { CombineCompletedHandler(ref this.cc, value); }
-            remove { RemoveCompletedHandler(ref this.cc, value); }
+            add { CombineCompletedHandler(ref this.mailSetReadCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailSetReadCompleted, value); }
         }
 
         public event ItemFlagSetCompletedEventHandler ItemFlagSetCompleted {
-            add { CombineCompletedHandler(ref this.cd, value); }
-            remove { RemoveCompletedHandler(ref this.cd, value); }
+            add { CombineCompletedHandler(ref this.itemFlagSetCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.itemFlagSetCompleted, value); }
         }
 
         public event MailSetStaCompletedEventHandler MailSetStaCompleted {
-            add { CombineCompletedHandler(ref this.ce, value); }
-            remove { RemoveCompletedHandler(ref this.ce, value); }
+            add { CombineCompletedHandler(ref this.mailSetStaCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.mailSetStaCompleted, value); }
         }
 
         public event FileDeleteCompletedEventHandler FileDeleteCompleted {
-            add { CombineCompletedHandler(ref this.cf, value); }
-            remove { RemoveCompletedHandler(ref this.cf, value); }
+            add { CombineCompletedHandler(ref this.fileDeleteCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.fileDeleteCompleted, value); }
         }
 
         public event UploadTempFileCompletedEventHandler UploadTempFileCompleted {
-            add { CombineCompletedHandler(ref this.cg, value); }
-            remove { RemoveCompletedHandler(ref this.cg, value); }
+            add { CombineCompletedHandler(ref this.uploadTempFileCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.uploadTempFileCompleted, value); }
         }
 
         public event UploadFileCompletedEventHandler UploadFileCompleted {
-            add { CombineCompletedHandler(ref this.ch, value); }
-            remove { RemoveCompletedHandler(ref this.ch, value); }
+            add { CombineCompletedHandler(ref this.uploadFileCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.uploadFileCompleted, value); }
         }
 
         public event DownloadFileCompletedEventHandler DownloadFileCompleted {
-            add { CombineCompletedHandler(ref this.ci, value); }
-            remove { RemoveCompletedHandler(ref this.ci, value); }
+            add { CombineCompletedHandler(ref this.downloadFileCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.downloadFileCompleted, value); }
         }
 
         public event ChatCrateCompletedEventHandler ChatCrateCompleted {
-            add { CombineCompletedHandler(ref this.cj, value); }
-            remove { RemoveCompletedHandler(ref this.cj, value); }
+            add { CombineCompletedHandler(ref this.chatCrateCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.chatCrateCompleted, value); }
         }
 
         public event ChatGetCompletedEventHandler ChatGetCompleted {
-            add { CombineCompletedHandler(ref this.ck, value); }
-            remove { RemoveCompletedHandler(ref this.ck, value); }
+            add { CombineCompletedHandler(ref this.chatGetCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.chatGetCompleted, value); }
         }
 
         public event ChatSendCompletedEventHandler ChatSendCompleted {
-            add { CombineCompletedHandler(ref this.cl, value); }
-            remove { RemoveCompletedHandler(ref this.cl, value); }
+            add { CombineCompletedHandler(ref this.chatSendCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.chatSendCompleted, value); }
         }
 
         public event ChatManAddCompletedEventHandler ChatManAddCompleted {
-            add { CombineCompletedHandler(ref this.cm, value); }
-            remove { RemoveCompletedHandler(ref this.cm, value); }
+            add { CombineCompletedHandler(ref this.chatManAddCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.chatManAddCompleted, value); }
         }
 
         public event ChatStopCompletedEventHandler ChatStopCompleted {
-            add { CombineCompletedHandler(ref this.cn, value); }
-            remove { RemoveCompletedHandler(ref this.cn, value); }
+            add { CombineCompletedHandler(ref this.chatStopCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.chatStopCompleted, value); }
         }
 
         public event TelCrateCompletedEventHandler TelCrateCompleted {
-            add { CombineCompletedHandler(ref this.co, value); }
-            remove { RemoveCompletedHandler(ref this.co, value); }
+            add { CombineCompletedHandler(ref this.telCrateCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.telCrateCompleted, value); }
         }
 
         public event TelStopCompletedEventHandler TelStopCompleted {
-            add { CombineCompletedHandler(ref this.cp, value); }
-            remove { RemoveCompletedHandler(ref this.cp, value); }
+            add { CombineCompletedHandler(ref this.telStopCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.telStopCompleted, value); }
         }
 
         public event TelGetCompletedEventHandler TelGetCompleted {
-            add { CombineCompletedHandler(ref this.cq, value); }
-            remove { RemoveCompletedHandler(ref this.cq, value); }
+            add { CombineCompletedHandler(ref this.telGetCompleted, value); }
+            remove { RemoveCompletedHandler(ref this.telGetCompleted, value); }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TelSave", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -370,9 +370,9 @@ namespace GARDAREX.Win.Web {
         }
         
         private void OnWebSrvRefreshOperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.webSrvRefreshCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new WebSrvRefreshCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.webSrvRefreshCompleted(this, new WebSrvRefreshCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -497,9 +497,9 @@ namespace GARDAREX.Win.Web {
         }
         
         private void OnUploadFileOperationCompleted(object arg) {
-            if ((this.ch != null)) {
+            if ((this.uploadFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new UploadFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.uploadFileCompleted(this, new UploadFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -520,9 +520,9 @@ namespace GARDAREX.Win.Web {
         }
         
         private void OnDownloadFileOperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.downloadFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new DownloadFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.downloadFileCompleted(this, new DownloadFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
