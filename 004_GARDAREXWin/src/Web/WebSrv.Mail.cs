@@ -36,10 +36,6 @@ namespace GARDAREX.Win.Web {
         private TelStopCompletedEventHandler telStopCompleted;
         private TelGetCompletedEventHandler telGetCompleted;
         
-        private TelSaveCompletedEventHandler p { get { return this.TelSaveCompleted; } }
-        
-        private GodSmsBalanceCompletedEventHandler q { get { return this.GodSmsBalanceCompleted; } }
-        
         /// <summary>
         /// Lock-free add: retries until no other thread swapped the field between the read and the
         /// exchange, so no concurrent subscription is lost. Combining with a null handler leaves
@@ -246,12 +242,12 @@ namespace GARDAREX.Win.Web {
         /// notice.
         /// </summary>
         private void OnTelSaveOperationCompleted(object arg) {
-            if ((this.p != null)) {
+            if ((this.TelSaveCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The event args get the raw results array, error and cancel flag; reading results
                 // from args that hold an error is expected to throw, so handlers should check
                 // Error first.
-                this.p(this, new TelSaveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TelSaveCompleted(this, new TelSaveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -288,9 +284,9 @@ namespace GARDAREX.Win.Web {
         /// attached, so failures go unseen.
         /// </summary>
         private void OnGodSmsBalanceOperationCompleted(object arg) {
-            if ((this.q != null)) {
+            if ((this.GodSmsBalanceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.q(this, new GodSmsBalanceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GodSmsBalanceCompleted(this, new GodSmsBalanceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
