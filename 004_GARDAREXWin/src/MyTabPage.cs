@@ -28,7 +28,7 @@ namespace GARDAREX.Win
         }
 
 
-        [DefaultValue((RightType)0)]
+        [DefaultValue(RightType.None)]
         [Description("定义当前控件所属的权限")]
         [DisplayName("2.RightType")]
         [Category("GARDAREX")]

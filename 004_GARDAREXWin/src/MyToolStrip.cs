@@ -17,7 +17,7 @@ namespace GARDAREX.Win
         private bool _CanReadOnly = true;
         private bool _ReadOnly = false;
         #region ICommonControl 成员
-        [DefaultValue((RightType)0)]
+        [DefaultValue(RightType.None)]
         [Description("定义当前控件所属的权限")]
         [DisplayName("5.RightType")]
         [Category("GARDAREX")]

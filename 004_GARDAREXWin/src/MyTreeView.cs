@@ -192,7 +192,7 @@ namespace GARDAREX.Win
             set { _CanReadOnly = value; }
         }
 
-        [DefaultValue((RightType)0)]
+        [DefaultValue(RightType.None)]
         [Description("定义当前控件所属的权限")]
         [DisplayName("c.RightType")]
         [Category("GARDAREX")]
