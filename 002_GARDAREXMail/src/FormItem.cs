@@ -680,7 +680,7 @@ namespace GARDAREX.Mail
 
         private void DbPath_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 bGoPath_Click(sender, e);
             }
