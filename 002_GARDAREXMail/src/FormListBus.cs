@@ -95,7 +95,7 @@ namespace GARDAREX.Mail
         private void bSearch_Click(object sender, EventArgs e)
         {
             // Nothing happens when the search text is empty or the grid has no rows.
-            if (((object)tbSearch.OneValue).ToString() == "" || this.dgvItem.Rows.Count <= 0)
+            if (tbSearch.OneValue.ToString() == "" || this.dgvItem.Rows.Count <= 0)
             {
                 return;
             }
