@@ -11,7 +11,7 @@ using Xunit;
 namespace GARDAREX.Tests
 {
     /// <summary>
-    /// AppSrv's calls that no screen makes yet (issue 18), made as their callers would make them, against
+    /// AppSrv's calls that no screen makes yet, made as their callers would make them, against
     /// the stand-in. What a test writes goes to an organisation it registers, away from the seeded one.
     /// </summary>
     [Collection("Server")]

@@ -15,7 +15,7 @@ using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
-    /// <summary>Browse, preview, open and search (jobs 10–15, 32) against the stand-in, and the list and tree rules they rest on.</summary>
+    /// <summary>Browse, preview, open and search against the stand-in, and the list and tree rules they rest on.</summary>
     [Collection("Server")]
     public class BrowseTests
     {
@@ -30,7 +30,7 @@ namespace GARDAREX.Tests
             return AppSrv.ItemListGet("").Tables[0].Select("type1_type ='" + type + "'").Single()["item_id"].ToString();
         }
 
-        // ---- job 10: a folder lists its items, a page at a time ----
+        // ---- a folder lists its items, a page at a time ----
 
         [Fact]
         public void SentBox_ListsItsMailsOnTwoPages()
@@ -49,7 +49,7 @@ namespace GARDAREX.Tests
             Assert.Empty(second.Rows.Cast<DataRow>().Select(r => r["item_id"]).Intersect(first.Rows.Cast<DataRow>().Select(r => r["item_id"])));
         }
 
-        // ---- job 11: a preview page shows its item ----
+        // ---- a preview page shows its item ----
 
         [Fact]
         public void FolderPage_ShowsTheFolderWithItsCreatorsName()
@@ -128,7 +128,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- job 14: quick search by name ----
+        // ---- quick search by name ----
 
         [Fact]
         public void NameSearch_FindsTheOneMailNamedSo()
@@ -141,7 +141,7 @@ namespace GARDAREX.Tests
             Assert.True(AppSrv.ItemSubDetailGet(inbox, "1", "", "", "", "", 1, 0).Tables[0].Rows.Count > 1);
         }
 
-        // ---- job 15: a search scheme is saved, listed and reopened ----
+        // ---- a search scheme is saved, listed and reopened ----
 
         [Fact]
         public void SearchScheme_SavedListedAndReopenedWithItsFields()
@@ -252,7 +252,7 @@ namespace GARDAREX.Tests
             });
         }
 
-        // ---- job 13: a stored file opened lands in the cache folder ----
+        // ---- a stored file opened lands in the cache folder ----
 
         [Fact]
         public void StoredFile_DownloadsIntoItsOwnCacheFolderByteForByte()

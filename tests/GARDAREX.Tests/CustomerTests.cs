@@ -14,7 +14,7 @@ using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
-    /// <summary>Customers, contacts, lookup lists, saved-search folders and report forms (issue 15, jobs 34–40) against the stand-in.</summary>
+    /// <summary>Customers, contacts, lookup lists, saved-search folders and report forms against the stand-in.</summary>
     [Collection("Server")]
     public class CustomerTests
     {
@@ -155,7 +155,7 @@ namespace GARDAREX.Tests
             return form;
         }
 
-        // ---- jobs 34–36: a customer, its cards and its pickers ----
+        // ---- a customer, its cards and its pickers ----
 
         [Fact]
         public void Customer_PickedValuesAndTwoCardsShowSaveAndComeBack()
@@ -255,7 +255,7 @@ namespace GARDAREX.Tests
             Assert.Equal(new[] { "杭州" }, AppSrv.ItemDataGet("aop_area", new object[] { "B11" }).Tables[0].Rows.Cast<DataRow>().Select(r => r["area_name"]));
         }
 
-        // ---- job 37: a contact person ----
+        // ---- a contact person ----
 
         [Fact]
         public void ContactPerson_RegisteredAddressGivesNameAndKeepsTheMail()
@@ -285,7 +285,7 @@ namespace GARDAREX.Tests
             Assert.Equal(AppSrv.GodManGet(mail).Split('|')[0], item["item_god"]);
         }
 
-        // ---- jobs 39–40: the previews of a saved-search folder and of a report form ----
+        // ---- the previews of a saved-search folder and of a report form ----
 
         private static T Preview<T>(Form host, T page) where T : Control
         {

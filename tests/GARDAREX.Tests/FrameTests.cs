@@ -11,7 +11,7 @@ using Xunit;
 
 namespace GARDAREX.Tests
 {
-    /// <summary>The tray frame as Program.Main runs it: log out, exit, duplicate sign-in (jobs 5, 6, 7).</summary>
+    /// <summary>The tray frame as Program.Main runs it: log out, exit, duplicate sign-in.</summary>
     [Collection("Server")]
     public class FrameTests
     {

@@ -17,7 +17,7 @@ using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
-    /// <summary>Import, export and settings (jobs 2, 43, 44, 48, 49 and the sign-in screen's 设置) against the stand-in.</summary>
+    /// <summary>Import, export and settings (with the sign-in screen's 设置) against the stand-in.</summary>
     [Collection("Server")]
     public class ImportSettingsTests
     {
@@ -118,7 +118,7 @@ namespace GARDAREX.Tests
             return mail;
         }
 
-        // ---- job 43: 导入客户资料… ----
+        // ---- 导入客户资料… ----
 
         /// <summary>Loads the file into FormImport through 导入…, presses 开始 and returns each row's import result.</summary>
         private static string[] Import(string file)
@@ -206,7 +206,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- job 44: 导出当前全部数据… ----
+        // ---- 导出当前全部数据… ----
 
         [Fact]
         public void Export_WritesEveryListedRowOfTheFolder()
@@ -231,7 +231,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- job 48: FormSetGod ----
+        // ---- FormSetGod ----
 
         [Fact]
         public void FormSetGod_ProfileLogoSealAndPollingIntervalComeBack()
@@ -270,7 +270,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- job 2: a mail account added, edited and removed ----
+        // ---- a mail account added, edited and removed ----
 
         [Fact]
         public void FormSetEma_AddedAccountKeepsItsUserThroughAnEditAndIsRemoved()
@@ -384,7 +384,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- job 49: 修改密码 ----
+        // ---- 修改密码 ----
 
         [Fact]
         public void FormSetPwd_RefusesAWrongOldPasswordAndTheNewOneSignsInAlone()
@@ -408,7 +408,7 @@ namespace GARDAREX.Tests
             Assert.NotEqual("", AppSrv.SessionID);
         }
 
-        // ---- job 47, type "1": FormSetOrg ----
+        // ---- type "1": FormSetOrg ----
 
         [Fact]
         public void FormSetOrg_CompanyProfileAndLogoAreTheOrganisations()

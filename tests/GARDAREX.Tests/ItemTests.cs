@@ -16,7 +16,7 @@ using static GARDAREX.Tests.FrameTests;
 namespace GARDAREX.Tests
 {
     /// <summary>
-    /// Item management (jobs 25–31, 41, 42) as the sheet (FormItem) of a running tray frame does it, against the
+    /// Item management as the sheet (FormItem) of a running tray frame does it, against the
     /// stand-in: new folders, copy/move/link, upload, delete and restore, rights, owner and type; the editors
     /// shown without ShowDialog and their edit tracking.
     /// </summary>
@@ -157,7 +157,7 @@ namespace GARDAREX.Tests
             return Field<Control>(sheet, "lPageNote").Text;
         }
 
-        // ---- jobs 25, 26, 29, 30: a folder made under another, deleted and restored ----
+        // ---- a folder made under another, deleted and restored ----
 
         [Fact]
         public void Sheet_NewFolderJoinsTreeAndListAndDeletedOneLeavesThemUntilRestored()
@@ -203,7 +203,7 @@ namespace GARDAREX.Tests
             });
         }
 
-        // ---- jobs 29, 30 in the deleted box: 还原 and 清空 with the row before the last selected ----
+        // ---- in the deleted box: 还原 and 清空 with the row before the last selected ----
 
         [Fact]
         public void Bin_RestoreAndEmptyLeaveTheListAndItsCountRight()
@@ -252,7 +252,7 @@ namespace GARDAREX.Tests
             });
         }
 
-        // ---- job 27: copy, cut and paste, paste as shortcut ----
+        // ---- copy, cut and paste, paste as shortcut ----
 
         [Fact]
         public void Sheet_CopyGetsANewIdMoveKeepsItsIdShortcutPointsAtTheSource()
@@ -324,7 +324,7 @@ namespace GARDAREX.Tests
             });
         }
 
-        // ---- job 28: upload a file into a folder; it lists with its icon and comes back ----
+        // ---- upload a file into a folder; it lists with its icon and comes back ----
 
         [Fact]
         public void Sheet_NewFileCancelledAddsNothingFromTheClipboard()
@@ -411,7 +411,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- job 29's rule: an employee without the right ----
+        // ---- deleting's rule: an employee without the right ----
 
         [Fact]
         public void Rights_EmployeeIsRefusedTheAdministratorsFolderButDeletesHisOwnDepartment()
@@ -536,7 +536,7 @@ namespace GARDAREX.Tests
             });
         }
 
-        // ---- jobs 41, 42: owner and type of two items at once ----
+        // ---- owner and type of two items at once ----
 
         [Fact]
         public void Batch_OwnerAndTypeOfTwoItemsChangeTogetherWithinTheirBaseType()

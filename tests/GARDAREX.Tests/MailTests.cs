@@ -18,7 +18,7 @@ using static GARDAREX.Tests.FrameTests;
 namespace GARDAREX.Tests
 {
     /// <summary>
-    /// Mail as the users of the seed write, send, receive, save and approve it (jobs 8, 13, 16–19), with the
+    /// Mail as the users of the seed write, send, receive, save and approve it, with the
     /// tray frame running as Program.Main runs it, against the stand-in.
     /// </summary>
     [Collection("Server")]
@@ -115,7 +115,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- jobs 17, 8, 16, 13: write with an attachment, send, receive without pressing 收取, save the attachment ----
+        // ---- write with an attachment, send, receive without pressing 收取, save the attachment ----
 
         [Fact]
         public void MailWithAttachment_ReachesTheOtherUserWhoseTimerReceivesIt()
@@ -163,7 +163,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- job 17: save as a draft, open it again ----
+        // ---- save as a draft, open it again ----
 
         [Fact]
         public void Draft_ReopensEditableWithItsRecipientsBodyAndAttachment()
@@ -203,7 +203,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- job 18: reply to all and forward of a mail with an attachment ----
+        // ---- reply to all and forward of a mail with an attachment ----
 
         [Fact]
         public void ReplyAllAddressesEveryoneWithoutFiles_ForwardCarriesTheAttachmentOn()
@@ -250,7 +250,7 @@ namespace GARDAREX.Tests
             Assert.Contains("合同请过目", got.Tables["aop_item"].Rows[0]["item_body"].ToString());
         }
 
-        // ---- job 17: an account marked 默认为本地计算机发送 sends by SMTP from the client, a forwarded stored file too ----
+        // ---- an account marked 默认为本地计算机发送 sends by SMTP from the client, a forwarded stored file too ----
 
         [Fact]
         public void AccountSendingFromThisComputer_DeliversToTheSmtpReceiver()
@@ -444,7 +444,7 @@ namespace GARDAREX.Tests
             return mail;
         }
 
-        // ---- job 19: a mail of the expense type goes through its two steps ----
+        // ---- a mail of the expense type goes through its two steps ----
 
         [Fact]
         public void FlowMail_SubmittedByZhangIsApprovedStepByStepByTheAdministrator()

@@ -13,7 +13,7 @@ using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
-    /// <summary>Marks, junk mail and reminders from the list's context menu (jobs 22, 23, 24), on zhang's inbox.</summary>
+    /// <summary>Marks, junk mail and reminders from the list's context menu, on zhang's inbox.</summary>
     [Collection("Server")]
     public class MarkTests
     {

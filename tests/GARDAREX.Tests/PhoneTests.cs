@@ -15,7 +15,7 @@ using static GARDAREX.Tests.FrameTests;
 namespace GARDAREX.Tests
 {
     /// <summary>
-    /// Issue 17 from the tray frame as Program.Main runs it: the phone box (PhoneSrv on the box stand-in, whose
+    /// The tray frame as Program.Main runs it: the phone box (PhoneSrv on the box stand-in, whose
     /// line is a text file named by PHONIC_USB_LINE; the call notice FormMsgTel, the call record FormNewTel) and
     /// the screens joined where the program had a place for them (a B15 record in FormItemOpen from the sheet's
     /// ItemOpen; its type's FormSetType, FormListImag, FormSetTab and FormSetCol).
@@ -177,7 +177,7 @@ namespace GARDAREX.Tests
             });
         }
 
-        // ---- issue 29: a record saved twice, two records open at once, a missed call, the list's count and size ----
+        // ---- a record saved twice, two records open at once, a missed call, the list's count and size ----
 
         /// <summary>Rings the box from number; returns the call's notice once it shows.</summary>
         private static FormMsgTel Ring(string line, string number)

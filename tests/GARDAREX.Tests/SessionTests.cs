@@ -93,7 +93,7 @@ namespace GARDAREX.Tests
     [CollectionDefinition("Server", DisableParallelization = true)]
     public class ServerCollection : ICollectionFixture<ServerFixture> { }
 
-    /// <summary>Sign-in, log-out, closed sessions and the start chain's data (jobs 1, 5, 7, 10) against the stand-in.</summary>
+    /// <summary>Sign-in, log-out, closed sessions and the start chain's data against the stand-in.</summary>
     [Collection("Server")]
     public class SessionTests
     {
@@ -104,7 +104,7 @@ namespace GARDAREX.Tests
             _Srv = srv;
         }
 
-        // ---- job 1: sign in ----
+        // ---- sign in ----
 
         [Fact]
         public void GodLogIn_FillsTheSessionFromTheUsersSite()
@@ -141,7 +141,7 @@ namespace GARDAREX.Tests
             Assert.Equal(session, AppSrv.SessionID);
         }
 
-        // ---- jobs 5 and 7: log out; a newer sign-in of the same user ----
+        // ---- log out; a newer sign-in of the same user ----
 
         [Fact]
         public void ClosedSession_LogOutOrNewerSignInAnswersCodeMinus3()
@@ -163,7 +163,7 @@ namespace GARDAREX.Tests
             Assert.Equal("-3", closed.Code);
         }
 
-        // ---- job 10 as the start chain opens it: tree, inbox, its list ----
+        // ---- the first list as the start chain opens it: tree, inbox, its list ----
 
         [Fact]
         public void StartChain_TreeHasTheInboxWhoseListCarriesPagingAndDisplayedColumns()
@@ -200,7 +200,7 @@ namespace GARDAREX.Tests
             Assert.All(shown, c => Assert.NotEqual("", c.Caption));
         }
 
-        // ---- job 1 as the user does it: FormLogIn ----
+        // ---- sign in as the user does it: FormLogIn ----
 
         /// <summary>Clicks 登录 and closes the message box it may open; returns that box's text (null: none).</summary>
         private static string ClickSignIn(FormLogIn form)

@@ -14,7 +14,7 @@ using static GARDAREX.Tests.FrameTests;
 
 namespace GARDAREX.Tests
 {
-    /// <summary>SMS (FormItemSms) and chat (FormItemChat) against the stand-in (jobs 20 and 21).</summary>
+    /// <summary>SMS (FormItemSms) and chat (FormItemChat) against the stand-in.</summary>
     [Collection("Server")]
     public class SmsChatTests
     {

@@ -58,7 +58,7 @@ namespace GARDAREX.Tests
             return ds;
         }
 
-        // ---- the tests ----
+        // ---- the controls' tests ----
 
         [Fact]
         public void MyForm_BoundControlsShowRowAndWriteUserChangesBack()
@@ -174,7 +174,7 @@ namespace GARDAREX.Tests
             }
         }
 
-        // ---- rules the jobs rest on ----
+        // ---- rules the screens rest on ----
 
         [Fact]
         public void WaitBar_CoversTheFormUntilClosedByItsTraceIdOrTimeout()
