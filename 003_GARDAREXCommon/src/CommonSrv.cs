@@ -1161,17 +1161,17 @@ namespace GARDAREX.Common
             }
 
             str = bDest.ToString();
-            bool flag1 = false;
-            bool flag2 = false;
+            bool hasSingleQuote = false;
+            bool hasDoubleQuote = false;
             if (str.Contains("'"))
             {
                 bDest = bDest.Replace("'", "&01;");  //设置临时符，防止单引号的转换错误
-                flag1 = true;
+                hasSingleQuote = true;
             }
             if (str.Contains("\""))
             {
                 bDest = bDest.Replace("\"", "&02;");  //设置临时符，防止双引号的转换错误
-                flag2 = true;
+                hasDoubleQuote = true;
             }
 
             bDest = bDest.Replace("&2;", "'");  //单引号
@@ -1183,8 +1183,8 @@ namespace GARDAREX.Common
             bDest = bDest.Replace("&8;", ")");  //括号
             bDest = bDest.Replace("&9;", ",");  //逗号
 
-            if (flag1) bDest = bDest.Replace("'", "''").Replace("&01;", "'");  //恢复单引号
-            if (flag2) bDest = bDest.Replace("\"", "\"\"").Replace("&02;", "\"");  //恢复双引号
+            if (hasSingleQuote) bDest = bDest.Replace("'", "''").Replace("&01;", "'");  //恢复单引号
+            if (hasDoubleQuote) bDest = bDest.Replace("\"", "\"\"").Replace("&02;", "\"");  //恢复双引号
 
             return bDest.ToString();
         }
