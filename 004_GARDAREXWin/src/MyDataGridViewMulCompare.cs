@@ -75,8 +75,8 @@ namespace GARDAREX.Win{
                     object vl1= dgvCell1.Cells[sColName].Value;
                     object vl2 = dgvCell2.Cells[sColName].Value;
 
-                    string str0 = CommonSrv.GetShortType(type1);
-                    switch (str0) { 
+                    string shortType = CommonSrv.GetShortType(type1);
+                    switch (shortType) { 
                         case "number":
                             // Any numeric type is converted to decimal; a null or DBNull value
                             // sorts before any number.
