@@ -627,14 +627,12 @@ namespace GARDAREX.Db
 
         public int ReSelect(DataTable dataTable)
         {
-            int rows = Select(dataTable, true);
-            return rows;
+            return Select(dataTable, true);
         }
 
         public int Select(DataTable dataTable)
         {
-            int rows = Select(dataTable, false);
-            return rows;
+            return Select(dataTable, false);
         }
 
         public void Select(DataSet dataSet)
