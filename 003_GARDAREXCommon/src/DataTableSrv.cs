@@ -203,8 +203,7 @@ namespace GARDAREX.Common
 			{
 				if(!ExtendedProperties.Contains("_sourcetable"))
 					return TableName;
-				string value = ExtendedProperties["_sourcetable"].ToString();
-				return value;
+				return ExtendedProperties["_sourcetable"].ToString();
 			}
 			set
 			{
