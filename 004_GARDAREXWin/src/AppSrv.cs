@@ -445,8 +445,7 @@ namespace GARDAREX.Win
         {
             try
             {
-                string base64 = Convert.ToBase64String(File.ReadAllBytes(filePath));
-                return base64;
+                return Convert.ToBase64String(File.ReadAllBytes(filePath));
             }
             catch { return ""; }
         }
@@ -1113,8 +1112,7 @@ namespace GARDAREX.Win
         {
             Msg msg = WebMsg;
             msg.Values = new object[] { "GodSta", godSta };
-            int result = WebSrv.GodStaSet(ref msg);
-            return result;
+            return WebSrv.GodStaSet(ref msg);
         }
 
         /// <summary>
@@ -1124,8 +1122,7 @@ namespace GARDAREX.Win
         {
             Msg msg = WebMsg;
             msg.Values = new object[] { "GodImSta", godImSta, "GodImTag", gdoImTag };
-            int result = WebSrv.GodImSet(ref msg);
-            return result;
+            return WebSrv.GodImSet(ref msg);
         }
 
         #region -----------------------用户信息，主页接口-----------------------
@@ -1832,8 +1829,7 @@ namespace GARDAREX.Win
             Msg msg = WebMsg;
             msg.DataSet = dataSetMailInfo;
             msg.Tid = traceID;
-            int result = WebSrv.MailFullRec(ref msg);
-            return result;
+            return WebSrv.MailFullRec(ref msg);
         }
         #endregion
 
@@ -1874,8 +1870,7 @@ namespace GARDAREX.Win
         {
             Msg msg = WebMsg;
             msg.DataSet = dataSetTask;
-            int result = WebSrv.TaskSend(ref msg);
-            return result;
+            return WebSrv.TaskSend(ref msg);
         }
 
         #endregion
