@@ -226,10 +226,10 @@ namespace GARDAREX.Tests
                 // 保存...: 大小 is removed, the shown fields are stored "1", each once, as the grid lists them
                 ImportSettingsTests.Modal(Find<Button>(search, "bItemSeoSave").PerformClick, null, named =>
                 {
-                    Find<Control>(named, "DbItemSeoName").Text = "t28 字段";
+                    Find<Control>(named, "DbItemSeoName").Text = "rights 字段";
                     Find<Button>(named, "bSave").PerformClick();
                 });
-                string id = AppSrv.ItemDataScalar("ItemSeosGet").Split('|').Single(s => s.StartsWith("t28 字段=")).Split('=')[1];
+                string id = AppSrv.ItemDataScalar("ItemSeosGet").Split('|').Single(s => s.StartsWith("rights 字段=")).Split('=')[1];
                 DataTable view = AppSrv.ItemDataGet("aop_itemseo", id, "").Tables["aop_itemview"];
                 Assert.Single(view.Select("itemview_column='item_desc'"));
                 Assert.Empty(view.Select("itemview_column='item_size'"));

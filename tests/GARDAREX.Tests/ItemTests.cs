@@ -171,7 +171,7 @@ namespace GARDAREX.Tests
                 MyTreeView tree = Field<MyTreeView>(sheet, "TvItem");
                 Assert.True(tree.Nodes.Count > 1);          // 公共文件 lies under the second root, 公司资料
 
-                string dir = NewFolder(sheet, pub, "t13 目录");
+                string dir = NewFolder(sheet, pub, "sheet 目录");
                 Assert.Equal(pub, ((MyTreeNode)Nodes(tree.Nodes).Single(n => n.NodeID == dir).Parent).NodeID);
                 Assert.Single(Field<MyDataGridView>(sheet, "dgvItem").BindTable.Select("item_id='" + dir + "'"));
                 Assert.StartsWith("当前：" + (items + 1) + " 项 ， 共计：" + (items + 1) + " 项", NoteText(sheet));
@@ -179,7 +179,7 @@ namespace GARDAREX.Tests
                 // in the new folder, a folder of its own, selected and previewed; 删除 asks, moves it to the
                 // deleted box and takes it off the tree, the list, the count and the preview
                 Open(sheet, dir);
-                string id = NewFolder(sheet, dir, "t13 子目录");
+                string id = NewFolder(sheet, dir, "sheet 子目录");
                 Assert.Single(Nodes(tree.Nodes), n => n.NodeID == id);
                 MyDataGridView grid = Field<MyDataGridView>(sheet, "dgvItem");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (r.DataBoundItem as DataRowView)?["item_id"].ToString() == id).Cells["item_name"];
@@ -214,8 +214,8 @@ namespace GARDAREX.Tests
                 string pub = TreeId("B10", "公共文件");
                 string bin = TreeId("B06", null);
                 Open(sheet, pub);
-                string dir = NewFolder(sheet, pub, "t24 回收");
-                string ids = string.Join("|", new[] { "一", "二", "三" }.Select(n => NewFolder(sheet, dir, "t24 " + n)));
+                string dir = NewFolder(sheet, pub, "bin 回收");
+                string ids = string.Join("|", new[] { "一", "二", "三" }.Select(n => NewFolder(sheet, dir, "bin " + n)));
                 // the box emptied, then the three folders deleted into it
                 Open(sheet, bin);
                 Answer("确认", () => delete.Invoke(sheet, new object[] { "*" }));
@@ -261,26 +261,26 @@ namespace GARDAREX.Tests
             {
                 string pub = TreeId("B10", "公共文件");
                 Open(sheet, pub);
-                string from = NewFolder(sheet, pub, "t13 源");
-                string to = NewFolder(sheet, pub, "t13 目标");
-                string a = NewFolder(sheet, from, "t13 甲");
-                string b = NewFolder(sheet, from, "t13 乙");
-                string c = NewFolder(sheet, from, "t13 丙");
+                string from = NewFolder(sheet, pub, "sheet 源");
+                string to = NewFolder(sheet, pub, "sheet 目标");
+                string a = NewFolder(sheet, from, "sheet 甲");
+                string b = NewFolder(sheet, from, "sheet 乙");
+                string c = NewFolder(sheet, from, "sheet 丙");
 
                 sheet.ItemMove(a, to, "1");
-                Until(() => Idle(sheet) && Children(to, "item_name='t13 甲'").Length == 1, "the copy");
-                Assert.NotEqual(a, Children(to, "item_name='t13 甲'")[0]["item_id"].ToString());
+                Until(() => Idle(sheet) && Children(to, "item_name='sheet 甲'").Length == 1, "the copy");
+                Assert.NotEqual(a, Children(to, "item_name='sheet 甲'")[0]["item_id"].ToString());
                 Assert.Single(Children(from, "item_id='" + a + "'"));
                 // the same name again: 覆盖/忽略/取消, and 取消 leaves it as it is
                 List<string> asked = Answer("取消", () => sheet.ItemMove(a, to, "1"));
                 Assert.Single(asked);
                 Assert.StartsWith("此位置下已经包含同名文件", asked[0]);
                 Assert.True(Idle(sheet));
-                Assert.Single(Children(to, "item_name='t13 甲'"));
+                Assert.Single(Children(to, "item_name='sheet 甲'"));
                 // and 覆盖 replaces it: one 甲 there, the new copy
-                string first = Children(to, "item_name='t13 甲'")[0]["item_id"].ToString();
+                string first = Children(to, "item_name='sheet 甲'")[0]["item_id"].ToString();
                 Assert.Single(Answer("覆盖", () => sheet.ItemMove(a, to, "1")));
-                Until(() => Idle(sheet) && Children(to, "item_name='t13 甲'").Length == 1 && Children(to, "item_id='" + first + "'").Length == 0, "the copy replaced");
+                Until(() => Idle(sheet) && Children(to, "item_name='sheet 甲'").Length == 1 && Children(to, "item_id='" + first + "'").Length == 0, "the copy replaced");
 
                 sheet.ItemMove(b, to, "2");
                 Until(() => Idle(sheet) && Children(to, "item_id='" + b + "'").Length == 1, "the moved folder");
@@ -302,10 +302,10 @@ namespace GARDAREX.Tests
             {
                 string pub = TreeId("B10", "公共文件");
                 Open(sheet, pub);
-                string from = NewFolder(sheet, pub, "t32 源");
+                string from = NewFolder(sheet, pub, "paste 源");
                 // the target's id ends with the copied folder's, as ids 12 and 112 do
                 DataSet ds = AppSrv.ItemDataGet("aop_item", "", "B10");
-                AppSrvTests.AddItem(ds, "B10", pub, "t32 目标");
+                AppSrvTests.AddItem(ds, "B10", pub, "paste 目标");
                 string to = "1" + from;
                 ds.Tables["aop_item"].Rows[0]["item_id"] = to;
                 AppSrv.ItemNewSave(ds);
@@ -320,7 +320,7 @@ namespace GARDAREX.Tests
                 Assert.True(Field<ToolStripMenuItem>(sheet, "tsmMailPaste").Enabled);
                 Assert.True(Field<ToolStripMenuItem>(sheet, "tsmItemPaste").Enabled);
                 MarkTests.Click(sheet, "tsmMailPaste");
-                Until(() => Idle(sheet) && Children(to, "item_name='t32 源'").Length == 1, "the copy in the target");
+                Until(() => Idle(sheet) && Children(to, "item_name='paste 源'").Length == 1, "the copy in the target");
             });
         }
 
@@ -329,7 +329,7 @@ namespace GARDAREX.Tests
         [Fact]
         public void Sheet_NewFileCancelledAddsNothingFromTheClipboard()
         {
-            string local = Path.Combine(Path.GetTempPath(), "t13-" + Guid.NewGuid().ToString("N") + ".txt");
+            string local = Path.Combine(Path.GetTempPath(), "sheet-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(local, "剪贴板上的文件");
             try
             {
@@ -361,7 +361,7 @@ namespace GARDAREX.Tests
         [Fact]
         public void Sheet_UploadedFileListsWithItsIconAndDownloadsAgain()
         {
-            string local = Path.Combine(Path.GetTempPath(), "t13-" + Guid.NewGuid().ToString("N") + ".txt");
+            string local = Path.Combine(Path.GetTempPath(), "sheet-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(local, "上传 13");
             try
             {
@@ -369,7 +369,7 @@ namespace GARDAREX.Tests
                 {
                     string pub = TreeId("B10", "公共文件");
                     Open(sheet, pub);
-                    string dir = NewFolder(sheet, pub, "t13 文件夹");
+                    string dir = NewFolder(sheet, pub, "sheet 文件夹");
                     Open(sheet, dir);
                     AppSrv.AppFileTable.Clear();                // no transfer left over from an earlier run holds the queue
 
@@ -446,9 +446,9 @@ namespace GARDAREX.Tests
                 Open(sheet, org);
                 sheet.ItemNew("Ba3", "Ba3", org, "");
                 Form dept = sheet.OwnedForms.Single(f => f is FormItemDir && !f.IsDisposed);
-                Find<Control>(dept, "DbItemName").Text = "t13 部门";
+                Find<Control>(dept, "DbItemName").Text = "sheet 部门";
                 Find<Button>(dept, "bOk").PerformClick();
-                string id = Children(org, "item_name='t13 部门'").Single()["item_id"].ToString();
+                string id = Children(org, "item_name='sheet 部门'").Single()["item_id"].ToString();
                 MyTreeView tree = Field<MyTreeView>(sheet, "TvItem");
                 Assert.Single(Nodes(tree.Nodes), n => n.NodeID == id);
                 Assert.True(AppSrv.ItemRightGet(id, "6"));
@@ -480,10 +480,10 @@ namespace GARDAREX.Tests
                     zhang = node.NodeID;
                     Find<Button>(god, "bOk").PerformClick();
                 });
-                Find<Control>(form, "DbItemName").Text = "t32 记录";
+                Find<Control>(form, "DbItemName").Text = "paste 记录";
                 Field<ToolStripItem>(form, "tsMenuSave").PerformClick();
                 Assert.True(form.IsDisposed);
-                string id = Children(pub, "item_name='t32 记录'").Single()["item_id"].ToString();
+                string id = Children(pub, "item_name='paste 记录'").Single()["item_id"].ToString();
                 Assert.Single(AppSrv.ItemDataGet("aop_item", new object[] { id, "B15" }).Tables["aop_itemown"].Select("itemown_own='" + zhang + "'"));
             });
         }
@@ -497,7 +497,7 @@ namespace GARDAREX.Tests
             {
                 string pub = TreeId("B10", "公共文件");
                 Open(sheet, pub);
-                string upper = NewFolder(sheet, pub, "t28 上级");
+                string upper = NewFolder(sheet, pub, "rights 上级");
 
                 // 添加... picks 张伟 in FormListGod: his own right, 继承 unticked; 确认 saves it
                 sheet.ItemProperty("B10", upper);
@@ -515,7 +515,7 @@ namespace GARDAREX.Tests
 
                 // in a folder below, his right is inherited: 继承 ticked, and 删除 refuses it
                 Open(sheet, upper);
-                string lower = NewFolder(sheet, upper, "t28 下级");
+                string lower = NewFolder(sheet, upper, "rights 下级");
                 sheet.ItemProperty("B10", lower);
                 dir = sheet.OwnedForms.OfType<FormItemDir>().Single(f => !f.IsDisposed);
                 Find<TabControl>(dir, "tabMain").SelectedIndex = 1;
@@ -545,8 +545,8 @@ namespace GARDAREX.Tests
             {
                 string pub = TreeId("B10", "公共文件");
                 Open(sheet, pub);
-                string box = NewFolder(sheet, pub, "t13 批量");
-                string ids = NewFolder(sheet, box, "t13 一") + "|" + NewFolder(sheet, box, "t13 二");
+                string box = NewFolder(sheet, pub, "sheet 批量");
+                string ids = NewFolder(sheet, box, "sheet 一") + "|" + NewFolder(sheet, box, "sheet 二");
 
                 // FormListGod1 picks zhang (sub-items kept); FormListType a second folder type
                 string zhang = AppSrv.ItemDataGet("aov_itemuser").Tables[0].Select("itemuser_name='张伟'").First()["itemuser_id"].ToString();
@@ -554,9 +554,9 @@ namespace GARDAREX.Tests
                 DataSet types = AppSrv.ItemDataGet("aop_type1", "B10");
                 DataRow type = types.Tables["aop_type1"].NewRow();
                 type.ItemArray = types.Tables["aop_type1"].Rows[0].ItemArray;
-                type["type1_id"] = AppSrv.SessionOrgGod + "B10t13";
+                type["type1_id"] = AppSrv.SessionOrgGod + "B10sheet";
                 type["type1_org"] = AppSrv.SessionOrgGod;
-                type["type1_name"] = "t13 专题";
+                type["type1_name"] = "sheet 专题";
                 types.Tables["aop_type1"].Rows.Add(type);
                 AppSrv.ItemDataSet("", types);
                 string typeId = type["type1_id"].ToString();
@@ -599,10 +599,10 @@ namespace GARDAREX.Tests
                 Assert.True(ok.Enabled);
                 Assert.Equal(new[] { "【搜索名称】不能为空" }, Answer("确认", () => ok.PerformClick()));
                 Assert.False(seo.IsDisposed);
-                Type(seo, "DbItemName", "t13 搜索", "bOk");
+                Type(seo, "DbItemName", "sheet 搜索", "bOk");
                 ok.PerformClick();
                 Assert.True(seo.IsDisposed);
-                Assert.Single(Children(pub, "item_name='t13 搜索' AND type1_type='B09'"));
+                Assert.Single(Children(pub, "item_name='sheet 搜索' AND type1_type='B09'"));
                 Assert.StartsWith("当前：" + (items + 1) + " 项", NoteText(sheet));
                 sheet.ItemNew("B09", "B09", pub, "");
                 seo = sheet.OwnedForms.OfType<FormItemSeo>().Single(f => !f.IsDisposed);
@@ -616,10 +616,10 @@ namespace GARDAREX.Tests
                 Assert.True(doc.IsDisposed);
                 sheet.ItemNew("E08", "E08", pub, "");
                 doc = sheet.OwnedForms.OfType<FormItemDoc>().Single(f => !f.IsDisposed);
-                Type(doc, "DbItemName", "t13 单据", "bOk");
+                Type(doc, "DbItemName", "sheet 单据", "bOk");
                 Find<Button>(doc, "bOk").PerformClick();
                 Assert.True(doc.IsDisposed);
-                Assert.Single(Children(pub, "item_name='t13 单据'"));
+                Assert.Single(Children(pub, "item_name='sheet 单据'"));
 
                 // 属性 of a folder, closed untouched: no question; a typed box asks
                 sheet.ItemProperty("B10", pub);
@@ -628,14 +628,14 @@ namespace GARDAREX.Tests
                 Assert.True(dir.IsDisposed);
                 sheet.ItemProperty("B10", pub);
                 dir = sheet.OwnedForms.Single(f => f is FormItemDir && !f.IsDisposed);
-                Type(dir, "DbItemCode", "T13", "bCancel");
+                Type(dir, "DbItemCode", "CODE", "bCancel");
                 Assert.Equal(new[] { "【公共文件】资料已发生改变，确认放弃？" }, Answer("确认", () => Find<Button>(dir, "bCancel").PerformClick()));
                 Assert.True(dir.IsDisposed);
                 // the close box with the cursor still in the changed box asks too
                 sheet.ItemProperty("B10", pub);
                 dir = sheet.OwnedForms.Single(f => f is FormItemDir && !f.IsDisposed);
                 Find<Control>(dir, "DbItemDesc").Focus();
-                Find<Control>(dir, "DbItemDesc").Text = "t24";
+                Find<Control>(dir, "DbItemDesc").Text = "changed";
                 Assert.Equal(new[] { "【公共文件】资料已发生改变，确认放弃？" }, Answer("确认", () => dir.Close()));
                 Assert.True(dir.IsDisposed);
 
