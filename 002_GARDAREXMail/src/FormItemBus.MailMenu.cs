@@ -146,10 +146,10 @@ namespace GARDAREX.Mail
                 else
                 {
                     string desPath = _DisplayIdPath;
-                    // Clipboard text always begins with a three-character marker, "@C:" for copy
+                    // A set clipboard text begins with a three-character marker, "@C:" for copy
                     // or "@T:" for cut. Substring(3) leaves only the "|" separated ids, and
                     // RemoveEmptyEntries drops the empty piece left when nothing was collected.
-                    if (string.IsNullOrEmpty(AppFrame.ClipboardText) || AppFrame.ClipboardText.Length < 3) return;
+                    if (AppFrame.ClipboardText.Length < 3) return;
                     string[] itemIDs = AppFrame.ClipboardText.Substring(3).Split(new char[] { '|' },
                         StringSplitOptions.RemoveEmptyEntries);
                     foreach (string itemID in itemIDs)
