@@ -250,6 +250,16 @@ namespace GARDAREX.Tests
             Assert.Contains("合同请过目", got.Tables["aop_item"].Rows[0]["item_body"].ToString());
         }
 
+        /// <summary>Debian's python3-aiosmtpd on a free local port, storing what it receives in the maildir box.</summary>
+        private static Process StartReceiver(string box, out int port)
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + port + " -c aiosmtpd.handlers.Mailbox " + box) { UseShellExecute = false });
+        }
+
         // ---- an account marked 默认为本地计算机发送 sends by SMTP from the client, a forwarded stored file too ----
 
         [Fact]
@@ -259,12 +269,8 @@ namespace GARDAREX.Tests
             new Random(17).NextBytes(data);
             string file = TempFile("quote.bin", data);
             string box = Path.Combine(Path.GetDirectoryName(file), "maildir");
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            // Debian's python3-aiosmtpd, storing what it receives in a maildir
-            Process receiver = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + port + " -c aiosmtpd.handlers.Mailbox " + box) { UseShellExecute = false });
+            int port;
+            Process receiver = StartReceiver(box, out port);
             string subject = "Quote " + Guid.NewGuid().ToString("N").Substring(0, 8);
             FormFrame frame;
             FormItem sheet = Start("zhang", "zhang123", out frame);
@@ -317,11 +323,8 @@ namespace GARDAREX.Tests
         {
             string box = Path.Combine(Path.GetTempPath(), "gx-mail-" + Guid.NewGuid().ToString("N"), "maildir");
             Directory.CreateDirectory(Path.GetDirectoryName(box));
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            Process receiver = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + port + " -c aiosmtpd.handlers.Mailbox " + box) { UseShellExecute = false });
+            int port;
+            Process receiver = StartReceiver(box, out port);
             AppSrv.GodLogIn("zhang", "zhang123", "");
             DataSet account = AppSrv.ItemDataGet("aop_ema", "zhang@gardarex.local");
             try
