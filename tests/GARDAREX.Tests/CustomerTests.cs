@@ -48,7 +48,7 @@ namespace GARDAREX.Tests
         /// Runs act and answers the dialogs it opens on this thread, in order: each step gets the newest modal
         /// form act opened and tells whether it was the one it answers.
         /// </summary>
-        private static void Answering(Action act, params Func<Form, bool>[] steps)
+        internal static void Answering(Action act, params Func<Form, bool>[] steps)
         {
             int next = 0;
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();

@@ -339,16 +339,7 @@ namespace GARDAREX.Tests
                     Open(sheet, pub);
                     Clipboard.SetFileDropList(new StringCollection { local });
                     // 新建→文件, and the file dialog cancelled
-                    using (Timer timer = new Timer { Interval = 100 })
-                    {
-                        timer.Tick += delegate
-                        {
-                            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !f.InvokeRequired);
-                            if (dialog != null) dialog.CancelButton.PerformClick();
-                        };
-                        timer.Start();
-                        sheet.ItemNew("E09", "E09", pub, "");
-                    }
+                    CustomerTests.Answering(() => sheet.ItemNew("E09", "E09", pub, ""), f => { f.CancelButton.PerformClick(); return true; });
                     Assert.False(WinTests.PumpUntil(() => Children(pub, "item_name='" + Path.GetFileName(local) + "'").Length > 0, 3000), "the clipboard's file was added");
                 });
             }
