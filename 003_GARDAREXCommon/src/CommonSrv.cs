@@ -2102,8 +2102,11 @@ namespace GARDAREX.Common
                 //投递方式：Network
                 MySmtp.DeliveryMethod = SmtpDeliveryMethod.Network;
 
-                //发送
-                MySmtp.Send(MyMail);
+                //发送, 然后释放附件文件
+                using (MyMail.Attachments)
+                {
+                    MySmtp.Send(MyMail);
+                }
                 //----------- 发送完成
                 #endregion
             }

@@ -355,6 +355,27 @@ namespace GARDAREX.Tests
             Assert.Contains("boss@example.com", rcpt);
         }
 
+        [Fact]
+        public void MailSentFromThisComputer_FreesItsAttachmentForTheNextMailThatCopiesIt()
+        {
+            string file = TempFile("again.bin", new byte[] { 1, 2, 3 });
+            int port;
+            Process receiver = StartReceiver(Path.Combine(Path.GetDirectoryName(file), "maildir"), out port);
+            try
+            {
+                Assert.True(WinTests.PumpUntil(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }), "the receiver did not start");
+                CommonSrv.MailSend("zhang@gardarex.local", "partner@example.com", "", "", "Again", "0", "Sent again.", "3", new List<string> { file }, null,
+                    "", "", "", "127.0.0.1", port, "0", "0", "");
+                File.WriteAllBytes(file, new byte[] { 4 });    // AppSrv.MailSend copies a forwarded file over the one the last mail sent
+            }
+            finally
+            {
+                receiver.Kill();
+                receiver.WaitForExit();
+                Directory.Delete(Path.GetDirectoryName(file), true);
+            }
+        }
+
         // ---- the rules the jobs rest on ----
 
         /// <summary>Clicks a button and answers the message box it opens; returns that box's text (null: none).</summary>
