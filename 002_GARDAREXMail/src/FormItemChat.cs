@@ -345,7 +345,7 @@ namespace GARDAREX.Mail
                                 this.DbChatBody.InsertHtml("<div style=\"font-size:9pt;color: red;margin-bottom:5px;\">—————" + chatDate.ToString("yyyy-MM-dd") + "—————</div>", true);
                             this.DbChatBody.InsertHtml("<div style=\"font-size:9pt;color: " + (chatGod == AppSrv.SessionUserGod ? "gray;" : "#008000;") + "\">"
                                     + System.Net.WebUtility.HtmlEncode(chatGodAli) + " " + chatDate.ToString("HH:mm:ss") + " </div>", true);
-                            ele = this.DbChatBody.InsertHtml("<div style=\"margin-left:15px;margin-top:3px;margin-bottom:3px;\">" + chat1Body + "</div>", true);
+                            ele = this.DbChatBody.InsertHtml("<div style=\"margin-left:15px;margin-top:3px;margin-bottom:3px;\">" + ResSrv.ChatHtml(chat1Body) + "</div>", true);
                         }
                         this._HashChats[chatCode] = chatCount;
                         if (ele != null)

@@ -911,7 +911,7 @@ namespace GARDAREX.Mail
 			// script extensions. Save As stays available.
 			if (!eFile.Contains(".") || eFile.Contains("(") ||
 				eFile.Contains(".exe") || eFile.Contains(".bat") || eFile.Contains(".msi") ||
-				eFile.Contains(".vbs") || eFile.Contains(".js") || eFile.Contains(".cmd") || eFile.Contains(".scr"))
+				eFile.Contains(".vbs") || eFile.Contains(".js") || eFile.Contains(".cmd") || eFile.Contains(".scr") || ResSrv.IsRunFile(eFile))
 			{
 				this.tsmAttaOpen.Enabled = false;
 			}

@@ -240,7 +240,7 @@ namespace GARDAREX.Mail
                         string from = row["chat1_date"].ToString();
                         ChatNo = (int)row["chat1_no"];
 
-                        DbChatBody.InsertHtml(body, true);
+                        DbChatBody.InsertHtml(ResSrv.ChatHtml(body), true);
                     }
                 }
             }

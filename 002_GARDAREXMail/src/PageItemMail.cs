@@ -809,7 +809,7 @@ namespace GARDAREX.Mail
             attaName = attaName.ToLower();
             if (!attaName.Contains(".") || attaName.Contains("%") || attaName.Contains(".exe") ||
                 attaName.Contains(".bat") || attaName.Contains(".msi") || attaName.Contains(".vbs") ||
-                attaName.Contains(".js") || attaName.Contains(".cmd") || attaName.Contains(".scr"))
+                attaName.Contains(".js") || attaName.Contains(".cmd") || attaName.Contains(".scr") || ResSrv.IsRunFile(attaName))
             {
                 tsmAttaOpen.Enabled = false;
                 return;

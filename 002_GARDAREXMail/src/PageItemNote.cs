@@ -61,7 +61,7 @@ namespace GARDAREX.Mail
             }
             tsmAttaSave.Enabled = true;
             text = text.ToLower();
-            if (text.Contains(".") && !text.Contains("%") && !text.Contains(".exe") && !text.Contains(".bat") && !text.Contains(".msi") && !text.Contains(".vbs") && !text.Contains(".js") && !text.Contains(".cmd") && !text.Contains(".scr"))
+            if (text.Contains(".") && !text.Contains("%") && !text.Contains(".exe") && !text.Contains(".bat") && !text.Contains(".msi") && !text.Contains(".vbs") && !text.Contains(".js") && !text.Contains(".cmd") && !text.Contains(".scr") && !ResSrv.IsRunFile(text))
             {
                 tsmAttaOpen.Enabled = true;
                 return;

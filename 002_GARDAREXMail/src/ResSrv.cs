@@ -534,6 +534,32 @@ namespace GARDAREX.Mail
         }
 
         /// <summary>
+        /// Program and script types that the attachment menus do not open, beside the ones each menu
+        /// names itself.
+        /// </summary>
+        private static readonly string[] RunFileExtensions = { ".com", ".pif", ".hta", ".cpl", ".msc", ".msp", ".jar", ".jse", ".vbe",
+            ".wsf", ".wsh", ".wsc", ".ps1", ".psm1", ".reg", ".lnk", ".url", ".inf", ".scf", ".sct", ".chm", ".application", ".gadget", ".shs" };
+
+        /// <summary>
+        /// 是否可执行文件：名称的扩展名是RunFileExtensions之一。
+        /// </summary>
+        public static bool IsRunFile(string fileName)
+        {
+            int dot = fileName.LastIndexOf('.');
+            return dot >= 0 && Array.IndexOf(RunFileExtensions, fileName.Substring(dot).ToLower()) >= 0;
+        }
+
+        /// <summary>
+        /// 对话内容：去掉脚本、事件等能执行的部分，保留格式和图片。
+        /// </summary>
+        public static string ChatHtml(string html)
+        {
+            Ganss.Xss.HtmlSanitizer sanitizer = new Ganss.Xss.HtmlSanitizer();
+            sanitizer.AllowedSchemes.Add("file");
+            return sanitizer.Sanitize(html);
+        }
+
+        /// <summary>
         /// 添加附件
         /// </summary>
         /// <param name="lvAttachment"></param>

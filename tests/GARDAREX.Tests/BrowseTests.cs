@@ -94,7 +94,7 @@ namespace GARDAREX.Tests
         }
 
         [Fact]
-        public void PreviewAttachmentMenu_OffersSaveAgainAfterAFileStillUploading()
+        public void PreviewAttachmentMenu_OffersSaveAgainAfterAFileStillUploadingButDoesNotOpenAScript()
         {
             string inbox = SignInAndFind("B04");
             string pub = AppSrv.ItemListGet("").Tables[0].Select("item_name='公共文件'").Single()["item_id"].ToString();
@@ -112,9 +112,10 @@ namespace GARDAREX.Tests
                     sheet.OpenItemBody(item[0], item[1], body);
                     Control page = body.Controls.OfType<MyControl>().Single();
                     ListView list = Find<ListView>(page, "lvAttachment");
-                    // as ResSrv.AttachmentBuild lists a file still uploading and a stored one
+                    // as ResSrv.AttachmentBuild lists a file still uploading and stored ones
                     list.Items.Add(new ListViewItem("报价单.txt (1KB 上传50.00%)") { Name = "报价单.txt" });
                     list.Items.Add(new ListViewItem("合同.txt (1KB)") { Name = "合同.txt" });
+                    list.Items.Add(new ListViewItem("维护.ps1 (1KB)") { Name = "维护.ps1" });
                     foreach (ListViewItem atta in list.Items)
                     {
                         list.SelectedItems.Clear();
@@ -124,6 +125,8 @@ namespace GARDAREX.Tests
                             .Invoke(Field<ContextMenuStrip>(page, "cmsAtta"), new object[] { new System.ComponentModel.CancelEventArgs() });
                     }
                     Assert.True(Field<ToolStripItem>(page, "tsmAttaSave").Enabled, page.GetType().Name);
+                    // a stored script is saved, not opened
+                    Assert.False(Field<ToolStripItem>(page, "tsmAttaOpen").Enabled, page.GetType().Name);
                 }
             }
         }

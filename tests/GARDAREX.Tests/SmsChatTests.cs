@@ -166,6 +166,8 @@ namespace GARDAREX.Tests
                     Assert.Equal(zhangChat.HotChatCode, adminChat.HotChatCode);
                     Assert.Contains("周四见面谈？", Body(adminChat, "DbChatBody").BodyText);
                     Say(adminChat, "好的");
+                    // markup from another member's box (as a rich editor sends it) keeps its form but not its script
+                    AppSrv.ChatSend(adminChat.HotChatCode, "<b>周四</b><img src=\"x.png\" onerror=\"alert(1)\"><script>alert(2)</script>");
                     adminChat.FormClose();
                 }
 
@@ -178,6 +180,9 @@ namespace GARDAREX.Tests
                     System.Threading.Thread.Sleep(10);
                 }
                 Assert.Contains("好的", Body(zhangChat, "DbChatBody").BodyText);
+                Assert.True(WinTests.PumpUntil(() => Body(zhangChat, "DbChatBody").BodyHtml.Contains("<b>周四</b>")), "the markup did not reach zhang");
+                Assert.DoesNotContain("onerror", Body(zhangChat, "DbChatBody").BodyHtml);
+                Assert.DoesNotContain("<script", Body(zhangChat, "DbChatBody").BodyHtml);
                 Assert.Null(Notice());
                 zhangChat.FormClose();
             }
