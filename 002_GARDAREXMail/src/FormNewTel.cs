@@ -141,7 +141,7 @@ namespace GARDAREX.Mail
 			string fileName = lvAttachment.SelectedItems[0].Tag.ToString().ToLower();
 			// A plain substring test, so any name merely containing ".js" (for example "a.json")
 			// is also blocked. A name with no dot at all is blocked too.
-			if (fileName.Contains(".") == false || fileName.Contains(".exe") || fileName.Contains(".bat") || fileName.Contains(".msi") || fileName.Contains(".vbs") || fileName.Contains(".js") || fileName.Contains(".cmd") || fileName.Contains(".scr"))
+			if (fileName.Contains(".") == false || fileName.Contains(".exe") || fileName.Contains(".bat") || fileName.Contains(".msi") || fileName.Contains(".vbs") || fileName.Contains(".js") || fileName.Contains(".cmd") || fileName.Contains(".scr") || ResSrv.IsRunFile(fileName))
 			{
 				tsmAttaOpen.Enabled = false;
 			}
@@ -173,7 +173,14 @@ namespace GARDAREX.Mail
 						string ResID = lvAttachment.SelectedItems[0].Name;
 						if (fileName != "")
 						{
-							Process.Start(fileName);
+							// A stored attachment opens from its cached copy, downloaded first when not there yet.
+							string cacheFile = AppSrv.AppCachePath + ResID + "/" + fileName;
+							if (!File.Exists(cacheFile))
+							{
+								AppSrv.FileDownloadLog("21", ResID, fileName, "", "");
+								if (new GARDAREX.Win.FormBarFile(ResID, fileName).ShowDialog() != DialogResult.OK) return;
+							}
+							Process.Start(cacheFile);
 						}
 					}
 				}
@@ -252,7 +259,13 @@ namespace GARDAREX.Mail
 						{
 							if (fileName != "")
 							{
-								Process.Start(fileName);
+								string cacheFile = AppSrv.AppCachePath + ResID + "/" + fileName;
+								if (!File.Exists(cacheFile))
+								{
+									AppSrv.FileDownloadLog("21", ResID, fileName, "", "");
+									if (new GARDAREX.Win.FormBarFile(ResID, fileName).ShowDialog() != DialogResult.OK) return;
+								}
+								Process.Start(cacheFile);
 							}
 						}
 					}
@@ -386,7 +399,7 @@ namespace GARDAREX.Mail
 						else
 						{
 							// A local file that has vanished aborts the whole save. The outer
-							// catch swallows this, so the form simply stays open and unsaved.
+							// catch shows this, and the form stays open and unsaved.
 							throw new Exception("文件不存在：" + strFilenName);
 						}
 					}
@@ -448,9 +461,9 @@ namespace GARDAREX.Mail
 				this.DialogResult = DialogResult.OK;
 				this.Close();
 			}
-			catch
+			catch (Exception ex)
 			{
-
+				MessageBoxShow("保存失败：" + ex.Message, false);
 			}
 
 		}

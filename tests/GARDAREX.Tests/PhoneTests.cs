@@ -252,9 +252,15 @@ namespace GARDAREX.Tests
                     Record(rec, 1200);
                     Attach(rec, file);
 
-                    // the mistake the save checks for: a listed file gone from the disk keeps the record open, unsaved
+                    // the mistake the save checks for: a listed file gone from the disk keeps the record open, unsaved, and is told
                     File.Delete(file);
-                    Field<Button>(rec, "bSend").PerformClick();
+                    string told = null;
+                    Modal<FormMessageBox>(() => Field<Button>(rec, "bSend").PerformClick(), box =>
+                    {
+                        told = Find<Control>(box, "tbMsgText").Text;
+                        Find<Button>(box, "bCommand3").PerformClick();
+                    });
+                    Assert.Contains("文件不存在", told);
                     Assert.False(rec.IsDisposed);
                     Assert.Empty(AppSrv.AppFileTable.Select("file_source='" + id + "'"));
 
@@ -267,6 +273,13 @@ namespace GARDAREX.Tests
                     // opened again from the notice, 保存 stores no file again and keeps the record's size
                     rec = OpenRecord(tel);
                     Assert.Equal(2, rec.lvAttachment.Items.Count);
+                    // 打开 on the stored file: it is downloaded to the cache and opened from there (no program opens it here)
+                    ListViewItem note = rec.lvAttachment.Items.Cast<ListViewItem>().Single(i => i.Tag.ToString() == Path.GetFileName(file));
+                    note.Selected = true;
+                    Action open = () => typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(Field<ContextMenuStrip>(rec, "cmsAtta"), new object[] { new ToolStripItemClickedEventArgs(Field<ToolStripItem>(rec, "tsmAttaOpen")) });
+                    Modal<FormMessageBox>(() => Modal<FormBarFile>(open, bar => { }), box => Find<Button>(box, "bCommand3").PerformClick());
+                    Assert.Equal("通话备注", File.ReadAllText(AppSrv.AppCachePath + note.Name + "/" + note.Tag));
                     Field<Button>(rec, "bSend").PerformClick();
                     Assert.True(rec.IsDisposed);
                     Assert.Equal(2, AppSrv.AppFileTable.Select("file_source='" + id + "'").Length);
