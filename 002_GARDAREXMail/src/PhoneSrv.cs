@@ -38,7 +38,7 @@ namespace GARDAREX.Mail
                         && System.IO.File.Exists("phonic_utool.dll") && System.IO.File.Exists("phonic_utoolI.dll")
                         && System.IO.File.Exists("phonic_utoolII.dll"))
                     {
-                        System.Diagnostics.Process.Start("regsvr32", "phonic_usb.ocx /s");
+                        System.Diagnostics.Process.Start("regsvr32", "phonic_usb.ocx /s").WaitForExit();
                         AppSubRoot = AppRoot.OpenSubKey(OCXMSCOMM);
                     }
                 }
