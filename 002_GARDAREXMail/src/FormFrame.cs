@@ -66,10 +66,11 @@ namespace GARDAREX.Mail {
             this._ListSheetItems = new List<Win.ISheetItem>();
 
             // Tray tooltip: user type "9" shows the organization name and type "1" shows the user
-            // name instead of the alias.
-            this.notifyIcon1.Text = (Win.AppSrv.SessionUserType == "9" ? Win.AppSrv.SessionOrgName : "GARDAREX 给企业用的邮件客户端")
+            // name instead of the alias. The tray takes at most 63 characters.
+            string trayText = (Win.AppSrv.SessionUserType == "9" ? Win.AppSrv.SessionOrgName : "GARDAREX 给企业用的邮件客户端")
                 + "\r\n" + (Win.AppSrv.SessionUserType == "1" ? Win.AppSrv.SessionUserName : Win.AppSrv.SessionUserAlias)
                 + "\r\n" + Win.AppSrv.SessionUserMail;
+            this.notifyIcon1.Text = trayText.Length > 63 ? trayText.Substring(0, 63) : trayText;
             this.Hide();
         }
 

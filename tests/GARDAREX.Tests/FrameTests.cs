@@ -116,6 +116,8 @@ namespace GARDAREX.Tests
         public void TrayLogOut_EndsTheFrameWithOkAndClosesTheSession()
         {
             AppSrv.GodLogIn("admin", "admin123", "");
+            // an address long enough that the tray's three lines pass the 63 characters its tip takes
+            AppSrv.SessionUserMail = "administrator.head.office@gardarex-enterprise.com";
             List<string> shown = new List<string>();
             FormFrame frame = RunFrame((f, sheet) => Field<ToolStripMenuItem>(f, "tsmLogOut").PerformClick(), shown);
 
