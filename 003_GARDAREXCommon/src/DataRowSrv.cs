@@ -424,9 +424,8 @@ namespace GARDAREX.Common
                 return false;
             }
 
-            // The two versions are compared as object references, so boxed values are compared by
-            // identity, not by value.
-            if (_DataRow[columnName, DataRowVersion.Original] != _DataRow[columnName, DataRowVersion.Current])
+            // The two versions are compared by value: an unchanged column is not updated.
+            if (object.Equals(_DataRow[columnName, DataRowVersion.Original], _DataRow[columnName, DataRowVersion.Current]))
             {
                 return false;
             }

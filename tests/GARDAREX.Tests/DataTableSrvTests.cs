@@ -279,5 +279,17 @@ namespace GARDAREX.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = was;
             }
         }
+
+        // ---- one row: changed columns, keys, values read up the parent chain ----
+
+        [Fact]
+        public void IsUpdate_TellsChangedColumnFromUnchangedOne()
+        {
+            DataTable t = Rows();
+            t.Rows[0]["item_no"] = 9;
+
+            Assert.True(new DataRowSrv(t.Rows[0]).IsUpdate("item_no"));
+            Assert.False(new DataRowSrv(t.Rows[0]).IsUpdate("item_type"));
+        }
     }
 }
