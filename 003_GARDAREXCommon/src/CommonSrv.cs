@@ -1305,7 +1305,7 @@ namespace GARDAREX.Common
                     st1.Remove(0, st1.Length);
                     st1.Append("");
                 }
-                else if (n > len)
+                else if (n > len && st1.Length > 0)
                 {
                     result.Add(st1.ToString());
                     n = 0;
