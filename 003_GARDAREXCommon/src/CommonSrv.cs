@@ -1056,7 +1056,7 @@ namespace GARDAREX.Common
                 }
                 foreach (IPAddress a in serverIPAddress.AddressList)
                 {
-                    if (ls.ToString().Contains(a.ToString()))//你的机器IP相当于服务器的hostNameOrAddress IP
+                    if ((ls.ToString() + "|").Contains("|" + a.ToString() + "|"))//你的机器IP相当于服务器的hostNameOrAddress IP
                     {
                         return true;
                     }
