@@ -255,12 +255,18 @@ namespace GARDAREX.Common
             DataRow tempDataRow = _DataRow;
             dataRowList.Add(tempDataRow);
 
-            // The walk stops at the first table with no parent relation or with more than one.
+            // The walk stops at the first table with no parent relation or with more than one, or
+            // at the first row with no parent row.
             while (tempDataRow.Table.ParentRelations.Count == 1)
             {
                 DataRelation dataRelation = tempDataRow.Table.ParentRelations[0];
 
                 tempDataRow = tempDataRow.GetParentRow(dataRelation);
+                if (tempDataRow == null)
+                {
+                    break;
+                }
+
                 dataRowList.Add(tempDataRow);
             }
 

@@ -291,5 +291,22 @@ namespace GARDAREX.Tests
             Assert.True(new DataRowSrv(t.Rows[0]).IsUpdate("item_no"));
             Assert.False(new DataRowSrv(t.Rows[0]).IsUpdate("item_type"));
         }
+
+        [Fact]
+        public void GetContextValue_RowWithoutParentRowReadsOnlyItself()
+        {
+            DataSet ds = new DataSet();
+            DataTable head = ds.Tables.Add("head");
+            head.Columns.Add("id", typeof(string));
+            head.Columns.Add("title", typeof(string));
+            DataTable line = ds.Tables.Add("line");
+            line.Columns.Add("head_id", typeof(string));
+            line.Columns.Add("qty", typeof(int));
+            ds.Relations.Add(head.Columns["id"], line.Columns["head_id"]);
+            head.Rows.Add("A1", "first");
+            DataRow row = line.Rows.Add(null, 3);
+
+            Assert.Equal(new object[] { 3, null }, new DataRowSrv(row).GetContextValue("qty|title"));
+        }
     }
 }
