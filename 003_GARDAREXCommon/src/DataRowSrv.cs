@@ -118,8 +118,9 @@ namespace GARDAREX.Common
         /// </summary>
         public string GetRowExp(string keyStr, string expStr, bool isDb)
         {
-            // A detached row has no Current version, so Default is read for it.
-            return GetRowExp(keyStr, expStr, ((_DataRow.RowState == DataRowState.Detached) ? DataRowVersion.Default : DataRowVersion.Current), isDb);
+            // A detached row has no Current version, so Default is read for it; a deleted row has
+            // none either, so its Original key values are read.
+            return GetRowExp(keyStr, expStr, ((_DataRow.RowState == DataRowState.Detached) ? DataRowVersion.Default : ((_DataRow.RowState == DataRowState.Deleted) ? DataRowVersion.Original : DataRowVersion.Current)), isDb);
         }
 
         /// <summary>

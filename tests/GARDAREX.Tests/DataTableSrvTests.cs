@@ -259,6 +259,22 @@ namespace GARDAREX.Tests
         }
 
         [Fact]
+        public void GetParentRowExp_ReadsADeletedParentRowsOriginalKey()
+        {
+            DataSet ds = new DataSet();
+            DataTable head = ds.Tables.Add("head");
+            head.Columns.Add("id", typeof(string));
+            DataTable line = ds.Tables.Add("line");
+            line.Columns.Add("head_id", typeof(string));
+            ds.Relations.Add(head.Columns["id"], line.Columns["head_id"]);
+            head.Rows.Add("A1");
+            head.AcceptChanges();
+            head.Rows[0].Delete();
+
+            Assert.Equal("(head_id = 'A1')", new DataTableSrv(line).GetParentRowExp(false));
+        }
+
+        [Fact]
         public void GetParentRowExp_WritesADecimalKeyWithAPointUnderACommaCulture()
         {
             DataSet ds = new DataSet();
