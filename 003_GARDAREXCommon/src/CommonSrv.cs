@@ -986,7 +986,7 @@ namespace GARDAREX.Common
                     for (int i = 0; i < 13; i++)
                     {
                         result = cur.AddMonths(i);
-                        if (arys[result.Month - 1] == "0")
+                        if (arys[result.Month - 1] == "0" || int.Parse(arys[result.Month - 1]) > DateTime.DaysInMonth(result.Year, result.Month))
                         {
                             continue;
                         }
