@@ -173,14 +173,7 @@ namespace GARDAREX.Mail
 						string ResID = lvAttachment.SelectedItems[0].Name;
 						if (fileName != "")
 						{
-							// A stored attachment opens from its cached copy, downloaded first when not there yet.
-							string cacheFile = AppSrv.AppCachePath + ResID + "/" + fileName;
-							if (!File.Exists(cacheFile))
-							{
-								AppSrv.FileDownloadLog("21", ResID, fileName, "", "");
-								if (new GARDAREX.Win.FormBarFile(ResID, fileName).ShowDialog() != DialogResult.OK) return;
-							}
-							Process.Start(cacheFile);
+							AttachmentOpenStored(ResID, fileName);
 						}
 					}
 				}
@@ -230,6 +223,20 @@ namespace GARDAREX.Mail
 		}
 
 		/// <summary>
+		/// A stored attachment opens from its cached copy, downloaded first when not there yet.
+		/// </summary>
+		private void AttachmentOpenStored(string resID, string fileName)
+		{
+			string cacheFile = AppSrv.AppCachePath + resID + "/" + fileName;
+			if (!File.Exists(cacheFile))
+			{
+				AppSrv.FileDownloadLog("21", resID, fileName, "", "");
+				if (new GARDAREX.Win.FormBarFile(resID, fileName).ShowDialog() != DialogResult.OK) return;
+			}
+			Process.Start(cacheFile);
+		}
+
+		/// <summary>
 		/// 双击附件事件
 		/// </summary>
 		private void lvAttachment_DoubleClick(object sender, EventArgs e)
@@ -259,13 +266,7 @@ namespace GARDAREX.Mail
 						{
 							if (fileName != "")
 							{
-								string cacheFile = AppSrv.AppCachePath + ResID + "/" + fileName;
-								if (!File.Exists(cacheFile))
-								{
-									AppSrv.FileDownloadLog("21", ResID, fileName, "", "");
-									if (new GARDAREX.Win.FormBarFile(ResID, fileName).ShowDialog() != DialogResult.OK) return;
-								}
-								Process.Start(cacheFile);
+								AttachmentOpenStored(ResID, fileName);
 							}
 						}
 					}
