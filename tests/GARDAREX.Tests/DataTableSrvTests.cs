@@ -240,7 +240,7 @@ namespace GARDAREX.Tests
         // ---- child rows read through a relation (DbSrv.Select adds this to WHERE) ----
 
         [Fact]
-        public void GetParentRowExp_OrsParentRowsAndMatchesNothingWithoutParents()
+        public void GetParentRowExp_OrsParentRowsDeletedOnesByOriginalKeyAndMatchesNothingWithoutParents()
         {
             DataSet ds = new DataSet();
             DataTable head = ds.Tables.Add("head");
@@ -256,22 +256,11 @@ namespace GARDAREX.Tests
             head.Rows.Add("A1");
             head.Rows.Add("O'B");
             Assert.Equal("(line_head = 'A1') OR (line_head = 'O''B')", lines.GetParentRowExp(true));
-        }
 
-        [Fact]
-        public void GetParentRowExp_ReadsADeletedParentRowsOriginalKey()
-        {
-            DataSet ds = new DataSet();
-            DataTable head = ds.Tables.Add("head");
-            head.Columns.Add("id", typeof(string));
-            DataTable line = ds.Tables.Add("line");
-            line.Columns.Add("head_id", typeof(string));
-            ds.Relations.Add(head.Columns["id"], line.Columns["head_id"]);
-            head.Rows.Add("A1");
+            // a deleted parent row is read by its original key
             head.AcceptChanges();
-            head.Rows[0].Delete();
-
-            Assert.Equal("(head_id = 'A1')", new DataTableSrv(line).GetParentRowExp(false));
+            head.Rows[1].Delete();
+            Assert.Equal("(line_head = 'A1') OR (line_head = 'O''B')", lines.GetParentRowExp(true));
         }
 
         [Fact]
